@@ -1,6 +1,9 @@
 using System;
 using System.Windows.Forms;
-using ChequePrinting.FormTrn;
+
+using ChequePrinting.Classes;
+using ChequePrinting.FormSys;
+using SysLogin = ChequePrinting.FormCmn.CmnLogin;
 
 namespace ChequePrinting
 {
@@ -14,7 +17,11 @@ namespace ChequePrinting
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new TrnEMIChequePrinting());
+            Application.DoEvents();
+            
+            // The login form is the message loop's main form, so the application ends when it
+            // closes; any later window is opened from there.
+            Application.Run(new SysLogin());
         }
     }
 }

@@ -748,7 +748,7 @@ namespace eRestore
                     grdView.Columns[iDataControl].HeaderText = arrColumns[icounter, 0];
                     // The width text must parse as an integer, or the exception is caught below
                     // and shown as a message.
-                    grdView.Columns[iDataControl].Width = int.Parse(arrColumns[icounter, 1]);
+                    grdView.Columns[iDataControl].Width = Math.Max(int.Parse(arrColumns[icounter, 1]), grdView.Columns[iDataControl].MinimumWidth);
                     grdView.Columns[iDataControl].ReadOnly = true;
 
                     if (arrColumns[icounter, 2].Trim() != "")
@@ -823,7 +823,7 @@ namespace eRestore
                 {
                     grdView.Columns[iDataControl].DataPropertyName = dsDataGrid.Tables[0].Columns[icounter].ColumnName;
                     grdView.Columns[iDataControl].HeaderText = arrColumns[icounter, 0];
-                    grdView.Columns[iDataControl].Width = int.Parse(arrColumns[icounter, 1]);
+                    grdView.Columns[iDataControl].Width = Math.Max(int.Parse(arrColumns[icounter, 1]), grdView.Columns[iDataControl].MinimumWidth);
                     grdView.Columns[iDataControl].ReadOnly = true;
 
                     if (arrColumns[icounter, 2].Trim() != "")

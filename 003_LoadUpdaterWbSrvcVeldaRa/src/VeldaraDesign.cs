@@ -1,4 +1,4 @@
-namespace LoadUpdater.WbSrvcVeldaRa {
+namespace ChequePrinting.WbSrvcVeldaRa {
     using System.Diagnostics;
     using System.Web.Services;
     using System.Xml.Serialization;
@@ -10,7 +10,7 @@ namespace LoadUpdater.WbSrvcVeldaRa {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://licensing.example/")]
     public class VeldaraDesign {
         
         private int cHEQUE_DESIGN_IDField;
@@ -140,6 +140,8 @@ namespace LoadUpdater.WbSrvcVeldaRa {
         private int nOT_OVER_WIDTHField;
         
         private int nOT_OVER_VISIBILEField;
+        
+        private int bLOCK_PATTERNField;
         
         /// <remarks/>
         public int CHEQUE_DESIGN_ID {
@@ -779,6 +781,16 @@ namespace LoadUpdater.WbSrvcVeldaRa {
             }
             set {
                 this.nOT_OVER_VISIBILEField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int BLOCK_PATTERN {
+            get {
+                return this.bLOCK_PATTERNField;
+            }
+            set {
+                this.bLOCK_PATTERNField = value;
             }
         }
     }

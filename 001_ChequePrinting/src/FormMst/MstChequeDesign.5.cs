@@ -236,7 +236,7 @@ namespace ChequePrinting.FormMst
                         ChequePrinting.GetDatabasePathExists(out dbpath);
                         if (cmnService.J_IsFileExist(Path.Combine(Path.Combine(dbpath, CP.T_pSCANNED_IMAGE_FOLDER), CP.T_pImagePath.Trim()))) {
                             System.Drawing.Bitmap tempimag = new Bitmap(Path.Combine(Path.Combine(dbpath, CP.T_pSCANNED_IMAGE_FOLDER), CP.T_pImagePath));
-							pnlDesigner.BackgroundImage = this.ResizeImage(tempimag, CP.T_pImageWidth, CP.T_pImageHeight);
+							pnlDesigner.BackgroundImage = ResizeImage(tempimag, CP.T_pImageWidth, CP.T_pImageHeight);
 						}
 					}
 					dtrShow.Close();

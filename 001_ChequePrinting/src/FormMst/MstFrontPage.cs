@@ -6,9 +6,10 @@ using ChequePrinting.Classes;
 namespace ChequePrinting.FormMst
 {
 	/// <summary>
-	/// Summary description for MstFrontPage.
+	/// The quick-links page, the permanent first child of the main window. Each tile opens the
+	/// module its tip names through the main window's own menu item.
 	/// </summary>
-	public class MstFrontPage : System.Windows.Forms.Form
+	public class MstQuickLinks : System.Windows.Forms.Form
 	{
 
 		#region..User Defined Variable Declaration
@@ -28,7 +29,7 @@ namespace ChequePrinting.FormMst
 		#endregion
 
 		#region..Constructor & Dispose
-		public MstFrontPage()
+		public MstQuickLinks()
 		{
 			
 			InitializeComponent();
@@ -63,7 +64,7 @@ namespace ChequePrinting.FormMst
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MstFrontPage));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MstQuickLinks));
 			this.lblBlock1 = new System.Windows.Forms.Label();
 			this.lblBlock2 = new System.Windows.Forms.Label();
 			this.lblBlock4 = new System.Windows.Forms.Label();
@@ -200,10 +201,18 @@ namespace ChequePrinting.FormMst
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "MstFrontPage";
+			this.Name = "MstQuickLinks";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Load += new System.EventHandler(this.MstFrontPage_Load);
+			this.lblBlock1.Click += new System.EventHandler(this.lblBlock1_Click);
+			this.lblBlock2.Click += new System.EventHandler(this.lblBlock2_Click);
+			this.lblBlock3.Click += new System.EventHandler(this.lblBlock3_Click);
+			this.lblBlock4.Click += new System.EventHandler(this.lblBlock4_Click);
+			this.lblBlock5.Click += new System.EventHandler(this.lblBlock5_Click);
+			this.lblBlock6.Click += new System.EventHandler(this.lblBlock6_Click);
+			this.lblBlock7.Click += new System.EventHandler(this.lblBlock7_Click);
+			this.lblBlock8.Click += new System.EventHandler(this.lblBlock8_Click);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.ResumeLayout(false);
 
@@ -271,6 +280,94 @@ namespace ChequePrinting.FormMst
 		}
 
 		
+
+		#region Tile clicks
+
+		private void lblBlock1_Click(object sender, System.EventArgs e)
+		{
+			// Create Account
+			OpenModule("mnuAccountSetupNew");
+		}
+
+		private void lblBlock2_Click(object sender, System.EventArgs e)
+		{
+			// Change Cheque Format
+			OpenModule("mnuChequeDesign");
+		}
+
+		private void lblBlock3_Click(object sender, System.EventArgs e)
+		{
+			// Create Cheque Book
+			OpenModule("mnuChequeBookEntry");
+		}
+
+		private void lblBlock4_Click(object sender, System.EventArgs e)
+		{
+			// Bulk Cheque Printing
+			OpenModule("mnuChequeBulkPrinting");
+		}
+
+		private void lblBlock5_Click(object sender, System.EventArgs e)
+		{
+			// Create Manual Cheque
+			OpenModule("mnuManualCheque");
+		}
+
+		private void lblBlock6_Click(object sender, System.EventArgs e)
+		{
+			// Change Configurations
+			OpenModule("mnuSettings");
+		}
+
+		private void lblBlock7_Click(object sender, System.EventArgs e)
+		{
+			// Cancel Cheque
+			OpenModule("mnuCancellationOfCheque");
+		}
+
+		private void lblBlock8_Click(object sender, System.EventArgs e)
+		{
+			// Print Cheque
+			OpenModule("mnuPrintCheque");
+		}
+
+		/// <summary>
+		/// Runs the main window's menu item of that name, so a tile passes the same checks as the
+		/// menu (module already open, cheque book present, print job left over). A menu item the
+		/// main window has hidden or switched off for this edition or user opens nothing.
+		/// </summary>
+		private void OpenModule(string strMenuName)
+		{
+			if (this.MdiParent == null || this.MdiParent.MainMenuStrip == null) return;
+
+			ToolStripItem mnuItem = FindMenuItem(this.MdiParent.MainMenuStrip.Items, strMenuName);
+			if (mnuItem != null && mnuItem.Available && mnuItem.Enabled)
+				mnuItem.PerformClick();
+		}
+
+		/// <summary>
+		/// The menu item of that name at any depth of the menu (Mono's Items.Find does not look into
+		/// drop-down items); null when there is none.
+		/// </summary>
+		private ToolStripItem FindMenuItem(ToolStripItemCollection mnuItems, string strMenuName)
+		{
+			foreach (ToolStripItem mnuItem in mnuItems)
+			{
+				if (mnuItem.Name == strMenuName)
+					return mnuItem;
+
+				ToolStripMenuItem mnuParent = mnuItem as ToolStripMenuItem;
+				if (mnuParent != null)
+				{
+					ToolStripItem mnuFound = FindMenuItem(mnuParent.DropDownItems, strMenuName);
+					if (mnuFound != null)
+						return mnuFound;
+				}
+			}
+			return null;
+		}
+
+		#endregion
 
 		/// <summary>
 		/// Opens a form when FormReportType is "E" in any letter case, and a report for any other

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using DG;
 using J;
 using CrystalDecisions.Shared;
+using ChequePrinting.Classes;
 
 namespace ChequePrinting.FormRpt
 {
@@ -37,7 +38,7 @@ namespace ChequePrinting.FormRpt
 
 					// The chosen report is recorded as its enum's integer value before the switch,
 					// so it is stored even if a case below throws partway through.
-					ChequePrinting.Classes.J_Var.J_pReportEnumIndex = Convert.ToInt32(enmReport);
+					global::ChequePrinting.Classes.J_Var.J_pReportEnumIndex = Convert.ToInt32(enmReport);
 					// Controls are only ever switched on in these cases, apart from label2 and
 					// txtSearch. Each call therefore expects the option groups to start hidden,
 					// and any group a case does not touch keeps the state it already had.
@@ -697,7 +698,7 @@ namespace ChequePrinting.FormRpt
 							// into the SQL text as is, so it must be a valid column expression
 							// over these three joined tables. The rows are sorted by holder, bank,
 							// account number and branch, so accounts of one holder stay together.
-							this.strSQL = "SELECT " + "    MST_ACCOUNT.ACCOUNT_ID, " + "    " + ChequePrinting.Classes.CP.T_pACCOUNT_STRING + " " + " FROM   MST_ACCOUNT, " + "    MST_COMPANY, " + "    MST_BANK" + " WHERE" + "    MST_COMPANY.COMPANY_ID = MST_ACCOUNT.COMPANY_ID AND " + "    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID     AND" + "    MST_ACCOUNT.BLOCK_ACCOUNT = 0" + " ORDER BY " + "    MST_COMPANY.COMPANY_SHORT_NAME, " + "    MST_BANK.BANK_SHORT_NAME, " + "    MST_ACCOUNT.ACCOUNT_NUMBER, " + "    MST_ACCOUNT.BRANCH_SHORT_NAME";
+							this.strSQL = "SELECT " + "    MST_ACCOUNT.ACCOUNT_ID, " + "    " + global::ChequePrinting.Classes.CP.T_pACCOUNT_STRING + " " + " FROM   MST_ACCOUNT, " + "    MST_COMPANY, " + "    MST_BANK" + " WHERE" + "    MST_COMPANY.COMPANY_ID = MST_ACCOUNT.COMPANY_ID AND " + "    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID     AND" + "    MST_ACCOUNT.BLOCK_ACCOUNT = 0" + " ORDER BY " + "    MST_COMPANY.COMPANY_SHORT_NAME, " + "    MST_BANK.BANK_SHORT_NAME, " + "    MST_ACCOUNT.ACCOUNT_NUMBER, " + "    MST_ACCOUNT.BRANCH_SHORT_NAME";
 							// Unlike the other account lists, the helper is given "Select Bank
 							// Account" rather than an "All ..." text, because this report works on
 							// a single account.

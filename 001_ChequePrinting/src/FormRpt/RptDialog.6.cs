@@ -141,7 +141,7 @@ namespace ChequePrinting.FormRpt
                     "RUBBER_STAMP_TOP, " +
                     "RUBBER_STAMP_LEFT " +
                     "FROM " +
-                    $"{global::ChequePrinting.Classes.CP.T_ptblTEMP_MST_CHEQUE_DESIGN} ";
+                    $"{(global::ChequePrinting.Classes.CP.T_ptblTEMP_MST_CHEQUE_DESIGN)} ";
                 // A null reader means the query failed. The method then returns silently and
                 // prints nothing.
                 rstSampleCheque = dmlService.J_ExecSqlReturnReader(this.strSQL);

@@ -106,7 +106,7 @@ namespace ChequePrinting.FormRpt
 								// "1 = 2" is never true, so with no company chosen the grid loads
 								// with headers but no rows.
 								if (!(this.cmbCombo1.SelectedIndex > 0))
-									strSQL = strSQL + "AND 1 = 2 ";
+									strSQL = strSQL + " AND 1 = 2 ";
 							withBlock.strSQL += " ORDER BY MST_ACCOUNT.ACCOUNT_ID ";
 						}
 

@@ -12,6 +12,7 @@ using VB = Microsoft.VisualBasic;
 using ChequePrinting;
 using ChequePrinting.Classes;
 using Microsoft.VisualBasic.Compatibility;
+using VB6 = Microsoft.VisualBasic.Compatibility.VB6;
 
 using DataTable = System.Data.DataTable;
 

@@ -10,6 +10,7 @@ using AxMSHierarchicalFlexGridLib;
 using DGControl;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Compatibility;
+using VB6 = Microsoft.VisualBasic.Compatibility.VB6;
 using ChequePrinting.Classes;
 
 namespace ChequePrinting.FormTrn

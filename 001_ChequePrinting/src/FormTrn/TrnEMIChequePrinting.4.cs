@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ChequePrinting.FormRpt;
 using ChequePrinting.Classes;
-using ChequePrinting.Master;
 using DGControl;
 using System.Runtime.InteropServices;
 

@@ -6,23 +6,6 @@ namespace ChequePrinting.FormTrn
 {
 	public partial class TrnExcelBulkPrinting : System.Windows.Forms.Form
 	{
-        private AxMSHierarchicalFlexGridLib.AxMSHFlexGrid flxgrdDetails;
-        private TextBox txtInQueueRecordsView;
-        private TextBox txtAlreadyPrintedView;
-        private TextBox txtTotalRecordsView;
-        private TextBox txtInQueue;
-        private TextBox txtAlreadyPrinted;
-        private TextBox txtTotalRecords;
-        private TextBox txtChequesforPrintingPrint;
-        private TextBox txtInQueuePrint;
-        private TextBox txtAlreadyPrintedPrint;
-        private Label lblBatchTotalValue;
-        private Label lblPrintTotalValue;
-        private string strSQL;
-        private ChequePrinting.Classes.DMLService dmlService;
-        private ChequePrinting.Classes.CommonService cmnService;
-        private ChequePrinting.Classes.DateService dtService;
-        private ChequePrinting.Classes.CP ChequePrinting;
 
         /// <summary>
         /// Fills the same three counts into three sets of boxes. All queries run between

@@ -16,19 +16,11 @@ namespace ChequePrinting.FormTrn
 	{
 
 		#region "--Event handelers--"
-		private AxMSHierarchicalFlexGridLib.AxMSHFlexGrid flxgrdDetails;
-		private System.Windows.Forms.TextBox txtAccountNo;
-		private System.Windows.Forms.ComboBox cmbAccount;
-		private System.Windows.Forms.ComboBox cmbStartingChequeNo;
 
 		#endregion
 		#region "--Variables--"
 
 		string strSQL = string.Empty;
-		ChequePrinting.Classes.DMLService dmlService= new ChequePrinting.Classes.DMLService();
-		ChequePrinting.Classes.CommonService cmnService= new ChequePrinting.Classes.CommonService();
-		ChequePrinting.Classes.DateService dtService= new ChequePrinting.Classes.DateService();
-		ChequePrinting.Classes.CP ChequePrinting = new ChequePrinting.Classes.CP();
 		#endregion
 		#region "--Service Methods--"
 		/// <summary>

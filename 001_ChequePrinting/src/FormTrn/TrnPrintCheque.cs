@@ -76,7 +76,6 @@ namespace ChequePrinting.FormTrn
        
         internal Button btnCloseViewLoadedRecords;
         private long lngSearchId;
-        private string strSQL;
         private string strQuery;
         private string strOrderBy;
         private string strCheckFields;

@@ -123,7 +123,7 @@ namespace ChequePrinting.FormTrn
 		/// </summary>
 		private void setDetailsGridRefresh(AxMSHierarchicalFlexGridLib.AxMSHFlexGrid HFlexGrid)
 		{
-			// The column count is set from lngDetailGridColumns (5) before the cells are cleared,
+			// The column count is set from lngDetailGridColumns (7) before the cells are cleared,
 			// so the inner loop never indexes past the grid's columns.
 			HFlexGrid.set_Cols(0, this.lngDetailGridColumns);
 			for (int lngRow = 1; lngRow <= (HFlexGrid.Rows - 1); lngRow++)
@@ -245,7 +245,7 @@ namespace ChequePrinting.FormTrn
 		internal Button btnCloseViewLoadedRecords;
 		private Panel pnlViewPreviouslyPrintedCheques;
 		private JVBCommon mainVB = new JVBCommon();
-		private int lngDetailGridColumns = 5;
+		private int lngDetailGridColumns = 7;
 		private int MaxRows = 0;
 		private string strGridSQL = "";
 		private string strFilterRecords;

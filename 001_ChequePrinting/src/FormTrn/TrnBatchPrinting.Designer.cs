@@ -1,0 +1,1286 @@
+namespace ChequePrinting.FormTrn
+{
+    partial class TrnBatchPrinting
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlHeader = new System.Windows.Forms.Panel();
+            this.pnlTitle = new System.Windows.Forms.Panel();
+            this.lblTitle = new System.Windows.Forms.Label();
+            this.lblMode = new System.Windows.Forms.Label();
+            this.lblSearchMode = new System.Windows.Forms.Label();
+            this.lblHideTabs = new System.Windows.Forms.Label();
+            this.tbcBatchPrinting = new System.Windows.Forms.TabControl();
+            this.tbpPage1 = new System.Windows.Forms.TabPage();
+            this.tbpPage2 = new System.Windows.Forms.TabPage();
+            this.tbpPage3 = new System.Windows.Forms.TabPage();
+            this.txtSetGridTextView = new System.Windows.Forms.TextBox();
+            this.chkDeletePayee = new System.Windows.Forms.CheckBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.cmbBatch = new System.Windows.Forms.ComboBox();
+            this.btnLoadRecordsBatch = new System.Windows.Forms.Button();
+            this.flxgrdBatchDetails = new AxMSHierarchicalFlexGridLib.AxMSHFlexGrid();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txtTotalRecords = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtDeletedRecords = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtChequesforPrinting = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.txtAlreadyPrinted = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtInQueue = new System.Windows.Forms.TextBox();
+            this.lblBatchTotalValue = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.grpLoadButtons = new System.Windows.Forms.GroupBox();
+            this.btnEmptyQueue = new System.Windows.Forms.Button();
+            this.btnProceedtoPrint = new System.Windows.Forms.Button();
+            this.BtnExit = new System.Windows.Forms.Button();
+            this.txtSetGridText = new System.Windows.Forms.TextBox();
+            this.mskChequeDate = new System.Windows.Forms.MaskedTextBox();
+            this.cmbConfirm = new System.Windows.Forms.ComboBox();
+            this.chkAccountPayee = new System.Windows.Forms.CheckBox();
+            this.pnlViewPreviouslyPrintedCheques = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.btnCloseViewLoadedRecords = new System.Windows.Forms.Button();
+            this.ViewGridLoadedRecords = new DGControl.DGControl();
+            this.grpHeader = new System.Windows.Forms.GroupBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmbAccount = new System.Windows.Forms.ComboBox();
+            this.pnlDivider = new System.Windows.Forms.Panel();
+            this.label9 = new System.Windows.Forms.Label();
+            this.cmbStartingChequeNo = new System.Windows.Forms.ComboBox();
+            this.lblChequeLeavesAvailable = new System.Windows.Forms.Label();
+            this.lnkPreviouslyPrintedCheques = new System.Windows.Forms.LinkLabel();
+            this.lnkViewIssuedCheques = new System.Windows.Forms.LinkLabel();
+            this.label13 = new System.Windows.Forms.Label();
+            this.mskDefaultDate = new System.Windows.Forms.MaskedTextBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.grpConfirm = new System.Windows.Forms.GroupBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtShowAccount = new System.Windows.Forms.TextBox();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txtShowChequeBookId = new System.Windows.Forms.TextBox();
+            this.lblConfirmMessage = new System.Windows.Forms.Label();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.lblBatchDisplayPrint = new System.Windows.Forms.Label();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label20 = new System.Windows.Forms.Label();
+            this.txtChequesforPrintingPrint = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txtInQueuePrint = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.txtAlreadyPrintedPrint = new System.Windows.Forms.TextBox();
+            this.flxgrdDetails = new AxMSHierarchicalFlexGridLib.AxMSHFlexGrid();
+            this.grpFooterMessage = new System.Windows.Forms.GroupBox();
+            this.lblTotalCheques = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lblPrinted = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.lblDamaged = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.lblNotPrinted = new System.Windows.Forms.Label();
+            this.btnRePrint = new System.Windows.Forms.Button();
+            this.lblPrintTotalValue = new System.Windows.Forms.Label();
+            this.grpPrintButtons = new System.Windows.Forms.GroupBox();
+            this.BtnSave = new System.Windows.Forms.Button();
+            this.btnPrintPreview = new System.Windows.Forms.Button();
+            this.btnViewChequeDesign = new System.Windows.Forms.Button();
+            this.btnCalculator = new System.Windows.Forms.Button();
+            this.BtnCancel = new System.Windows.Forms.Button();
+            this.btnBackToBatch = new System.Windows.Forms.Button();
+            this.btnExitPrint = new System.Windows.Forms.Button();
+            this.pnlView = new System.Windows.Forms.Panel();
+            this.lblBatchView = new System.Windows.Forms.Label();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.label15 = new System.Windows.Forms.Label();
+            this.txtTotalRecordsView = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txtDeletedRecordsView = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.txtChequesforPrintingView = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txtAlreadyPrintedView = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtInQueueRecordsView = new System.Windows.Forms.TextBox();
+            this.grpViewButtons = new System.Windows.Forms.GroupBox();
+            this.btnViewQueue = new System.Windows.Forms.Button();
+            this.btnEmptyQueueView = new System.Windows.Forms.Button();
+            this.btnExitViewBatch = new System.Windows.Forms.Button();
+            this.pnlFooter = new System.Windows.Forms.Panel();
+            this.ErrProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this.Reprint = new System.Windows.Forms.ErrorProvider(this.components);
+            this.tmrLoginRefresh = new System.Windows.Forms.Timer(this.components);
+            this.pnlHeader.SuspendLayout();
+            this.pnlTitle.SuspendLayout();
+            this.tbcBatchPrinting.SuspendLayout();
+            this.tbpPage1.SuspendLayout();
+            this.tbpPage2.SuspendLayout();
+            this.tbpPage3.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.grpLoadButtons.SuspendLayout();
+            this.pnlViewPreviouslyPrintedCheques.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.grpHeader.SuspendLayout();
+            this.pnlDivider.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.grpConfirm.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel8.SuspendLayout();
+            this.grpFooterMessage.SuspendLayout();
+            this.grpPrintButtons.SuspendLayout();
+            this.pnlView.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.grpViewButtons.SuspendLayout();
+            this.pnlFooter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.flxgrdBatchDetails)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.flxgrdDetails)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ErrProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Reprint)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlHeader
+            // 
+            this.pnlHeader.Controls.Add(this.pnlTitle);
+            this.pnlHeader.BackColor = System.Drawing.Color.SteelBlue;
+            this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHeader.Name = "pnlHeader";
+            this.pnlHeader.Size = new System.Drawing.Size(1000, 52);
+            this.pnlHeader.TabIndex = 0;
+            // 
+            // pnlTitle
+            // 
+            this.pnlTitle.Controls.Add(this.lblTitle);
+            this.pnlTitle.Controls.Add(this.lblMode);
+            this.pnlTitle.Controls.Add(this.lblSearchMode);
+            this.pnlTitle.BackColor = System.Drawing.Color.SteelBlue;
+            this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlTitle.Name = "pnlTitle";
+            this.pnlTitle.Size = new System.Drawing.Size(1000, 52);
+            this.pnlTitle.TabIndex = 1;
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.ForeColor = System.Drawing.Color.White;
+            this.lblTitle.Location = new System.Drawing.Point(12, 14);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.Size = new System.Drawing.Size(500, 24);
+            this.lblTitle.TabIndex = 2;
+            this.lblTitle.Text = "Batch Printing";
+            // 
+            // lblMode
+            // 
+            this.lblMode.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMode.ForeColor = System.Drawing.Color.White;
+            this.lblMode.Location = new System.Drawing.Point(760, 6);
+            this.lblMode.Name = "lblMode";
+            this.lblMode.Size = new System.Drawing.Size(228, 20);
+            this.lblMode.TabIndex = 3;
+            this.lblMode.Text = "Step 1 of 3";
+            this.lblMode.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblSearchMode
+            // 
+            this.lblSearchMode.ForeColor = System.Drawing.Color.White;
+            this.lblSearchMode.Location = new System.Drawing.Point(760, 27);
+            this.lblSearchMode.Name = "lblSearchMode";
+            this.lblSearchMode.Size = new System.Drawing.Size(228, 20);
+            this.lblSearchMode.TabIndex = 4;
+            this.lblSearchMode.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // lblHideTabs
+            // 
+            this.lblHideTabs.Location = new System.Drawing.Point(360, 54);
+            this.lblHideTabs.Name = "lblHideTabs";
+            this.lblHideTabs.Size = new System.Drawing.Size(640, 22);
+            this.lblHideTabs.TabIndex = 5;
+            // 
+            // tbcBatchPrinting
+            // 
+            this.tbcBatchPrinting.Controls.Add(this.tbpPage1);
+            this.tbcBatchPrinting.Controls.Add(this.tbpPage2);
+            this.tbcBatchPrinting.Controls.Add(this.tbpPage3);
+            this.tbcBatchPrinting.Location = new System.Drawing.Point(0, 54);
+            this.tbcBatchPrinting.Name = "tbcBatchPrinting";
+            this.tbcBatchPrinting.Size = new System.Drawing.Size(1000, 600);
+            this.tbcBatchPrinting.TabIndex = 6;
+            // 
+            // tbpPage1
+            // 
+            this.tbpPage1.Controls.Add(this.txtSetGridTextView);
+            this.tbpPage1.Controls.Add(this.chkDeletePayee);
+            this.tbpPage1.Controls.Add(this.label12);
+            this.tbpPage1.Controls.Add(this.cmbBatch);
+            this.tbpPage1.Controls.Add(this.btnLoadRecordsBatch);
+            this.tbpPage1.Controls.Add(this.flxgrdBatchDetails);
+            this.tbpPage1.Controls.Add(this.panel7);
+            this.tbpPage1.Controls.Add(this.lblBatchTotalValue);
+            this.tbpPage1.Controls.Add(this.panel1);
+            this.tbpPage1.Controls.Add(this.grpLoadButtons);
+            this.tbpPage1.Location = new System.Drawing.Point(4, 22);
+            this.tbpPage1.Name = "tbpPage1";
+            this.tbpPage1.Size = new System.Drawing.Size(992, 574);
+            this.tbpPage1.TabIndex = 7;
+            this.tbpPage1.Text = "Batch";
+            this.tbpPage1.UseVisualStyleBackColor = true;
+            // 
+            // tbpPage2
+            // 
+            this.tbpPage2.Controls.Add(this.txtSetGridText);
+            this.tbpPage2.Controls.Add(this.mskChequeDate);
+            this.tbpPage2.Controls.Add(this.cmbConfirm);
+            this.tbpPage2.Controls.Add(this.chkAccountPayee);
+            this.tbpPage2.Controls.Add(this.pnlViewPreviouslyPrintedCheques);
+            this.tbpPage2.Controls.Add(this.grpHeader);
+            this.tbpPage2.Controls.Add(this.grpConfirm);
+            this.tbpPage2.Controls.Add(this.lblBatchDisplayPrint);
+            this.tbpPage2.Controls.Add(this.panel8);
+            this.tbpPage2.Controls.Add(this.flxgrdDetails);
+            this.tbpPage2.Controls.Add(this.grpFooterMessage);
+            this.tbpPage2.Controls.Add(this.lblPrintTotalValue);
+            this.tbpPage2.Controls.Add(this.grpPrintButtons);
+            this.tbpPage2.Location = new System.Drawing.Point(4, 22);
+            this.tbpPage2.Name = "tbpPage2";
+            this.tbpPage2.Size = new System.Drawing.Size(992, 574);
+            this.tbpPage2.TabIndex = 8;
+            this.tbpPage2.Text = "Print Cheques";
+            this.tbpPage2.UseVisualStyleBackColor = true;
+            // 
+            // tbpPage3
+            // 
+            this.tbpPage3.Controls.Add(this.pnlView);
+            this.tbpPage3.Location = new System.Drawing.Point(4, 22);
+            this.tbpPage3.Name = "tbpPage3";
+            this.tbpPage3.Size = new System.Drawing.Size(992, 574);
+            this.tbpPage3.TabIndex = 9;
+            this.tbpPage3.Text = "Queue";
+            this.tbpPage3.UseVisualStyleBackColor = true;
+            // 
+            // txtSetGridTextView
+            // 
+            this.txtSetGridTextView.Location = new System.Drawing.Point(100, 100);
+            this.txtSetGridTextView.Name = "txtSetGridTextView";
+            this.txtSetGridTextView.Size = new System.Drawing.Size(100, 20);
+            this.txtSetGridTextView.TabIndex = 10;
+            this.txtSetGridTextView.Visible = false;
+            this.txtSetGridTextView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSetGridTextView_KeyDown);
+            this.txtSetGridTextView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSetGridTextView_KeyPress);
+            this.txtSetGridTextView.TextChanged += new System.EventHandler(this.txtSetGridTextView_TextChanged);
+            this.txtSetGridTextView.Leave += new System.EventHandler(this.txtSetGridTextView_Leave);
+            // 
+            // chkDeletePayee
+            // 
+            this.chkDeletePayee.Location = new System.Drawing.Point(100, 100);
+            this.chkDeletePayee.Name = "chkDeletePayee";
+            this.chkDeletePayee.Size = new System.Drawing.Size(20, 17);
+            this.chkDeletePayee.TabIndex = 11;
+            this.chkDeletePayee.UseVisualStyleBackColor = true;
+            this.chkDeletePayee.Visible = false;
+            this.chkDeletePayee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chkDeletePayee_KeyPress);
+            this.chkDeletePayee.CheckedChanged += new System.EventHandler(this.chkDeletePayee_CheckedChanged);
+            this.chkDeletePayee.Leave += new System.EventHandler(this.chkDeletePayee_Leave);
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(12, 15);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(60, 16);
+            this.label12.TabIndex = 12;
+            this.label12.Text = "Batch :";
+            // 
+            // cmbBatch
+            // 
+            this.cmbBatch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBatch.Location = new System.Drawing.Point(75, 12);
+            this.cmbBatch.Name = "cmbBatch";
+            this.cmbBatch.Size = new System.Drawing.Size(430, 21);
+            this.cmbBatch.TabIndex = 13;
+            // 
+            // btnLoadRecordsBatch
+            // 
+            this.btnLoadRecordsBatch.BackColor = System.Drawing.Color.AliceBlue;
+            this.btnLoadRecordsBatch.Location = new System.Drawing.Point(515, 9);
+            this.btnLoadRecordsBatch.Name = "btnLoadRecordsBatch";
+            this.btnLoadRecordsBatch.Size = new System.Drawing.Size(140, 27);
+            this.btnLoadRecordsBatch.TabIndex = 14;
+            this.btnLoadRecordsBatch.Text = "&Load Records";
+            this.btnLoadRecordsBatch.Click += new System.EventHandler(this.btnLoadRecordsBatch_Click);
+            // 
+            // flxgrdBatchDetails
+            // 
+            this.flxgrdBatchDetails.Location = new System.Drawing.Point(12, 45);
+            this.flxgrdBatchDetails.Name = "flxgrdBatchDetails";
+            this.flxgrdBatchDetails.Size = new System.Drawing.Size(643, 420);
+            this.flxgrdBatchDetails.TabIndex = 15;
+            this.flxgrdBatchDetails.KeyDownEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_KeyDownEventHandler(this.flxgrdBatchDetails_KeyDownEvent);
+            this.flxgrdBatchDetails.ClickEvent += new System.EventHandler(this.flxgrdBatchDetails_ClickEvent);
+            this.flxgrdBatchDetails.KeyPressEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_KeyPressEventHandler(this.flxgrdBatchDetails_KeyPressEvent);
+            this.flxgrdBatchDetails.MouseMoveEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_MouseMoveEventHandler(this.flxgrdBatchDetails_MouseMoveEvent);
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.label19);
+            this.panel7.Controls.Add(this.txtTotalRecords);
+            this.panel7.Controls.Add(this.label2);
+            this.panel7.Controls.Add(this.txtDeletedRecords);
+            this.panel7.Controls.Add(this.label1);
+            this.panel7.Controls.Add(this.txtChequesforPrinting);
+            this.panel7.Controls.Add(this.label18);
+            this.panel7.Controls.Add(this.txtAlreadyPrinted);
+            this.panel7.Controls.Add(this.label3);
+            this.panel7.Controls.Add(this.txtInQueue);
+            this.panel7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel7.Location = new System.Drawing.Point(670, 45);
+            this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(300, 152);
+            this.panel7.TabIndex = 16;
+            // 
+            // label19
+            // 
+            this.label19.Location = new System.Drawing.Point(8, 11);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(170, 16);
+            this.label19.TabIndex = 17;
+            this.label19.Text = "Total Records";
+            // 
+            // txtTotalRecords
+            // 
+            this.txtTotalRecords.Location = new System.Drawing.Point(185, 8);
+            this.txtTotalRecords.Name = "txtTotalRecords";
+            this.txtTotalRecords.ReadOnly = true;
+            this.txtTotalRecords.Size = new System.Drawing.Size(100, 20);
+            this.txtTotalRecords.TabIndex = 18;
+            this.txtTotalRecords.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(8, 39);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(170, 16);
+            this.label2.TabIndex = 19;
+            this.label2.Text = "Deleted";
+            // 
+            // txtDeletedRecords
+            // 
+            this.txtDeletedRecords.Location = new System.Drawing.Point(185, 36);
+            this.txtDeletedRecords.Name = "txtDeletedRecords";
+            this.txtDeletedRecords.ReadOnly = true;
+            this.txtDeletedRecords.Size = new System.Drawing.Size(100, 20);
+            this.txtDeletedRecords.TabIndex = 20;
+            this.txtDeletedRecords.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(8, 67);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(170, 16);
+            this.label1.TabIndex = 21;
+            this.label1.Text = "Cheques for Printing";
+            // 
+            // txtChequesforPrinting
+            // 
+            this.txtChequesforPrinting.Location = new System.Drawing.Point(185, 64);
+            this.txtChequesforPrinting.Name = "txtChequesforPrinting";
+            this.txtChequesforPrinting.ReadOnly = true;
+            this.txtChequesforPrinting.Size = new System.Drawing.Size(100, 20);
+            this.txtChequesforPrinting.TabIndex = 22;
+            this.txtChequesforPrinting.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label18
+            // 
+            this.label18.Location = new System.Drawing.Point(8, 95);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(170, 16);
+            this.label18.TabIndex = 23;
+            this.label18.Text = "Already Printed";
+            // 
+            // txtAlreadyPrinted
+            // 
+            this.txtAlreadyPrinted.Location = new System.Drawing.Point(185, 92);
+            this.txtAlreadyPrinted.Name = "txtAlreadyPrinted";
+            this.txtAlreadyPrinted.ReadOnly = true;
+            this.txtAlreadyPrinted.Size = new System.Drawing.Size(100, 20);
+            this.txtAlreadyPrinted.TabIndex = 24;
+            this.txtAlreadyPrinted.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(8, 123);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(170, 16);
+            this.label3.TabIndex = 25;
+            this.label3.Text = "In Queue";
+            // 
+            // txtInQueue
+            // 
+            this.txtInQueue.Location = new System.Drawing.Point(185, 120);
+            this.txtInQueue.Name = "txtInQueue";
+            this.txtInQueue.ReadOnly = true;
+            this.txtInQueue.Size = new System.Drawing.Size(100, 20);
+            this.txtInQueue.TabIndex = 26;
+            this.txtInQueue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // lblBatchTotalValue
+            // 
+            this.lblBatchTotalValue.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBatchTotalValue.Location = new System.Drawing.Point(12, 472);
+            this.lblBatchTotalValue.Name = "lblBatchTotalValue";
+            this.lblBatchTotalValue.Size = new System.Drawing.Size(643, 16);
+            this.lblBatchTotalValue.TabIndex = 27;
+            this.lblBatchTotalValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblBatchTotalValue.Visible = false;
+            // 
+            // panel1
+            // 
+            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel1.Location = new System.Drawing.Point(8, 505);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(976, 2);
+            this.panel1.TabIndex = 28;
+            // 
+            // grpLoadButtons
+            // 
+            this.grpLoadButtons.Controls.Add(this.btnEmptyQueue);
+            this.grpLoadButtons.Controls.Add(this.btnProceedtoPrint);
+            this.grpLoadButtons.Controls.Add(this.BtnExit);
+            this.grpLoadButtons.Location = new System.Drawing.Point(8, 510);
+            this.grpLoadButtons.Name = "grpLoadButtons";
+            this.grpLoadButtons.Size = new System.Drawing.Size(976, 50);
+            this.grpLoadButtons.TabIndex = 29;
+            this.grpLoadButtons.TabStop = false;
+            // 
+            // btnEmptyQueue
+            // 
+            this.btnEmptyQueue.Location = new System.Drawing.Point(10, 15);
+            this.btnEmptyQueue.Name = "btnEmptyQueue";
+            this.btnEmptyQueue.Size = new System.Drawing.Size(140, 28);
+            this.btnEmptyQueue.TabIndex = 30;
+            this.btnEmptyQueue.Text = "&Empty Queue";
+            this.btnEmptyQueue.UseVisualStyleBackColor = true;
+            this.btnEmptyQueue.Click += new System.EventHandler(this.btnEmptyQueue_Click);
+            // 
+            // btnProceedtoPrint
+            // 
+            this.btnProceedtoPrint.BackColor = System.Drawing.Color.AliceBlue;
+            this.btnProceedtoPrint.Location = new System.Drawing.Point(156, 15);
+            this.btnProceedtoPrint.Name = "btnProceedtoPrint";
+            this.btnProceedtoPrint.Size = new System.Drawing.Size(160, 28);
+            this.btnProceedtoPrint.TabIndex = 31;
+            this.btnProceedtoPrint.Text = "&Proceed to Print";
+            this.btnProceedtoPrint.Click += new System.EventHandler(this.btnProceedtoPrint_Click);
+            // 
+            // BtnExit
+            // 
+            this.BtnExit.Location = new System.Drawing.Point(866, 15);
+            this.BtnExit.Name = "BtnExit";
+            this.BtnExit.Size = new System.Drawing.Size(100, 28);
+            this.BtnExit.TabIndex = 32;
+            this.BtnExit.Text = "E&xit";
+            this.BtnExit.UseVisualStyleBackColor = true;
+            this.BtnExit.Click += new System.EventHandler(this.BtnExit_Click);
+            // 
+            // txtSetGridText
+            // 
+            this.txtSetGridText.Location = new System.Drawing.Point(100, 200);
+            this.txtSetGridText.Name = "txtSetGridText";
+            this.txtSetGridText.Size = new System.Drawing.Size(100, 20);
+            this.txtSetGridText.TabIndex = 33;
+            this.txtSetGridText.Visible = false;
+            this.txtSetGridText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSetGridText_KeyDown);
+            this.txtSetGridText.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSetGridText_KeyPress);
+            this.txtSetGridText.TextChanged += new System.EventHandler(this.txtSetGridText_TextChanged);
+            this.txtSetGridText.Leave += new System.EventHandler(this.txtSetGridText_Leave);
+            // 
+            // mskChequeDate
+            // 
+            this.mskChequeDate.Location = new System.Drawing.Point(100, 200);
+            this.mskChequeDate.Mask = "00/00/0000";
+            this.mskChequeDate.Name = "mskChequeDate";
+            this.mskChequeDate.Size = new System.Drawing.Size(90, 20);
+            this.mskChequeDate.TabIndex = 34;
+            this.mskChequeDate.Visible = false;
+            this.mskChequeDate.Enter += new System.EventHandler(this.mskChequeDate_Enter);
+            // 
+            // cmbConfirm
+            // 
+            this.cmbConfirm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbConfirm.Location = new System.Drawing.Point(100, 200);
+            this.cmbConfirm.Name = "cmbConfirm";
+            this.cmbConfirm.Size = new System.Drawing.Size(100, 21);
+            this.cmbConfirm.TabIndex = 35;
+            this.cmbConfirm.Visible = false;
+            // 
+            // chkAccountPayee
+            // 
+            this.chkAccountPayee.Location = new System.Drawing.Point(100, 200);
+            this.chkAccountPayee.Name = "chkAccountPayee";
+            this.chkAccountPayee.Size = new System.Drawing.Size(20, 17);
+            this.chkAccountPayee.TabIndex = 36;
+            this.chkAccountPayee.UseVisualStyleBackColor = true;
+            this.chkAccountPayee.Visible = false;
+            // 
+            // pnlViewPreviouslyPrintedCheques
+            // 
+            this.pnlViewPreviouslyPrintedCheques.Controls.Add(this.panel4);
+            this.pnlViewPreviouslyPrintedCheques.Controls.Add(this.ViewGridLoadedRecords);
+            this.pnlViewPreviouslyPrintedCheques.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlViewPreviouslyPrintedCheques.Location = new System.Drawing.Point(765, 290);
+            this.pnlViewPreviouslyPrintedCheques.Name = "pnlViewPreviouslyPrintedCheques";
+            this.pnlViewPreviouslyPrintedCheques.Size = new System.Drawing.Size(215, 220);
+            this.pnlViewPreviouslyPrintedCheques.TabIndex = 37;
+            this.pnlViewPreviouslyPrintedCheques.Visible = false;
+            // 
+            // panel4
+            // 
+            this.panel4.Controls.Add(this.btnCloseViewLoadedRecords);
+            this.panel4.BackColor = System.Drawing.Color.SteelBlue;
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(213, 26);
+            this.panel4.TabIndex = 38;
+            // 
+            // btnCloseViewLoadedRecords
+            // 
+            this.btnCloseViewLoadedRecords.Location = new System.Drawing.Point(186, 2);
+            this.btnCloseViewLoadedRecords.Name = "btnCloseViewLoadedRecords";
+            this.btnCloseViewLoadedRecords.Size = new System.Drawing.Size(24, 22);
+            this.btnCloseViewLoadedRecords.TabIndex = 39;
+            this.btnCloseViewLoadedRecords.Text = "X";
+            this.btnCloseViewLoadedRecords.UseVisualStyleBackColor = true;
+            // 
+            // ViewGridLoadedRecords
+            // 
+            this.ViewGridLoadedRecords.Location = new System.Drawing.Point(0, 28);
+            this.ViewGridLoadedRecords.Name = "ViewGridLoadedRecords";
+            this.ViewGridLoadedRecords.Size = new System.Drawing.Size(213, 190);
+            this.ViewGridLoadedRecords.TabIndex = 40;
+            // 
+            // grpHeader
+            // 
+            this.grpHeader.Controls.Add(this.label6);
+            this.grpHeader.Controls.Add(this.cmbAccount);
+            this.grpHeader.Controls.Add(this.pnlDivider);
+            this.grpHeader.Controls.Add(this.label9);
+            this.grpHeader.Controls.Add(this.cmbStartingChequeNo);
+            this.grpHeader.Controls.Add(this.lblChequeLeavesAvailable);
+            this.grpHeader.Controls.Add(this.lnkPreviouslyPrintedCheques);
+            this.grpHeader.Controls.Add(this.lnkViewIssuedCheques);
+            this.grpHeader.Controls.Add(this.label13);
+            this.grpHeader.Controls.Add(this.mskDefaultDate);
+            this.grpHeader.Controls.Add(this.label52);
+            this.grpHeader.Controls.Add(this.panel2);
+            this.grpHeader.Location = new System.Drawing.Point(8, 2);
+            this.grpHeader.Name = "grpHeader";
+            this.grpHeader.Size = new System.Drawing.Size(976, 78);
+            this.grpHeader.TabIndex = 41;
+            this.grpHeader.TabStop = false;
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(10, 20);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(90, 16);
+            this.label6.TabIndex = 42;
+            this.label6.Text = "Account :";
+            // 
+            // cmbAccount
+            // 
+            this.cmbAccount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbAccount.Location = new System.Drawing.Point(105, 17);
+            this.cmbAccount.Name = "cmbAccount";
+            this.cmbAccount.Size = new System.Drawing.Size(370, 21);
+            this.cmbAccount.TabIndex = 43;
+            this.cmbAccount.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbAccount_KeyDown);
+            this.cmbAccount.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbAccount_KeyPress);
+            this.cmbAccount.SelectedIndexChanged += new System.EventHandler(this.cmbAccount_SelectedIndexChanged);
+            this.cmbAccount.Validating += new System.ComponentModel.CancelEventHandler(this.cmbAccount_Validating);
+            // 
+            // pnlDivider
+            // 
+            this.pnlDivider.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pnlDivider.Location = new System.Drawing.Point(485, 12);
+            this.pnlDivider.Name = "pnlDivider";
+            this.pnlDivider.Size = new System.Drawing.Size(2, 58);
+            this.pnlDivider.TabIndex = 44;
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(497, 20);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(90, 16);
+            this.label9.TabIndex = 45;
+            this.label9.Text = "Cheque Book :";
+            // 
+            // cmbStartingChequeNo
+            // 
+            this.cmbStartingChequeNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbStartingChequeNo.Location = new System.Drawing.Point(590, 17);
+            this.cmbStartingChequeNo.Name = "cmbStartingChequeNo";
+            this.cmbStartingChequeNo.Size = new System.Drawing.Size(200, 21);
+            this.cmbStartingChequeNo.TabIndex = 46;
+            this.cmbStartingChequeNo.Validating += new System.ComponentModel.CancelEventHandler(this.cmbStartingChequeNo_Validating);
+            this.cmbStartingChequeNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbStartingChequeNo_KeyPress);
+            this.cmbStartingChequeNo.SelectedIndexChanged += new System.EventHandler(this.cmbStartingChequeNo_SelectedIndexChanged);
+            // 
+            // lblChequeLeavesAvailable
+            // 
+            this.lblChequeLeavesAvailable.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.lblChequeLeavesAvailable.Location = new System.Drawing.Point(800, 20);
+            this.lblChequeLeavesAvailable.Name = "lblChequeLeavesAvailable";
+            this.lblChequeLeavesAvailable.Size = new System.Drawing.Size(170, 16);
+            this.lblChequeLeavesAvailable.TabIndex = 47;
+            this.lblChequeLeavesAvailable.Visible = false;
+            // 
+            // lnkPreviouslyPrintedCheques
+            // 
+            this.lnkPreviouslyPrintedCheques.Location = new System.Drawing.Point(590, 50);
+            this.lnkPreviouslyPrintedCheques.Name = "lnkPreviouslyPrintedCheques";
+            this.lnkPreviouslyPrintedCheques.Size = new System.Drawing.Size(200, 16);
+            this.lnkPreviouslyPrintedCheques.TabIndex = 48;
+            this.lnkPreviouslyPrintedCheques.Text = "List of Previous Cheques";
+            this.lnkPreviouslyPrintedCheques.Visible = false;
+            // 
+            // lnkViewIssuedCheques
+            // 
+            this.lnkViewIssuedCheques.Location = new System.Drawing.Point(800, 50);
+            this.lnkViewIssuedCheques.Name = "lnkViewIssuedCheques";
+            this.lnkViewIssuedCheques.Size = new System.Drawing.Size(170, 16);
+            this.lnkViewIssuedCheques.TabIndex = 49;
+            this.lnkViewIssuedCheques.Text = "View Issued Cheques";
+            this.lnkViewIssuedCheques.Visible = false;
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(10, 50);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(90, 16);
+            this.label13.TabIndex = 50;
+            this.label13.Text = "Default Date :";
+            // 
+            // mskDefaultDate
+            // 
+            this.mskDefaultDate.Location = new System.Drawing.Point(105, 47);
+            this.mskDefaultDate.Mask = "00/00/0000";
+            this.mskDefaultDate.Name = "mskDefaultDate";
+            this.mskDefaultDate.Size = new System.Drawing.Size(80, 20);
+            this.mskDefaultDate.TabIndex = 51;
+            this.mskDefaultDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mskDefaultDate_KeyPress);
+            this.mskDefaultDate.Leave += new System.EventHandler(this.mskDefaultDate_Leave);
+            this.mskDefaultDate.Validating += new System.ComponentModel.CancelEventHandler(this.mskDefaultDate_Validating);
+            // 
+            // label52
+            // 
+            this.label52.Location = new System.Drawing.Point(190, 50);
+            this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(100, 16);
+            this.label52.TabIndex = 52;
+            this.label52.Text = "(DD/MM/YYYY)";
+            // 
+            // panel2
+            // 
+            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel2.Location = new System.Drawing.Point(10, 72);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(956, 2);
+            this.panel2.TabIndex = 53;
+            // 
+            // grpConfirm
+            // 
+            this.grpConfirm.Controls.Add(this.label8);
+            this.grpConfirm.Controls.Add(this.txtShowAccount);
+            this.grpConfirm.Controls.Add(this.panel3);
+            this.grpConfirm.Controls.Add(this.label10);
+            this.grpConfirm.Controls.Add(this.txtShowChequeBookId);
+            this.grpConfirm.Controls.Add(this.lblConfirmMessage);
+            this.grpConfirm.Controls.Add(this.panel5);
+            this.grpConfirm.Location = new System.Drawing.Point(8, 2);
+            this.grpConfirm.Name = "grpConfirm";
+            this.grpConfirm.Size = new System.Drawing.Size(976, 78);
+            this.grpConfirm.TabIndex = 54;
+            this.grpConfirm.TabStop = false;
+            this.grpConfirm.Visible = false;
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(10, 20);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(90, 16);
+            this.label8.TabIndex = 55;
+            this.label8.Text = "Account :";
+            // 
+            // txtShowAccount
+            // 
+            this.txtShowAccount.Location = new System.Drawing.Point(105, 17);
+            this.txtShowAccount.Name = "txtShowAccount";
+            this.txtShowAccount.ReadOnly = true;
+            this.txtShowAccount.Size = new System.Drawing.Size(370, 20);
+            this.txtShowAccount.TabIndex = 56;
+            // 
+            // panel3
+            // 
+            this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel3.Location = new System.Drawing.Point(485, 12);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(2, 58);
+            this.panel3.TabIndex = 57;
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(497, 20);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(90, 16);
+            this.label10.TabIndex = 58;
+            this.label10.Text = "Cheque Book :";
+            // 
+            // txtShowChequeBookId
+            // 
+            this.txtShowChequeBookId.Location = new System.Drawing.Point(590, 17);
+            this.txtShowChequeBookId.Name = "txtShowChequeBookId";
+            this.txtShowChequeBookId.ReadOnly = true;
+            this.txtShowChequeBookId.Size = new System.Drawing.Size(200, 20);
+            this.txtShowChequeBookId.TabIndex = 59;
+            // 
+            // lblConfirmMessage
+            // 
+            this.lblConfirmMessage.ForeColor = System.Drawing.Color.Red;
+            this.lblConfirmMessage.Location = new System.Drawing.Point(10, 50);
+            this.lblConfirmMessage.Name = "lblConfirmMessage";
+            this.lblConfirmMessage.Size = new System.Drawing.Size(950, 16);
+            this.lblConfirmMessage.TabIndex = 60;
+            this.lblConfirmMessage.Text = "Mark the print status of each cheque (Printed / Damaged / Not Printed) and press Confirm.";
+            // 
+            // panel5
+            // 
+            this.panel5.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel5.Location = new System.Drawing.Point(10, 72);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(956, 2);
+            this.panel5.TabIndex = 61;
+            // 
+            // lblBatchDisplayPrint
+            // 
+            this.lblBatchDisplayPrint.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBatchDisplayPrint.Location = new System.Drawing.Point(10, 88);
+            this.lblBatchDisplayPrint.Name = "lblBatchDisplayPrint";
+            this.lblBatchDisplayPrint.Size = new System.Drawing.Size(560, 18);
+            this.lblBatchDisplayPrint.TabIndex = 62;
+            // 
+            // panel8
+            // 
+            this.panel8.Controls.Add(this.label20);
+            this.panel8.Controls.Add(this.txtChequesforPrintingPrint);
+            this.panel8.Controls.Add(this.label22);
+            this.panel8.Controls.Add(this.txtInQueuePrint);
+            this.panel8.Controls.Add(this.label23);
+            this.panel8.Controls.Add(this.txtAlreadyPrintedPrint);
+            this.panel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel8.Location = new System.Drawing.Point(575, 84);
+            this.panel8.Name = "panel8";
+            this.panel8.Size = new System.Drawing.Size(409, 26);
+            this.panel8.TabIndex = 63;
+            // 
+            // label20
+            // 
+            this.label20.Location = new System.Drawing.Point(4, 5);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(70, 16);
+            this.label20.TabIndex = 64;
+            this.label20.Text = "For Printing";
+            // 
+            // txtChequesforPrintingPrint
+            // 
+            this.txtChequesforPrintingPrint.Location = new System.Drawing.Point(76, 2);
+            this.txtChequesforPrintingPrint.Name = "txtChequesforPrintingPrint";
+            this.txtChequesforPrintingPrint.ReadOnly = true;
+            this.txtChequesforPrintingPrint.Size = new System.Drawing.Size(55, 20);
+            this.txtChequesforPrintingPrint.TabIndex = 65;
+            this.txtChequesforPrintingPrint.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(140, 5);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(60, 16);
+            this.label22.TabIndex = 66;
+            this.label22.Text = "In Queue";
+            // 
+            // txtInQueuePrint
+            // 
+            this.txtInQueuePrint.Location = new System.Drawing.Point(202, 2);
+            this.txtInQueuePrint.Name = "txtInQueuePrint";
+            this.txtInQueuePrint.ReadOnly = true;
+            this.txtInQueuePrint.Size = new System.Drawing.Size(55, 20);
+            this.txtInQueuePrint.TabIndex = 67;
+            this.txtInQueuePrint.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(266, 5);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(80, 16);
+            this.label23.TabIndex = 68;
+            this.label23.Text = "Already Printed";
+            // 
+            // txtAlreadyPrintedPrint
+            // 
+            this.txtAlreadyPrintedPrint.Location = new System.Drawing.Point(348, 2);
+            this.txtAlreadyPrintedPrint.Name = "txtAlreadyPrintedPrint";
+            this.txtAlreadyPrintedPrint.ReadOnly = true;
+            this.txtAlreadyPrintedPrint.Size = new System.Drawing.Size(55, 20);
+            this.txtAlreadyPrintedPrint.TabIndex = 69;
+            this.txtAlreadyPrintedPrint.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // flxgrdDetails
+            // 
+            this.flxgrdDetails.Location = new System.Drawing.Point(10, 114);
+            this.flxgrdDetails.Name = "flxgrdDetails";
+            this.flxgrdDetails.Size = new System.Drawing.Size(745, 379);
+            this.flxgrdDetails.TabIndex = 70;
+            this.flxgrdDetails.ClickEvent += new System.EventHandler(this.flxgrdDetails_ClickEvent);
+            this.flxgrdDetails.KeyPressEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_KeyPressEventHandler(this.flxgrdDetails_KeyPressEvent);
+            this.flxgrdDetails.MouseMoveEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_MouseMoveEventHandler(this.flxgrdDetails_MouseMoveEvent);
+            this.flxgrdDetails.KeyDownEvent += new AxMSHierarchicalFlexGridLib.DMSHFlexGridEvents_KeyDownEventHandler(this.flxgrdDetails_KeyDownEvent);
+            // 
+            // grpFooterMessage
+            // 
+            this.grpFooterMessage.Controls.Add(this.lblTotalCheques);
+            this.grpFooterMessage.Controls.Add(this.label7);
+            this.grpFooterMessage.Controls.Add(this.lblPrinted);
+            this.grpFooterMessage.Controls.Add(this.label5);
+            this.grpFooterMessage.Controls.Add(this.lblDamaged);
+            this.grpFooterMessage.Controls.Add(this.label4);
+            this.grpFooterMessage.Controls.Add(this.lblNotPrinted);
+            this.grpFooterMessage.Controls.Add(this.btnRePrint);
+            this.grpFooterMessage.Location = new System.Drawing.Point(765, 110);
+            this.grpFooterMessage.Name = "grpFooterMessage";
+            this.grpFooterMessage.Size = new System.Drawing.Size(215, 175);
+            this.grpFooterMessage.TabIndex = 71;
+            this.grpFooterMessage.TabStop = false;
+            this.grpFooterMessage.Text = "Summary";
+            this.grpFooterMessage.Visible = false;
+            // 
+            // lblTotalCheques
+            // 
+            this.lblTotalCheques.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTotalCheques.Location = new System.Drawing.Point(10, 22);
+            this.lblTotalCheques.Name = "lblTotalCheques";
+            this.lblTotalCheques.Size = new System.Drawing.Size(195, 16);
+            this.lblTotalCheques.TabIndex = 72;
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(10, 48);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(100, 16);
+            this.label7.TabIndex = 73;
+            this.label7.Text = "Printed :";
+            // 
+            // lblPrinted
+            // 
+            this.lblPrinted.Location = new System.Drawing.Point(120, 48);
+            this.lblPrinted.Name = "lblPrinted";
+            this.lblPrinted.Size = new System.Drawing.Size(80, 16);
+            this.lblPrinted.TabIndex = 74;
+            this.lblPrinted.Text = "0";
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(10, 74);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 16);
+            this.label5.TabIndex = 75;
+            this.label5.Text = "Damaged :";
+            // 
+            // lblDamaged
+            // 
+            this.lblDamaged.Location = new System.Drawing.Point(120, 74);
+            this.lblDamaged.Name = "lblDamaged";
+            this.lblDamaged.Size = new System.Drawing.Size(80, 16);
+            this.lblDamaged.TabIndex = 76;
+            this.lblDamaged.Text = "0";
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(10, 100);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(100, 16);
+            this.label4.TabIndex = 77;
+            this.label4.Text = "Not Printed :";
+            // 
+            // lblNotPrinted
+            // 
+            this.lblNotPrinted.Location = new System.Drawing.Point(120, 100);
+            this.lblNotPrinted.Name = "lblNotPrinted";
+            this.lblNotPrinted.Size = new System.Drawing.Size(80, 16);
+            this.lblNotPrinted.TabIndex = 78;
+            this.lblNotPrinted.Text = "0";
+            // 
+            // btnRePrint
+            // 
+            this.btnRePrint.Location = new System.Drawing.Point(10, 135);
+            this.btnRePrint.Name = "btnRePrint";
+            this.btnRePrint.Size = new System.Drawing.Size(195, 28);
+            this.btnRePrint.TabIndex = 79;
+            this.btnRePrint.Text = "&Re-Print";
+            this.btnRePrint.UseVisualStyleBackColor = true;
+            this.btnRePrint.Visible = false;
+            // 
+            // lblPrintTotalValue
+            // 
+            this.lblPrintTotalValue.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPrintTotalValue.Location = new System.Drawing.Point(10, 496);
+            this.lblPrintTotalValue.Name = "lblPrintTotalValue";
+            this.lblPrintTotalValue.Size = new System.Drawing.Size(745, 16);
+            this.lblPrintTotalValue.TabIndex = 80;
+            this.lblPrintTotalValue.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblPrintTotalValue.Visible = false;
+            // 
+            // grpPrintButtons
+            // 
+            this.grpPrintButtons.Controls.Add(this.BtnSave);
+            this.grpPrintButtons.Controls.Add(this.btnPrintPreview);
+            this.grpPrintButtons.Controls.Add(this.btnViewChequeDesign);
+            this.grpPrintButtons.Controls.Add(this.btnCalculator);
+            this.grpPrintButtons.Controls.Add(this.BtnCancel);
+            this.grpPrintButtons.Controls.Add(this.btnBackToBatch);
+            this.grpPrintButtons.Controls.Add(this.btnExitPrint);
+            this.grpPrintButtons.Location = new System.Drawing.Point(8, 512);
+            this.grpPrintButtons.Name = "grpPrintButtons";
+            this.grpPrintButtons.Size = new System.Drawing.Size(976, 50);
+            this.grpPrintButtons.TabIndex = 81;
+            this.grpPrintButtons.TabStop = false;
+            // 
+            // BtnSave
+            // 
+            this.BtnSave.BackColor = System.Drawing.Color.AliceBlue;
+            this.BtnSave.Location = new System.Drawing.Point(10, 15);
+            this.BtnSave.Name = "BtnSave";
+            this.BtnSave.Size = new System.Drawing.Size(200, 28);
+            this.BtnSave.TabIndex = 82;
+            this.BtnSave.Text = "&Print Cheques";
+            this.BtnSave.Click += new System.EventHandler(this.BtnSave_Click);
+            // 
+            // btnPrintPreview
+            // 
+            this.btnPrintPreview.Location = new System.Drawing.Point(216, 15);
+            this.btnPrintPreview.Name = "btnPrintPreview";
+            this.btnPrintPreview.Size = new System.Drawing.Size(110, 28);
+            this.btnPrintPreview.TabIndex = 83;
+            this.btnPrintPreview.Text = "Pre&view";
+            this.btnPrintPreview.UseVisualStyleBackColor = true;
+            // 
+            // btnViewChequeDesign
+            // 
+            this.btnViewChequeDesign.Location = new System.Drawing.Point(332, 15);
+            this.btnViewChequeDesign.Name = "btnViewChequeDesign";
+            this.btnViewChequeDesign.Size = new System.Drawing.Size(140, 28);
+            this.btnViewChequeDesign.TabIndex = 84;
+            this.btnViewChequeDesign.Text = "View Cheque &Design";
+            this.btnViewChequeDesign.UseVisualStyleBackColor = true;
+            this.btnViewChequeDesign.Visible = false;
+            // 
+            // btnCalculator
+            // 
+            this.btnCalculator.Location = new System.Drawing.Point(478, 15);
+            this.btnCalculator.Name = "btnCalculator";
+            this.btnCalculator.Size = new System.Drawing.Size(100, 28);
+            this.btnCalculator.TabIndex = 85;
+            this.btnCalculator.Text = "Calc&ulator";
+            this.btnCalculator.UseVisualStyleBackColor = true;
+            // 
+            // BtnCancel
+            // 
+            this.BtnCancel.BackColor = System.Drawing.Color.AliceBlue;
+            this.BtnCancel.Location = new System.Drawing.Point(584, 15);
+            this.BtnCancel.Name = "BtnCancel";
+            this.BtnCancel.Size = new System.Drawing.Size(100, 28);
+            this.BtnCancel.TabIndex = 86;
+            this.BtnCancel.Text = "&Cancel";
+            // 
+            // btnBackToBatch
+            // 
+            this.btnBackToBatch.Location = new System.Drawing.Point(690, 15);
+            this.btnBackToBatch.Name = "btnBackToBatch";
+            this.btnBackToBatch.Size = new System.Drawing.Size(130, 28);
+            this.btnBackToBatch.TabIndex = 87;
+            this.btnBackToBatch.Text = "&Back";
+            this.btnBackToBatch.UseVisualStyleBackColor = true;
+            // 
+            // btnExitPrint
+            // 
+            this.btnExitPrint.Location = new System.Drawing.Point(860, 15);
+            this.btnExitPrint.Name = "btnExitPrint";
+            this.btnExitPrint.Size = new System.Drawing.Size(100, 28);
+            this.btnExitPrint.TabIndex = 88;
+            this.btnExitPrint.Text = "E&xit";
+            this.btnExitPrint.UseVisualStyleBackColor = true;
+            this.btnExitPrint.Click += new System.EventHandler(this.BtnExit_Click);
+            // 
+            // pnlView
+            // 
+            this.pnlView.Controls.Add(this.lblBatchView);
+            this.pnlView.Controls.Add(this.panel6);
+            this.pnlView.Controls.Add(this.grpViewButtons);
+            this.pnlView.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlView.Location = new System.Drawing.Point(8, 8);
+            this.pnlView.Name = "pnlView";
+            this.pnlView.Size = new System.Drawing.Size(976, 554);
+            this.pnlView.TabIndex = 89;
+            // 
+            // lblBatchView
+            // 
+            this.lblBatchView.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBatchView.Location = new System.Drawing.Point(15, 15);
+            this.lblBatchView.Name = "lblBatchView";
+            this.lblBatchView.Size = new System.Drawing.Size(940, 70);
+            this.lblBatchView.TabIndex = 90;
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.label15);
+            this.panel6.Controls.Add(this.txtTotalRecordsView);
+            this.panel6.Controls.Add(this.label17);
+            this.panel6.Controls.Add(this.txtDeletedRecordsView);
+            this.panel6.Controls.Add(this.label16);
+            this.panel6.Controls.Add(this.txtChequesforPrintingView);
+            this.panel6.Controls.Add(this.label14);
+            this.panel6.Controls.Add(this.txtAlreadyPrintedView);
+            this.panel6.Controls.Add(this.label11);
+            this.panel6.Controls.Add(this.txtInQueueRecordsView);
+            this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel6.Location = new System.Drawing.Point(15, 95);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(300, 152);
+            this.panel6.TabIndex = 91;
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(8, 11);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(170, 16);
+            this.label15.TabIndex = 92;
+            this.label15.Text = "Total Records";
+            // 
+            // txtTotalRecordsView
+            // 
+            this.txtTotalRecordsView.Location = new System.Drawing.Point(185, 8);
+            this.txtTotalRecordsView.Name = "txtTotalRecordsView";
+            this.txtTotalRecordsView.ReadOnly = true;
+            this.txtTotalRecordsView.Size = new System.Drawing.Size(100, 20);
+            this.txtTotalRecordsView.TabIndex = 93;
+            this.txtTotalRecordsView.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(8, 39);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(170, 16);
+            this.label17.TabIndex = 94;
+            this.label17.Text = "Deleted";
+            // 
+            // txtDeletedRecordsView
+            // 
+            this.txtDeletedRecordsView.Location = new System.Drawing.Point(185, 36);
+            this.txtDeletedRecordsView.Name = "txtDeletedRecordsView";
+            this.txtDeletedRecordsView.ReadOnly = true;
+            this.txtDeletedRecordsView.Size = new System.Drawing.Size(100, 20);
+            this.txtDeletedRecordsView.TabIndex = 95;
+            this.txtDeletedRecordsView.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(8, 67);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(170, 16);
+            this.label16.TabIndex = 96;
+            this.label16.Text = "Cheques for Printing";
+            // 
+            // txtChequesforPrintingView
+            // 
+            this.txtChequesforPrintingView.Location = new System.Drawing.Point(185, 64);
+            this.txtChequesforPrintingView.Name = "txtChequesforPrintingView";
+            this.txtChequesforPrintingView.ReadOnly = true;
+            this.txtChequesforPrintingView.Size = new System.Drawing.Size(100, 20);
+            this.txtChequesforPrintingView.TabIndex = 97;
+            this.txtChequesforPrintingView.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(8, 95);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(170, 16);
+            this.label14.TabIndex = 98;
+            this.label14.Text = "Already Printed";
+            // 
+            // txtAlreadyPrintedView
+            // 
+            this.txtAlreadyPrintedView.Location = new System.Drawing.Point(185, 92);
+            this.txtAlreadyPrintedView.Name = "txtAlreadyPrintedView";
+            this.txtAlreadyPrintedView.ReadOnly = true;
+            this.txtAlreadyPrintedView.Size = new System.Drawing.Size(100, 20);
+            this.txtAlreadyPrintedView.TabIndex = 99;
+            this.txtAlreadyPrintedView.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(8, 123);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(170, 16);
+            this.label11.TabIndex = 100;
+            this.label11.Text = "In Queue";
+            // 
+            // txtInQueueRecordsView
+            // 
+            this.txtInQueueRecordsView.Location = new System.Drawing.Point(185, 120);
+            this.txtInQueueRecordsView.Name = "txtInQueueRecordsView";
+            this.txtInQueueRecordsView.ReadOnly = true;
+            this.txtInQueueRecordsView.Size = new System.Drawing.Size(100, 20);
+            this.txtInQueueRecordsView.TabIndex = 101;
+            this.txtInQueueRecordsView.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // grpViewButtons
+            // 
+            this.grpViewButtons.Controls.Add(this.btnViewQueue);
+            this.grpViewButtons.Controls.Add(this.btnEmptyQueueView);
+            this.grpViewButtons.Controls.Add(this.btnExitViewBatch);
+            this.grpViewButtons.Location = new System.Drawing.Point(15, 480);
+            this.grpViewButtons.Name = "grpViewButtons";
+            this.grpViewButtons.Size = new System.Drawing.Size(944, 55);
+            this.grpViewButtons.TabIndex = 102;
+            this.grpViewButtons.TabStop = false;
+            // 
+            // btnViewQueue
+            // 
+            this.btnViewQueue.Location = new System.Drawing.Point(10, 17);
+            this.btnViewQueue.Name = "btnViewQueue";
+            this.btnViewQueue.Size = new System.Drawing.Size(140, 28);
+            this.btnViewQueue.TabIndex = 103;
+            this.btnViewQueue.Text = "&View Queue";
+            this.btnViewQueue.UseVisualStyleBackColor = true;
+            // 
+            // btnEmptyQueueView
+            // 
+            this.btnEmptyQueueView.Location = new System.Drawing.Point(156, 17);
+            this.btnEmptyQueueView.Name = "btnEmptyQueueView";
+            this.btnEmptyQueueView.Size = new System.Drawing.Size(140, 28);
+            this.btnEmptyQueueView.TabIndex = 104;
+            this.btnEmptyQueueView.Text = "&Empty Queue";
+            this.btnEmptyQueueView.UseVisualStyleBackColor = true;
+            this.btnEmptyQueueView.Click += new System.EventHandler(this.btnEmptyQueue_Click);
+            // 
+            // btnExitViewBatch
+            // 
+            this.btnExitViewBatch.Location = new System.Drawing.Point(834, 17);
+            this.btnExitViewBatch.Name = "btnExitViewBatch";
+            this.btnExitViewBatch.Size = new System.Drawing.Size(100, 28);
+            this.btnExitViewBatch.TabIndex = 105;
+            this.btnExitViewBatch.Text = "E&xit";
+            this.btnExitViewBatch.UseVisualStyleBackColor = true;
+            this.btnExitViewBatch.Click += new System.EventHandler(this.BtnExit_Click);
+            // 
+            // pnlFooter
+            // 
+            this.pnlFooter.BackColor = System.Drawing.Color.SteelBlue;
+            this.pnlFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlFooter.Name = "pnlFooter";
+            this.pnlFooter.Size = new System.Drawing.Size(1000, 8);
+            this.pnlFooter.TabIndex = 106;
+            // 
+            // ErrProvider
+            // 
+            this.ErrProvider.ContainerControl = this;
+            // 
+            // Reprint
+            // 
+            this.Reprint.ContainerControl = this;
+            // 
+            // tmrLoginRefresh
+            // 
+            this.tmrLoginRefresh.Interval = 60000;
+            this.tmrLoginRefresh.Tick += new System.EventHandler(this.tmrLoginRefresh_Tick);
+            // 
+            // TrnBatchPrinting
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 662);
+            this.Controls.Add(this.pnlHeader);
+            this.Controls.Add(this.lblHideTabs);
+            this.Controls.Add(this.tbcBatchPrinting);
+            this.Controls.Add(this.pnlFooter);
+            this.KeyPreview = true;
+            this.Name = "TrnBatchPrinting";
+            this.Text = "Batch Printing";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TrnBatchPrinting_FormClosing);
+            this.Load += new System.EventHandler(this.TrnBatchPrinting_Load);
+            this.pnlFooter.ResumeLayout(false);
+            this.pnlFooter.PerformLayout();
+            this.grpViewButtons.ResumeLayout(false);
+            this.grpViewButtons.PerformLayout();
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            this.pnlView.ResumeLayout(false);
+            this.pnlView.PerformLayout();
+            this.grpPrintButtons.ResumeLayout(false);
+            this.grpPrintButtons.PerformLayout();
+            this.grpFooterMessage.ResumeLayout(false);
+            this.grpFooterMessage.PerformLayout();
+            this.panel8.ResumeLayout(false);
+            this.panel8.PerformLayout();
+            this.panel5.ResumeLayout(false);
+            this.panel5.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            this.grpConfirm.ResumeLayout(false);
+            this.grpConfirm.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.pnlDivider.ResumeLayout(false);
+            this.pnlDivider.PerformLayout();
+            this.grpHeader.ResumeLayout(false);
+            this.grpHeader.PerformLayout();
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.pnlViewPreviouslyPrintedCheques.ResumeLayout(false);
+            this.pnlViewPreviouslyPrintedCheques.PerformLayout();
+            this.grpLoadButtons.ResumeLayout(false);
+            this.grpLoadButtons.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panel7.ResumeLayout(false);
+            this.panel7.PerformLayout();
+            this.tbpPage3.ResumeLayout(false);
+            this.tbpPage3.PerformLayout();
+            this.tbpPage2.ResumeLayout(false);
+            this.tbpPage2.PerformLayout();
+            this.tbpPage1.ResumeLayout(false);
+            this.tbpPage1.PerformLayout();
+            this.tbcBatchPrinting.ResumeLayout(false);
+            this.pnlTitle.ResumeLayout(false);
+            this.pnlTitle.PerformLayout();
+            this.pnlHeader.ResumeLayout(false);
+            this.pnlHeader.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.flxgrdBatchDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.flxgrdDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ErrProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Reprint)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,85 @@
+// Stand-in for System.Data.OleDb.OleDbDataReader: passes the SQLite (or Excel) rows on; a date
+// column gives DateTime as Jet does, read from its ISO text (or the d/M/yyyy text Jet also accepts).
+using System;
+using System.Collections;
+using System.Data.Common;
+using System.Globalization;
+
+namespace System.Data.OleDb
+{
+    public sealed class OleDbDataReader : DbDataReader
+    {
+        private readonly DbDataReader inner;
+        private readonly CommandBehavior behavior;
+        private readonly OleDbConnection connection;
+
+        internal OleDbDataReader(DbDataReader inner, CommandBehavior behavior, OleDbConnection connection)
+        {
+            this.inner = inner;
+            this.behavior = behavior;
+            this.connection = connection;
+        }
+
+        public override object GetValue(int ordinal)
+        {
+            if (inner.GetFieldType(ordinal) == typeof(DateTime) && !(inner is DataTableReader))
+            {
+                if (inner.IsDBNull(ordinal)) return DBNull.Value;
+                DateTime date;
+                if (JetFunctions.TryDate(inner.GetString(ordinal), out date)) return date;
+                throw new OleDbException("The value '" + inner.GetString(ordinal) + "' of column " + inner.GetName(ordinal) + " is not a date.");
+            }
+            return inner.GetValue(ordinal);
+        }
+
+        public override int GetValues(object[] values)
+        {
+            int count = Math.Min(values.Length, FieldCount);
+            for (int i = 0; i < count; i++) values[i] = GetValue(i);
+            return count;
+        }
+
+        public override DateTime GetDateTime(int ordinal) { return Convert.ToDateTime(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override object this[int ordinal] { get { return GetValue(ordinal); } }
+        public override object this[string name] { get { return GetValue(GetOrdinal(name)); } }
+        public override bool GetBoolean(int ordinal) { return Convert.ToBoolean(GetValue(ordinal)); }
+        public override byte GetByte(int ordinal) { return Convert.ToByte(GetValue(ordinal)); }
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) { return inner.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override char GetChar(int ordinal) { return Convert.ToChar(GetValue(ordinal)); }
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) { return inner.GetChars(ordinal, dataOffset, buffer, bufferOffset, length); }
+        public override string GetDataTypeName(int ordinal) { return inner.GetDataTypeName(ordinal); }
+        public override decimal GetDecimal(int ordinal) { return Convert.ToDecimal(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override double GetDouble(int ordinal) { return Convert.ToDouble(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override Type GetFieldType(int ordinal) { return inner.GetFieldType(ordinal); }
+        public override float GetFloat(int ordinal) { return Convert.ToSingle(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override Guid GetGuid(int ordinal) { return inner.GetGuid(ordinal); }
+        public override short GetInt16(int ordinal) { return Convert.ToInt16(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override int GetInt32(int ordinal) { return Convert.ToInt32(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override long GetInt64(int ordinal) { return Convert.ToInt64(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override string GetName(int ordinal) { return inner.GetName(ordinal); }
+        public override int GetOrdinal(string name) { return inner.GetOrdinal(name); }
+        public override string GetString(int ordinal) { return Convert.ToString(GetValue(ordinal), CultureInfo.InvariantCulture); }
+        public override bool IsDBNull(int ordinal) { return inner.IsDBNull(ordinal); }
+        public override int FieldCount { get { return inner.FieldCount; } }
+        public override bool HasRows { get { return inner.HasRows; } }
+        public override bool IsClosed { get { return inner.IsClosed; } }
+        public override int RecordsAffected { get { return inner.RecordsAffected; } }
+        public override int Depth { get { return inner.Depth; } }
+        public override bool NextResult() { return inner.NextResult(); }
+        public override bool Read() { return inner.Read(); }
+        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        public override IEnumerator GetEnumerator() { return new DbEnumerator(this, (behavior & CommandBehavior.CloseConnection) != 0); }
+
+        public override void Close()
+        {
+            inner.Close();
+            if ((behavior & CommandBehavior.CloseConnection) != 0 && connection != null) connection.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Close();
+            base.Dispose(disposing);
+        }
+    }
+}

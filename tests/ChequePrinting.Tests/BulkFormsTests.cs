@@ -1,0 +1,334 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ChequePrinting.Classes;
+using ChequePrinting.FormTrn;
+using Mono.Data.Sqlite;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using Xunit;
+
+namespace ChequePrinting.Tests
+{
+    /// <summary>
+    /// The three bulk printing screens (EMI, payee batch, Excel list), step 1 of each, run under
+    /// Xvfb against a fresh database made from the shipped script. Message boxes are answered by a
+    /// timer and their texts are kept.
+    /// </summary>
+    public class BulkFormsTests : IDisposable
+    {
+        private readonly string strFolder;
+        private readonly string strDatabase;
+
+        public BulkFormsTests()
+        {
+            strFolder = Path.Combine(Path.GetTempPath(), "BulkForms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strFolder);
+            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
+                    cmd.ExecuteNonQuery();
+            }
+            J_Var.J_pDatabaseName = strFolder;
+            // The working table names are set by the main window when it starts.
+            new CP().GET_TEMP_TABLES();
+            Environment.SetEnvironmentVariable("CHEQUE_PRINT_DIR", strFolder);
+        }
+
+        public void Dispose()
+        {
+            SqliteConnection.ClearAllPools();
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        #region EMI
+
+        [Fact]
+        public void EmiScheduleQueuesMonthlyChequesFromTheStartDate()
+        {
+            Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnEMIChequePrinting frmEMI = new TrnEMIChequePrinting())
+            {
+                frmEMI.Show();
+                FillEmi(frmEMI, "CITY FINANCE");
+                Find<Button>(frmEMI, "btnProceedtoPrint").PerformClick();
+
+                Assert.Empty(answers.Texts);
+                Assert.Equal("Print Mode", Find<Label>(frmEMI, "lblSearchMode").Text);
+            }
+            Assert.Equal("E", Convert.ToString(Scalar("SELECT TYPE FROM TRN_BATCH_HEADER WHERE BATCH_HEADER_IDENTIFIER = @p0", "CAR LOAN")));
+            // Each date is the start date plus whole months, clamped to the month's end.
+            List<DateTime> lstDates = Column("SELECT CHEQUE_DATE FROM TRN_EMI_STACK_PRINT ORDER BY CHEQUE_DATE").Select(Convert.ToDateTime).ToList();
+            Assert.Equal(new[] { new DateTime(2025, 1, 31), new DateTime(2025, 2, 28), new DateTime(2025, 3, 31) }, lstDates);
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_EMI_STACK_PRINT, MST_PAYEE WHERE TRN_EMI_STACK_PRINT.PAYEE_ID = MST_PAYEE.PAYEE_ID AND MST_PAYEE.PAYEE_NAME = @p0 AND CHEQUE_AMOUNT = 2500", "CITY FINANCE")));
+        }
+
+        [Fact]
+        public void EmiScheduleWithoutPayeeIsRefused()
+        {
+            Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnEMIChequePrinting frmEMI = new TrnEMIChequePrinting())
+            {
+                frmEMI.Show();
+                FillEmi(frmEMI, "");
+                Find<Button>(frmEMI, "btnProceedtoPrint").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Payee Name - cannot be blank"));
+            }
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_BATCH_HEADER")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_EMI_STACK_PRINT")));
+        }
+
+        private static void FillEmi(Form frmEMI, string strPayee)
+        {
+            Find<TextBox>(frmEMI, "txtPurposeEMI").Text = "CAR LOAN";
+            ComboBox cmbHolder = Find<ComboBox>(frmEMI, "cmbAccountHolder");
+            cmbHolder.SelectedIndex = cmbHolder.FindStringExact("JAYA TRADING");
+            Find<TextBox>(frmEMI, "txtInstallmentAmount").Text = "2500.00";
+            Find<TextBox>(frmEMI, "txtNoOfCheques").Text = "3";
+            Find<MaskedTextBox>(frmEMI, "mskStartDate").Text = "31/01/2025";
+            Find<ComboBox>(frmEMI, "cmbInterval").Text = "Monthly";
+            Find<TextBox>(frmEMI, "txtPayeeName").Text = strPayee;
+        }
+
+        #endregion
+
+        #region Batch
+
+        [Fact]
+        public void PayeeBatchIsLoadedIntoTheQueue()
+        {
+            SeedBatch(1500, 2750.5);
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
+            {
+                frmBatch.Show();
+                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
+                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
+                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
+
+                Assert.Empty(answers.Texts);
+                Assert.Equal("2", Find<TextBox>(frmBatch, "txtInQueue").Text);
+                Assert.True(Find<Button>(frmBatch, "btnProceedtoPrint").Enabled);
+            }
+            Assert.Equal(4250.5, Convert.ToDouble(Scalar("SELECT SUM(CHEQUE_AMOUNT) FROM TRN_STACK_PRINT")));
+        }
+
+        [Fact]
+        public void BatchWithZeroAmountIsNotTakenToPrinting()
+        {
+            SeedBatch(1500, 0);
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
+            {
+                frmBatch.Show();
+                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
+                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
+                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
+                Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("zero amount"));
+                Assert.Equal("Batch Mode", Find<Label>(frmBatch, "lblSearchMode").Text);
+            }
+        }
+
+        private void SeedBatch(double dblFirst, double dblSecond)
+        {
+            long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            long lngBatchId = Insert("INSERT INTO TRN_BATCH_HEADER (BATCH_HEADER_IDENTIFIER, COMPANY_ID, TYPE, HIDE) VALUES (@p0, @p1, 'B', 0)", "PAYROLL", lngCompanyId);
+            long lngFirst = Insert("INSERT INTO MST_PAYEE (PAYEE_NAME, AC_PAYEE_DEFAULT_FLAG) VALUES (@p0, 1)", "CITY FINANCE");
+            long lngSecond = Insert("INSERT INTO MST_PAYEE (PAYEE_NAME, AC_PAYEE_DEFAULT_FLAG) VALUES (@p0, 1)", "ACME LTD");
+            Insert("INSERT INTO TRN_BATCH_DETAIL (BATCH_HEADER_ID, PAYEE_ID, CHEQUE_AMOUNT) VALUES (@p0, @p1, @p2)", lngBatchId, lngFirst, dblFirst);
+            Insert("INSERT INTO TRN_BATCH_DETAIL (BATCH_HEADER_ID, PAYEE_ID, CHEQUE_AMOUNT) VALUES (@p0, @p1, @p2)", lngBatchId, lngSecond, dblSecond);
+        }
+
+        #endregion
+
+        #region Excel
+
+        [Fact]
+        public void ExcelPayeeListIsImportedIntoTheQueue()
+        {
+            Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            string strWorkbook = WriteWorkbook(false, new[] { "CITY FINANCE", "1500" }, new[] { "ACME LTD", "2750.50" });
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
+            {
+                frmExcel.Show();
+                ImportExcel(frmExcel, strWorkbook);
+
+                Assert.Contains(answers.Texts, s => s.Contains("Data loaded from Excel file to Queue"));
+            }
+            Assert.Equal("X", Convert.ToString(Scalar("SELECT TYPE FROM TRN_BATCH_HEADER WHERE BATCH_HEADER_IDENTIFIER = @p0", "MARCH SUPPLIERS")));
+            Assert.Equal(4250.5, Convert.ToDouble(Scalar("SELECT SUM(CHEQUE_AMOUNT) FROM TRN_EXCEL_STACK_PRINT")));
+            Assert.Equal(new[] { "Payee List" }, SheetNames(strWorkbook));
+        }
+
+        [Fact]
+        public void ExcelErrorsAreWrittenBackAndNothingIsQueued()
+        {
+            Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            string strWorkbook = WriteWorkbook(true, new[] { "", "1500", "01/03/2025" }, new[] { "ACME LTD", "2750.50", "31/02/2025" });
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
+            {
+                frmExcel.Show();
+                ImportExcel(frmExcel, strWorkbook);
+
+                Assert.Contains(answers.Texts, s => s.Contains("inconsistent data"));
+            }
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TRN_EXCEL_STACK_PRINT")));
+            using (FileStream fs = File.OpenRead(strWorkbook))
+            {
+                IWorkbook wbErrors = new HSSFWorkbook(fs);
+                ISheet shErrors = wbErrors.GetSheet("Validation Error");
+                Assert.NotNull(shErrors);
+                List<string> lstErrors = Enumerable.Range(4, 2).Select(i => shErrors.GetRow(i).GetCell(1).StringCellValue).ToList();
+                Assert.Contains(lstErrors, s => s.StartsWith("Cell : A2") && s.Contains("Blank/NULL value"));
+                Assert.Contains(lstErrors, s => s.StartsWith("Cell : C3") && s.Contains("Invalid value"));
+            }
+        }
+
+        private static void ImportExcel(Form frmExcel, string strWorkbook)
+        {
+            Find<TextBox>(frmExcel, "txtListDescription").Text = "MARCH SUPPLIERS";
+            ComboBox cmbHolder = Find<ComboBox>(frmExcel, "cmbAccountHolder");
+            cmbHolder.SelectedIndex = cmbHolder.FindStringExact("JAYA TRADING");
+            Find<TextBox>(frmExcel, "txtExcelPath").Text = strWorkbook;
+            Find<Button>(frmExcel, "btnLoadRecordsBatch").PerformClick();
+        }
+
+        private string WriteWorkbook(bool blnWithDate, params string[][] arrRows)
+        {
+            string strWorkbook = Path.Combine(strFolder, "Payees.xls");
+            IWorkbook wbPayees = new HSSFWorkbook();
+            ISheet shPayees = wbPayees.CreateSheet("Payee List");
+            string[] arrHeader = blnWithDate ? new[] { "PAYEE NAME", "PAYEE AMOUNT", "CHEQUE DATE (DD/MM/YYYY)" } : new[] { "PAYEE NAME", "PAYEE AMOUNT" };
+            List<string[]> lstRows = new List<string[]> { arrHeader };
+            lstRows.AddRange(arrRows);
+            for (int i = 0; i < lstRows.Count; i++)
+            {
+                IRow rwPayee = shPayees.CreateRow(i);
+                for (int j = 0; j < lstRows[i].Length; j++)
+                    if (lstRows[i][j] != "") rwPayee.CreateCell(j).SetCellValue(lstRows[i][j]);
+            }
+            using (FileStream fs = File.Create(strWorkbook))
+                wbPayees.Write(fs);
+            return strWorkbook;
+        }
+
+        private static string[] SheetNames(string strWorkbook)
+        {
+            using (FileStream fs = File.OpenRead(strWorkbook))
+            {
+                IWorkbook wbPayees = new HSSFWorkbook(fs);
+                return Enumerable.Range(0, wbPayees.NumberOfSheets).Select(wbPayees.GetSheetName).ToArray();
+            }
+        }
+
+        #endregion
+
+        #region Helpers
+
+        private static string FindScript()
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
+                if (File.Exists(strScript)) return strScript;
+            }
+            throw new FileNotFoundException("ChequePrinting.sql");
+        }
+
+        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
+        {
+            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
+            for (int i = 0; i < args.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        private long Insert(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    cmd.ExecuteNonQuery();
+                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", cnn))
+                    return Convert.ToInt64(cmd.ExecuteScalar());
+            }
+        }
+
+        private object Scalar(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
+        private List<object> Column(string strSQL, params object[] args)
+        {
+            DataTable dtRows = new DataTable();
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
+                    adp.Fill(dtRows);
+            }
+            return dtRows.Rows.Cast<DataRow>().Select(dr => dr[0]).ToList();
+        }
+
+        private static T Find<T>(Form frm, string strName) where T : Control
+        {
+            return (T)frm.Controls.Find(strName, true).Single();
+        }
+
+        /// <summary>
+        /// Answers every modal box that opens while it lives and keeps its text: "No" to the offer
+        /// to open the workbook in another program, "Yes" to everything else.
+        /// </summary>
+        private sealed class MessageAnswers : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly Timer tmrAnswer = new Timer();
+
+            public MessageAnswers()
+            {
+                tmrAnswer.Interval = 100;
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
+                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        string strText = fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text;
+                        Texts.Add(strText);
+                        frm.DialogResult = strText.Contains("open and view") ? DialogResult.No : DialogResult.Yes;
+                    }
+                };
+                tmrAnswer.Start();
+            }
+
+            public void Dispose()
+            {
+                tmrAnswer.Stop();
+                tmrAnswer.Dispose();
+            }
+        }
+
+        #endregion
+    }
+}

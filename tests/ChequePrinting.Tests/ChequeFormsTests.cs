@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ChequePrinting.Classes;
+using ChequePrinting.FormMst;
+using ChequePrinting.FormTrn;
+using Mono.Data.Sqlite;
+using Xunit;
+
+
+namespace ChequePrinting.Tests
+{
+    /// <summary>
+    /// The cheque design, print and incomplete-cheque screens, run under Xvfb against a fresh
+    /// database made from the shipped script. Message boxes are answered "Yes" by a timer and
+    /// their texts are kept.
+    /// </summary>
+    public class ChequeFormsTests : IDisposable
+    {
+        private readonly string strFolder;
+        private readonly string strDatabase;
+        private readonly string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
+
+        public ChequeFormsTests()
+        {
+            strFolder = Path.Combine(Path.GetTempPath(), "ChequeForms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strFolder);
+            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
+                    cmd.ExecuteNonQuery();
+            }
+            J_Var.J_pDatabaseName = strFolder;
+            // The working-table names are set once at start-up by the main window.
+            new CP().GET_TEMP_TABLES();
+            Environment.SetEnvironmentVariable("CHEQUE_PRINT_DIR", strFolder);
+        }
+
+        public void Dispose()
+        {
+            SqliteConnection.ClearAllPools();
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        #region Cheque design
+
+        [Fact]
+        public void ChequeDesignSavedWithItsFieldPositions()
+        {
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            using (MessageAnswers answers = new MessageAnswers())
+            using (MstChequeDesign frmDesign = new MstChequeDesign())
+            {
+                frmDesign.Show();
+                Find<Button>(frmDesign, "BtnAdd").PerformClick();
+                ComboBox cmbBank = Find<ComboBox>(frmDesign, "cmbBank");
+                cmbBank.SelectedIndex = cmbBank.FindStringExact("STATE BANK");
+                Find<TextBox>(frmDesign, "txtChequeDesignIdentifier").Text = "SB STANDARD";
+                Find<TextBox>(frmDesign, "txtPayeeDate").Location = new System.Drawing.Point(300, 50);
+                Find<TextBox>(frmDesign, "txtChequeAmount").Width = 120;
+                Find<Button>(frmDesign, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Information has been recorded."));
+            }
+            DataRow drDesign = Row("SELECT * FROM MST_CHEQUE_DESIGN WHERE CHEQUE_DESIGN_IDENTIFIER = @p0", "SB STANDARD");
+            Assert.Equal(lngBankId, Convert.ToInt64(drDesign["BANK_ID"]));
+            Assert.Equal(300, Convert.ToInt32(drDesign["DATE_LEFT"]));
+            Assert.Equal(50, Convert.ToInt32(drDesign["DATE_TOP"]));
+            Assert.Equal(120, Convert.ToInt32(drDesign["AMOUNT_WIDTH"]));
+        }
+
+        [Fact]
+        public void ChequeDesignWithoutIdentifierIsRefused()
+        {
+            Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            using (MessageAnswers answers = new MessageAnswers())
+            using (MstChequeDesign frmDesign = new MstChequeDesign())
+            {
+                frmDesign.Show();
+                Find<Button>(frmDesign, "BtnAdd").PerformClick();
+                ComboBox cmbBank = Find<ComboBox>(frmDesign, "cmbBank");
+                cmbBank.SelectedIndex = cmbBank.FindStringExact("STATE BANK");
+                Find<Button>(frmDesign, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Cheque Design Identifier - cannot be blank"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM MST_CHEQUE_DESIGN"));
+        }
+
+        #endregion
+
+        #region Print cheques
+
+        [Fact]
+        public void PrintChequeQueuesThePayeeAndAmount()
+        {
+            long lngBookId = SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnPrintCheque frmPrint = new TrnPrintCheque())
+            {
+                frmPrint.Show();
+                Control flxgrdDetails = Find<Control>(frmPrint, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 3, "ACME TRADERS");
+                SetCell(flxgrdDetails, 1, 5, "1500.50");
+                SetCell(flxgrdDetails, 1, 7, strToday);
+                Find<Button>(frmPrint, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Are you sure to Print?"));
+            }
+            DataRow drQueued = Row("SELECT * FROM TEMP_CHEQUE_PRINT WHERE CHEQUE_BOOK_HEADER_ID = @p0 AND PAYEE_ID > 0", lngBookId);
+            Assert.Equal(1500.50, Convert.ToDouble(drQueued["CHEQUE_AMOUNT"]), 2);
+            Assert.Equal(1501.0, Convert.ToDouble(drQueued["NOT_OVER_AMOUNT"]), 2);
+            Assert.Equal(100001L, Convert.ToInt64(drQueued["CHEQUE_NO"]));
+            Assert.Equal("ACME TRADERS", Convert.ToString(Scalar("SELECT PAYEE_NAME FROM MST_PAYEE WHERE PAYEE_ID = @p0", drQueued["PAYEE_ID"])));
+        }
+
+        [Fact]
+        public void PrintChequeWithoutPayeeIsRefused()
+        {
+            SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnPrintCheque frmPrint = new TrnPrintCheque())
+            {
+                frmPrint.Show();
+                Control flxgrdDetails = Find<Control>(frmPrint, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 5, "1500.50");
+                SetCell(flxgrdDetails, 1, 7, strToday);
+                Find<Button>(frmPrint, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Enter Payee Name"));
+                Assert.DoesNotContain(answers.Texts, s => s.Contains("Are you sure to Print?"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TEMP_CHEQUE_PRINT"));
+        }
+
+        #endregion
+
+        #region Incomplete cheques
+
+        [Fact]
+        public void IncompleteChequeIsPreparedWithItsNotOverAmount()
+        {
+            long lngBookId = SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnIncompleteCheque frmIncomplete = new TrnIncompleteCheque())
+            {
+                frmIncomplete.Show();
+                Control flxgrdDetails = Find<Control>(frmIncomplete, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 3, "ACME TRADERS");
+                SetCell(flxgrdDetails, 1, 6, "2000");
+                SetCell(flxgrdDetails, 1, 7, strToday);
+                Find<Button>(frmIncomplete, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Are you sure to Print?"));
+            }
+            DataRow drQueued = Row("SELECT * FROM TEMP_CHEQUE_PRINT WHERE CHEQUE_BOOK_HEADER_ID = @p0 AND INCOMPLETE_FLAG = 1", lngBookId);
+            Assert.Equal(0.0, Convert.ToDouble(drQueued["CHEQUE_AMOUNT"]), 2);
+            Assert.Equal(2000.0, Convert.ToDouble(drQueued["NOT_OVER_AMOUNT"]), 2);
+            Assert.True(Convert.ToInt64(drQueued["PAYEE_ID"]) > 0);
+        }
+
+        [Fact]
+        public void IncompleteChequeRefusesAFullyFilledCheque()
+        {
+            SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnIncompleteCheque frmIncomplete = new TrnIncompleteCheque())
+            {
+                frmIncomplete.Show();
+                Control flxgrdDetails = Find<Control>(frmIncomplete, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 3, "ACME TRADERS");
+                SetCell(flxgrdDetails, 1, 5, "1500");
+                SetCell(flxgrdDetails, 1, 7, strToday);
+                Find<Button>(frmIncomplete, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("It is not a Incomplete Cheque"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TEMP_CHEQUE_PRINT"));
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// One account with one cheque book of five blank leaves (100001 to 100005) on a design
+        /// that prints the "not over" amount; the forms open it on their own when it is the only
+        /// book with empty leaves.
+        /// </summary>
+        private long SeedChequeBook()
+        {
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, @p2, @p3, @p4, 0)",
+                lngCompanyId, lngBankId, "0012345678", "MAIN ROAD", "MR");
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER, NOT_OVER_VISIBLE) VALUES (@p0, @p1, 1)", lngBankId, "SB STANDARD");
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 5, 5, 0)",
+                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
+            for (int intLeaf = 1; intLeaf <= 5; intLeaf++)
+                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)",
+                    lngBookId, intLeaf, 100000 + intLeaf);
+            return lngBookId;
+        }
+
+        private static string FindScript()
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
+                if (File.Exists(strScript)) return strScript;
+            }
+            throw new FileNotFoundException("ChequePrinting.sql");
+        }
+
+        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
+        {
+            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
+            for (int i = 0; i < args.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        private long Insert(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    cmd.ExecuteNonQuery();
+                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", cnn))
+                    return Convert.ToInt64(cmd.ExecuteScalar());
+            }
+        }
+
+        private object Scalar(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
+        private DataRow Row(string strSQL, params object[] args)
+        {
+            DataTable dtRows = new DataTable();
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
+                    adp.Fill(dtRows);
+            }
+            Assert.Single(dtRows.Rows);
+            return dtRows.Rows[0];
+        }
+
+        /// <summary>
+        /// A control of the form by its field name (GenForm's buttons carry no Name).
+        /// </summary>
+        private static T Find<T>(Form frm, string strName) where T : Control
+        {
+            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
+            {
+                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (fld != null) return (T)fld.GetValue(frm);
+            }
+            throw new ArgumentException(strName);
+        }
+
+        /// <summary>
+        /// Types a value into a cell of the form's flex grid, as the cell editors do.
+        /// </summary>
+        private static void SetCell(Control flxgrd, int intRow, int intCol, string strValue)
+        {
+            flxgrd.GetType().GetMethod("set_TextMatrix", new[] { typeof(int), typeof(int), typeof(string) })
+                .Invoke(flxgrd, new object[] { intRow, intCol, strValue });
+        }
+
+        /// <summary>
+        /// Answers every modal box that opens while it lives with "Yes" and keeps its text.
+        /// </summary>
+        private sealed class MessageAnswers : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly Timer tmrAnswer = new Timer();
+
+            public MessageAnswers()
+            {
+                tmrAnswer.Interval = 100;
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
+                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Texts.Add(fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text);
+                        frm.DialogResult = DialogResult.Yes;
+                    }
+                };
+                tmrAnswer.Start();
+            }
+
+            public void Dispose()
+            {
+                tmrAnswer.Stop();
+                tmrAnswer.Dispose();
+            }
+        }
+
+        #endregion
+    }
+}

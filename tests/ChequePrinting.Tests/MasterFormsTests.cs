@@ -1,0 +1,482 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ChequePrinting.Classes;
+using ChequePrinting.FormGen;
+using ChequePrinting.FormMst;
+using ChequePrinting.FormSys;
+using ChequePrinting.FormTrn;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace ChequePrinting.Tests
+{
+    /// <summary>
+    /// The GenForm screens (cancel / restore, modify cheque no., incomplete-cheque updation,
+    /// preferences, print setup, payee groups), each opened as the main window opens it
+    /// (J_ShowChildForm into an MDI window) under Xvfb, on a fresh database from the shipped
+    /// script seeded with an account, a cheque book and printed cheques. Message boxes are
+    /// answered by a timer and their texts kept.
+    /// </summary>
+    public class MasterFormsTests : IDisposable
+    {
+        private readonly string strFolder;
+        private readonly string strDatabase;
+        private readonly CommonService cmnService = new CommonService();
+        private readonly Form frmMdi = new Form();
+
+        public MasterFormsTests()
+        {
+            strFolder = Path.Combine(Path.GetTempPath(), "MasterForms_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strFolder);
+            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
+                    cmd.ExecuteNonQuery();
+            }
+            J_Var.J_pDatabaseName = strFolder;
+            // As the main window's Load does before any screen opens.
+            CP cp = new CP();
+            cp.GetMachineID();
+            cp.GET_TEMP_TABLES();
+            cp.GetSetup();
+
+            // Account ACME/1234567890 with one book 100-105: 100-102 printed, 103 an incomplete
+            // (manual) leaf, 104-105 unused.
+            Exec("INSERT INTO MST_COMPANY (COMPANY_ID, COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (1, 'ACME TRADERS', 'ACME')");
+            Exec("INSERT INTO MST_BANK (BANK_ID, BANK_NAME, BANK_SHORT_NAME) VALUES (1, 'FIRST BANK', 'FB')");
+            Exec("INSERT INTO MST_CHEQUE_DESIGN (CHEQUE_DESIGN_ID, BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (1, 1, 'FB STANDARD')");
+            Exec("INSERT INTO MST_ACCOUNT (ACCOUNT_ID, COMPANY_ID, BANK_ID, ACCOUNT_TYPE_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME) VALUES (1, 1, 1, 2, '1234567890', 'MAIN STREET', 'MAIN')");
+            Exec("INSERT INTO MST_PAYEE (PAYEE_ID, PAYEE_NAME) VALUES (1, 'JOHN SMITH')");
+            Exec("INSERT INTO MST_PAYEE (PAYEE_ID, PAYEE_NAME) VALUES (2, 'MARY JONES')");
+            Exec("INSERT INTO TRN_CHEQUE_BOOK_HEADER (CHEQUE_HEADER_ID, ACCOUNT_ID, CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES) VALUES (1, 1, 1, '2024-01-02', 100, 6, 2)");
+            for (int intLeaf = 0; intLeaf < 3; intLeaf++)
+                Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_DATE, CHEQUE_AMOUNT, CHEQUE_FLAG, PRINT_DATE, CREATE_DATE) VALUES (1, @p0, @p1, @p2, '2024-01-05', @p3, 1, '2024-01-05', '2024-01-05')",
+                    intLeaf + 1, 100 + intLeaf, 1 + intLeaf % 2, 1000 + intLeaf);
+            Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG, CREATE_DATE) VALUES (1, 4, 103, 8, '2024-01-08')");
+            Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG) VALUES (1, 5, 104, 0)");
+            Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG) VALUES (1, 6, 105, 0)");
+
+            frmMdi.IsMdiContainer = true;
+            frmMdi.Show();
+        }
+
+        public void Dispose()
+        {
+            frmMdi.Dispose();
+            SqliteConnection.ClearAllPools();
+            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+        }
+
+        #region Cancel / restore
+
+        [Fact]
+        public void ChequeCancelledThenRestored()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
+                Find<TextBox>(frm, "txtChequeNo").Text = "101";
+                Find<Button>(frm, "btnSaveAccount").PerformClick();
+                Find<TextBox>(frm, "txtCancellationReasons").Text = "TORN";
+                Find<Button>(frm, "btnYes").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Proceed with Cancellation of the Cheque??"));
+                Assert.Equal(2L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101"));
+                Assert.Equal("TORN", Scalar("SELECT CANCELLATION_REMARKS FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101"));
+
+                Find<TextBox>(frm, "txtChequeNo").Text = "101";
+                Find<Button>(frm, "btnSaveAccount").PerformClick();
+                Find<TextBox>(frm, "txtCancellationReasons").Text = "FOUND";
+                Find<Button>(frm, "btnYes").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("already cancelled, do you want to restore it"));
+            }
+            DataRow drLeaf = Row("SELECT * FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101");
+            Assert.Equal(0L, Convert.ToInt64(drLeaf["CHEQUE_FLAG"]));
+            Assert.Equal(0L, Convert.ToInt64(drLeaf["PAYEE_ID"]));
+            Assert.Equal(3L, Scalar("SELECT EMPTY_LEAVES FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = 1"));
+            Assert.Equal("CANCEL,RESTORE", string.Join(",", Column("SELECT STATUS FROM TRN_CHEQUE_LOG_DETAIL WHERE CHEQUE_NO = 101 ORDER BY LOG_DETAIL_ID")));
+        }
+
+        [Fact]
+        public void CancellationWithoutReasonIsRefused()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
+                Find<TextBox>(frm, "txtChequeNo").Text = "100";
+                Find<Button>(frm, "btnSaveAccount").PerformClick();
+                Find<Button>(frm, "btnYes").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Reasons - Cannot be blank"));
+            }
+            Assert.Equal(1L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 100"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
+        }
+
+        #endregion
+
+        #region Modify cheque no.
+
+        [Fact]
+        public void ChequeNumbersSwappedAndLogged()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = ShowChangeGrid("000100", "000101");
+                Control flxgrdDetails = Find<Control>(frm, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 3, "000101");
+                SetCell(flxgrdDetails, 2, 3, "000100");
+                frm.BtnSave.PerformClick();
+            }
+            // JOHN SMITH's cheque (amount 1000) now carries no. 101, MARY JONES's (1001) no. 100.
+            Assert.Equal(101L, Scalar("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1000"));
+            Assert.Equal(100L, Scalar("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1001"));
+            Assert.Equal("CHANGE CHEQUE NO.", Scalar("SELECT MODULE_AFFECTED FROM TRN_CHEQUE_LOG_HEADER"));
+            Assert.Equal(101L, Scalar("SELECT NEW_CHEQUE_NO FROM TRN_CHEQUE_LOG_DETAIL WHERE CHEQUE_NO = 100"));
+        }
+
+        [Fact]
+        public void ChequeNumberChangedToItselfIsRefused()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = ShowChangeGrid("000100", "000100");
+                SetCell(Find<Control>(frm, "flxgrdDetails"), 1, 3, "000100");
+                frm.BtnSave.PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Cheque No. & Modified Cheque No. cannot be same"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
+        }
+
+        /// <summary>
+        /// Opens Modify Cheque No. and shows the grid for the seeded book's range, as the user does
+        /// with the account, book and From / To combos.
+        /// </summary>
+        private GenForm ShowChangeGrid(string strFrom, string strTo)
+        {
+            GenForm frm = Open(new TrnChangeChequeNo(), "Modify Cheque No.");
+            ComboBox cmbAccount = Find<ComboBox>(frm, "cmbAccount");
+            if (cmbAccount.SelectedIndex <= 0) cmbAccount.SelectedIndex = 1;
+            ComboBox cmbBook = Find<ComboBox>(frm, "cmbStartingChequeNo");
+            if (cmbBook.SelectedIndex <= 0) cmbBook.SelectedIndex = 1;
+            ComboBox cmbFrom = Find<ComboBox>(frm, "cmbFromChequeNo");
+            cmbFrom.SelectedIndex = cmbFrom.FindStringExact(strFrom);
+            ComboBox cmbTo = Find<ComboBox>(frm, "cmbToChequeNo");
+            cmbTo.SelectedIndex = cmbTo.FindStringExact(strTo);
+            Find<Button>(frm, "btnShowGrid").PerformClick();
+            return frm;
+        }
+
+        #endregion
+
+        #region Incomplete cheques - updation
+
+        [Fact]
+        public void IncompleteChequeUpdatedWithPayeeAndAmount()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = OpenIncompleteCheque();
+                Find<TextBox>(frm, "txtPayeeName").Text = "MARY JONES";
+                Find<TextBox>(frm, "txtAmount").Text = "2500";
+                Find<MaskedTextBox>(frm, "mskChequeDate").Text = "15/02/2024";
+                Find<Button>(frm, "BtnSavePayee").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Proceed ??"));
+            }
+            DataRow drLeaf = Row("SELECT * FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103");
+            Assert.Equal(2L, Convert.ToInt64(drLeaf["PAYEE_ID"]));
+            Assert.Equal(2500.0, Convert.ToDouble(drLeaf["CHEQUE_AMOUNT"]), 2);
+            Assert.NotEqual(8L, Convert.ToInt64(drLeaf["CHEQUE_FLAG"]));
+        }
+
+        [Fact]
+        public void IncompleteChequeWithoutAmountIsRefused()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = OpenIncompleteCheque();
+                Find<TextBox>(frm, "txtPayeeName").Text = "MARY JONES";
+                Find<TextBox>(frm, "txtAmount").Text = "0";
+                Find<MaskedTextBox>(frm, "mskChequeDate").Text = "15/02/2024";
+                Find<Button>(frm, "BtnSavePayee").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Cheque Amount - Cannot be zero"));
+            }
+            Assert.Equal(8L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103"));
+        }
+
+        /// <summary>
+        /// Opens the updation screen and picks the incomplete leaf from its list with a double
+        /// click, which puts the screen in Edit Mode.
+        /// </summary>
+        private GenForm OpenIncompleteCheque()
+        {
+            GenForm frm = Open(new TrnUpdationIncompleteCheques(), "Updation of Incomplete Cheques");
+            frm.ViewGrid.CurrentRowIndex = 0;
+            Raise(frm.ViewGrid, "OnDoubleClick");
+            Assert.Equal("Edit Mode", frm.lblMode.Text);
+            return frm;
+        }
+
+        #endregion
+
+        #region Preferences and print setup
+
+        [Fact]
+        public void PreferenceSavedIsReadBackByGetSetup()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new SysSettings(), "Preferences");
+                Find<ComboBox>(frm, "cmbDoubleEntry").Text = "Yes";
+                Find<ComboBox>(frm, "cmbManageOutput").Text = "Show Preview";
+                frm.BtnSave.PerformClick();
+            }
+            new CP().GetSetup();
+            Assert.Equal("Yes", CP.T_pDoubleEntry);
+            Assert.Equal("Show Preview", CP.T_pMANAGE_OUTPUT);
+        }
+
+        [Fact]
+        public void DateValidationWithoutDatesIsRefused()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new SysSettings(), "Preferences");
+                Find<ComboBox>(frm, "cmbDoubleEntry").Text = "Yes";
+                Find<CheckBox>(frm, "chkDateValidation").Checked = true;
+                Find<MaskedTextBox>(frm, "mskFromDate").Text = "";
+                Find<MaskedTextBox>(frm, "mskToDate").Text = "";
+                frm.BtnSave.PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Enter either From Date or To Date"));
+            }
+            Assert.Equal(0L, Scalar("SELECT DOUBLE_ENTRY FROM MST_SETUP"));
+        }
+
+        [Fact]
+        public void PrintPositionSaved()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new SysSetPrint(), "Print Setup");
+                Find<RadioButton>(frm, "rbnLeftTop").Checked = true;
+                frm.BtnSave.PerformClick();
+            }
+            Assert.Equal((long)CP.ePageFeederLR.Left, Scalar("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
+            Assert.Equal((long)CP.ePageFeederTCB.Top, Scalar("SELECT PAGE_FEEDER_TCB FROM MST_SETUP"));
+        }
+
+        [Fact]
+        public void PrintPositionNotSavedWhenNotConfirmed()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.No))
+            {
+                GenForm frm = Open(new SysSetPrint(), "Print Setup");
+                Find<RadioButton>(frm, "rbnLeftTop").Checked = true;
+                frm.BtnSave.PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Proceed ??"));
+            }
+            Assert.Equal(0L, Scalar("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
+        }
+
+        #endregion
+
+        #region Payee groups
+
+        [Fact]
+        public void PayeeGroupCreatedWithItsPayees()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new MstPayeeGroups(), "Payee Groups");
+                ComboBox cmbGroups = Find<ComboBox>(frm, "cmbPayeeGroups");
+                SelectItemData(cmbGroups, 1);
+                TextBox txtGroup = Find<TextBox>(frm, "txtNewPayeeGroup");
+                Raise(txtGroup, "OnEnter");
+                txtGroup.Text = "SUPPLIERS";
+                Find<Button>(frm, "btnSaveGroup").PerformClick();
+
+                Assert.Equal("SUPPLIERS", cmbGroups.Text);
+                DataGridView grdvPayees = Find<DataGridView>(frm, "grdvDescription");
+                foreach (DataGridViewRow dRow in grdvPayees.Rows)
+                    if (Convert.ToString(dRow.Cells[3].Value) == "JOHN SMITH") dRow.Cells[0].Value = true;
+                Find<Button>(frm, "btnSavePayee").PerformClick();
+            }
+            long lngGroupId = (long)Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE_GROUP WHERE PAYEE_GROUP_NAME = 'SUPPLIERS'");
+            Assert.Equal(lngGroupId, Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'JOHN SMITH'"));
+            Assert.Equal(0L, Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'MARY JONES'"));
+        }
+
+        [Fact]
+        public void PayeeGroupWithoutNameIsRefused()
+        {
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = Open(new MstPayeeGroups(), "Payee Groups");
+                SelectItemData(Find<ComboBox>(frm, "cmbPayeeGroups"), 1);
+                Find<Button>(frm, "btnSaveGroup").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Payee Group - cannot be blank"));
+            }
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM MST_PAYEE_GROUP"));
+        }
+
+        private static void SelectItemData(ComboBox cmb, int intItemData)
+        {
+            for (int intIndex = 0; intIndex < cmb.Items.Count; intIndex++)
+                if (Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmb, intIndex) == intItemData)
+                {
+                    cmb.SelectedIndex = intIndex;
+                    return;
+                }
+            throw new ArgumentException(intItemData.ToString());
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// Opens the screen as the main window's menus do.
+        /// </summary>
+        private GenForm Open(GenForm frm, string strTitle)
+        {
+            cmnService.J_ShowChildForm(frm, frmMdi, strTitle);
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// Raises a control event the way the user's focus or mouse would (OnEnter, OnDoubleClick).
+        /// </summary>
+        private static void Raise(Control ctl, string strMethod)
+        {
+            typeof(Control).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { EventArgs.Empty });
+        }
+
+        private static void SetCell(Control flxgrd, int intRow, int intCol, string strValue)
+        {
+            flxgrd.GetType().GetMethod("set_TextMatrix", new[] { typeof(int), typeof(int), typeof(string) })
+                .Invoke(flxgrd, new object[] { intRow, intCol, strValue });
+        }
+
+        private static T Find<T>(Form frm, string strName) where T : Control
+        {
+            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
+            {
+                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (fld != null) return (T)fld.GetValue(frm);
+            }
+            throw new ArgumentException(strName);
+        }
+
+        private static string FindScript()
+        {
+            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
+                if (File.Exists(strScript)) return strScript;
+            }
+            throw new FileNotFoundException("ChequePrinting.sql");
+        }
+
+        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
+        {
+            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
+            for (int i = 0; i < args.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        private void Exec(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    cmd.ExecuteNonQuery();
+            }
+        }
+
+        private object Scalar(string strSQL, params object[] args)
+        {
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                    return cmd.ExecuteScalar();
+            }
+        }
+
+        private DataTable Table(string strSQL, params object[] args)
+        {
+            DataTable dtRows = new DataTable();
+            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
+            {
+                cnn.Open();
+                using (SqliteCommand cmd = Command(cnn, strSQL, args))
+                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
+                    adp.Fill(dtRows);
+            }
+            return dtRows;
+        }
+
+        private DataRow Row(string strSQL, params object[] args)
+        {
+            DataTable dtRows = Table(strSQL, args);
+            Assert.Single(dtRows.Rows);
+            return dtRows.Rows[0];
+        }
+
+        private IEnumerable<string> Column(string strSQL, params object[] args)
+        {
+            return Table(strSQL, args).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0]));
+        }
+
+        /// <summary>
+        /// Answers every modal box that opens while it lives with the given answer and keeps its
+        /// text.
+        /// </summary>
+        private sealed class MessageAnswers : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly Timer tmrAnswer = new Timer();
+
+            public MessageAnswers(DialogResult answer)
+            {
+                tmrAnswer.Interval = 100;
+                tmrAnswer.Tick += (sender, e) =>
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
+                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Texts.Add(fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text);
+                        frm.DialogResult = answer;
+                    }
+                };
+                tmrAnswer.Start();
+            }
+
+            public void Dispose()
+            {
+                tmrAnswer.Stop();
+                tmrAnswer.Dispose();
+            }
+        }
+
+        #endregion
+    }
+}
