@@ -67,7 +67,20 @@ namespace System.Data.OleDb
         public override int Depth { get { return inner.Depth; } }
         public override bool NextResult() { return inner.NextResult(); }
         public override bool Read() { return inner.Read(); }
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        /// <summary>
+        /// The SQLite reader reports the base tables' keys and NOT NULL flags even for the columns
+        /// of an outer join, which DataTable.Load would then enforce; a result set is read as free
+        /// rows, as Jet's are.
+        /// </summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+                foreach (string column in new[] { "IsKey", "IsUnique", "AllowDBNull" })
+                    if (schema.Columns.Contains(column))
+                        row[column] = column == "AllowDBNull";
+            return schema;
+        }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this, (behavior & CommandBehavior.CloseConnection) != 0); }
 
         public override void Close()

@@ -88,7 +88,7 @@ namespace ChequePrinting.Tests
                 Find<Button>(frm, "btnYes").PerformClick();
 
                 Assert.Contains(answers.Texts, s => s.Contains("Proceed with Cancellation of the Cheque??"));
-                Assert.Equal(2L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101"));
+                Assert.Equal(2L, Number("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101"));
                 Assert.Equal("TORN", Scalar("SELECT CANCELLATION_REMARKS FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101"));
 
                 Find<TextBox>(frm, "txtChequeNo").Text = "101";
@@ -101,7 +101,7 @@ namespace ChequePrinting.Tests
             DataRow drLeaf = Row("SELECT * FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 101");
             Assert.Equal(0L, Convert.ToInt64(drLeaf["CHEQUE_FLAG"]));
             Assert.Equal(0L, Convert.ToInt64(drLeaf["PAYEE_ID"]));
-            Assert.Equal(3L, Scalar("SELECT EMPTY_LEAVES FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = 1"));
+            Assert.Equal(3L, Number("SELECT EMPTY_LEAVES FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = 1"));
             Assert.Equal("CANCEL,RESTORE", string.Join(",", Column("SELECT STATUS FROM TRN_CHEQUE_LOG_DETAIL WHERE CHEQUE_NO = 101 ORDER BY LOG_DETAIL_ID")));
         }
 
@@ -117,8 +117,8 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Reasons - Cannot be blank"));
             }
-            Assert.Equal(1L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 100"));
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
+            Assert.Equal(1L, Number("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 100"));
+            Assert.Equal(0L, Number("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
         }
 
         #endregion
@@ -137,10 +137,10 @@ namespace ChequePrinting.Tests
                 frm.BtnSave.PerformClick();
             }
             // JOHN SMITH's cheque (amount 1000) now carries no. 101, MARY JONES's (1001) no. 100.
-            Assert.Equal(101L, Scalar("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1000"));
-            Assert.Equal(100L, Scalar("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1001"));
+            Assert.Equal(101L, Number("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1000"));
+            Assert.Equal(100L, Number("SELECT CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_AMOUNT = 1001"));
             Assert.Equal("CHANGE CHEQUE NO.", Scalar("SELECT MODULE_AFFECTED FROM TRN_CHEQUE_LOG_HEADER"));
-            Assert.Equal(101L, Scalar("SELECT NEW_CHEQUE_NO FROM TRN_CHEQUE_LOG_DETAIL WHERE CHEQUE_NO = 100"));
+            Assert.Equal(101L, Number("SELECT NEW_CHEQUE_NO FROM TRN_CHEQUE_LOG_DETAIL WHERE CHEQUE_NO = 100"));
         }
 
         [Fact]
@@ -154,7 +154,7 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Cheque No. & Modified Cheque No. cannot be same"));
             }
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
+            Assert.Equal(0L, Number("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
         }
 
         /// <summary>
@@ -196,7 +196,8 @@ namespace ChequePrinting.Tests
             DataRow drLeaf = Row("SELECT * FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103");
             Assert.Equal(2L, Convert.ToInt64(drLeaf["PAYEE_ID"]));
             Assert.Equal(2500.0, Convert.ToDouble(drLeaf["CHEQUE_AMOUNT"]), 2);
-            Assert.NotEqual(8L, Convert.ToInt64(drLeaf["CHEQUE_FLAG"]));
+            // Incomplete(M) 8 becomes Updated(M) 10, the codes the previous-cheques list names.
+            Assert.Equal(10L, Convert.ToInt64(drLeaf["CHEQUE_FLAG"]));
         }
 
         [Fact]
@@ -212,7 +213,7 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Cheque Amount - Cannot be zero"));
             }
-            Assert.Equal(8L, Scalar("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103"));
+            Assert.Equal(8L, Number("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103"));
         }
 
         /// <summary>
@@ -261,7 +262,7 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Enter either From Date or To Date"));
             }
-            Assert.Equal(0L, Scalar("SELECT DOUBLE_ENTRY FROM MST_SETUP"));
+            Assert.Equal(0L, Number("SELECT DOUBLE_ENTRY FROM MST_SETUP"));
         }
 
         [Fact]
@@ -273,13 +274,14 @@ namespace ChequePrinting.Tests
                 Find<RadioButton>(frm, "rbnLeftTop").Checked = true;
                 frm.BtnSave.PerformClick();
             }
-            Assert.Equal((long)CP.ePageFeederLR.Left, Scalar("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
-            Assert.Equal((long)CP.ePageFeederTCB.Top, Scalar("SELECT PAGE_FEEDER_TCB FROM MST_SETUP"));
+            Assert.Equal((long)CP.ePageFeederLR.Left, Number("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
+            Assert.Equal((long)CP.ePageFeederTCB.Top, Number("SELECT PAGE_FEEDER_TCB FROM MST_SETUP"));
         }
 
         [Fact]
         public void PrintPositionNotSavedWhenNotConfirmed()
         {
+            long lngBefore = Number("SELECT PAGE_FEEDER_LR FROM MST_SETUP");
             using (MessageAnswers answers = new MessageAnswers(DialogResult.No))
             {
                 GenForm frm = Open(new SysSetPrint(), "Print Setup");
@@ -288,7 +290,7 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Proceed ??"));
             }
-            Assert.Equal(0L, Scalar("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
+            Assert.Equal(lngBefore, Number("SELECT PAGE_FEEDER_LR FROM MST_SETUP"));
         }
 
         #endregion
@@ -314,9 +316,9 @@ namespace ChequePrinting.Tests
                     if (Convert.ToString(dRow.Cells[3].Value) == "JOHN SMITH") dRow.Cells[0].Value = true;
                 Find<Button>(frm, "btnSavePayee").PerformClick();
             }
-            long lngGroupId = (long)Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE_GROUP WHERE PAYEE_GROUP_NAME = 'SUPPLIERS'");
-            Assert.Equal(lngGroupId, Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'JOHN SMITH'"));
-            Assert.Equal(0L, Scalar("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'MARY JONES'"));
+            long lngGroupId = Number("SELECT PAYEE_GROUP_ID FROM MST_PAYEE_GROUP WHERE PAYEE_GROUP_NAME = 'SUPPLIERS'");
+            Assert.Equal(lngGroupId, Number("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'JOHN SMITH'"));
+            Assert.Equal(0L, Number("SELECT PAYEE_GROUP_ID FROM MST_PAYEE WHERE PAYEE_NAME = 'MARY JONES'"));
         }
 
         [Fact]
@@ -330,7 +332,7 @@ namespace ChequePrinting.Tests
 
                 Assert.Contains(answers.Texts, s => s.Contains("Payee Group - cannot be blank"));
             }
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM MST_PAYEE_GROUP"));
+            Assert.Equal(1L, Number("SELECT COUNT(*) FROM MST_PAYEE_GROUP"));
         }
 
         private static void SelectItemData(ComboBox cmb, int intItemData)
@@ -418,6 +420,11 @@ namespace ChequePrinting.Tests
                 using (SqliteCommand cmd = Command(cnn, strSQL, args))
                     return cmd.ExecuteScalar();
             }
+        }
+
+        private long Number(string strSQL, params object[] args)
+        {
+            return Convert.ToInt64(Scalar(strSQL, args));
         }
 
         private DataTable Table(string strSQL, params object[] args)

@@ -561,7 +561,9 @@ namespace ChequePrinting.Classes
                 grdGrid.TableStyles.Clear();
                 grdGrid.TableStyles.Add(tsStyle);
                 grdGrid.ReadOnly = true;
-                grdGrid.DataSource = dtGrid;
+                // Mono's DataGrid reports row 0 as current on an empty list; an empty result binds
+                // nothing, so CurrentRowIndex stays -1 as the forms test it.
+                grdGrid.DataSource = dtGrid.Rows.Count > 0 ? dtGrid : null;
                 return dsGrid;
             }
             catch (Exception ex)

@@ -133,8 +133,8 @@ namespace ChequePrinting.Classes
         Issued = 1,
         Cancelled = 2,
         ManualEntry = 4,
-        Stopped = 9,
-        Duplicate = 10,
+        Stopped = 5,
+        Duplicate = 6,
         Reprint = 100,
         FloatStatus1 = 100
     }
@@ -156,22 +156,22 @@ namespace ChequePrinting.Classes
         CHEQUE_DAMAGED = 2,
         Manual = 4,
         LoadedManual = 4,
-        StopPayment = 9,
-        StopPaymentLoaded = 10,
+        StopPayment = 5,
+        StopPaymentLoaded = 6,
         Loaded = 100
     }
 
     /// <summary>
-    /// The CHEQUE_FLAG codes of incomplete and manually entered leaves, as the incomplete-cheque
-    /// updation screen names them: an updated incomplete cheque is outstanding (code 8), an
-    /// updated manual entry stays manual.
+    /// The CHEQUE_FLAG codes of incomplete leaves, as the incomplete-cheque updation screen names
+    /// them: 7/8 incomplete (prepared / manual), 9/10 updated (prepared / manual), the labels
+    /// TrnViewPreviousCheques shows for them.
     /// </summary>
     public enum ChequeFlag
     {
-        MANUAL_ENTRY = 4,
-        MANUAL_OUTSTDG_CHEQUE = 4,
         FLAG_INCOMPLETE_CHEQUE = 7,
-        OUTSTDG_CHEQUE = 8
+        MANUAL_ENTRY = 8,
+        OUTSTDG_CHEQUE = 9,
+        MANUAL_OUTSTDG_CHEQUE = 10
     }
 
     public enum J_ChequeFlag
@@ -190,7 +190,7 @@ namespace ChequePrinting.Classes
         public const int IsTrue = 1;
         public const int ChequeIssued = 1;
         public const int ChequeCancel = 2;
-        public const int ChequeStandBy = 9;
+        public const int ChequeStandBy = 4;
         public const int ChequeDynamicStandBy = 10;
         public const int ChequePrintStandBy = 100;
     }

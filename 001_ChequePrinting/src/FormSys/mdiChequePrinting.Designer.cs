@@ -68,10 +68,13 @@ namespace ChequePrinting.FormSys
             this.mnuChequeBookWiseDetail = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSepChequeBkDetail = new System.Windows.Forms.ToolStripSeparator();
             this.mnuListofCancelledCheques = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListofManualCheques = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListofPostdatedCheques = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSepCancelledCheques = new System.Windows.Forms.ToolStripSeparator();
             this.mnuBulkPrintingReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEMIPrinting = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBatchPrintingReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuListofChequesPrintedFromBatch = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExcelPrinting = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSepBulkChequePrinting = new System.Windows.Forms.ToolStripSeparator();
             this.listingReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -380,6 +383,8 @@ namespace ChequePrinting.FormSys
             this.mnuChequeBookWiseDetail,
             this.mnuSepChequeBkDetail,
             this.mnuListofCancelledCheques,
+            this.mnuListofManualCheques,
+            this.mnuListofPostdatedCheques,
             this.mnuSepCancelledCheques,
             this.mnuBulkPrintingReport,
             this.mnuSepBulkChequePrinting,
@@ -443,6 +448,20 @@ namespace ChequePrinting.FormSys
             this.mnuListofCancelledCheques.Text = "List of Cancelled Cheques";
             this.mnuListofCancelledCheques.Click += new System.EventHandler(this.mnuListofCancelledCheques_Click);
             // 
+            // mnuListofManualCheques
+            // 
+            this.mnuListofManualCheques.Name = "mnuListofManualCheques";
+            this.mnuListofManualCheques.Size = new System.Drawing.Size(342, 22);
+            this.mnuListofManualCheques.Text = "List of Manual Cheques";
+            this.mnuListofManualCheques.Click += new System.EventHandler(this.mnuListofManualCheques_Click);
+            // 
+            // mnuListofPostdatedCheques
+            // 
+            this.mnuListofPostdatedCheques.Name = "mnuListofPostdatedCheques";
+            this.mnuListofPostdatedCheques.Size = new System.Drawing.Size(342, 22);
+            this.mnuListofPostdatedCheques.Text = "List of Post Dated Cheques";
+            this.mnuListofPostdatedCheques.Click += new System.EventHandler(this.mnuListofPostdatedCheques_Click);
+            // 
             // mnuSepCancelledCheques
             // 
             this.mnuSepCancelledCheques.Name = "mnuSepCancelledCheques";
@@ -453,6 +472,7 @@ namespace ChequePrinting.FormSys
             this.mnuBulkPrintingReport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuEMIPrinting,
             this.mnuBatchPrintingReport,
+            this.mnuListofChequesPrintedFromBatch,
             this.mnuExcelPrinting});
             this.mnuBulkPrintingReport.Name = "mnuBulkPrintingReport";
             this.mnuBulkPrintingReport.Size = new System.Drawing.Size(342, 22);
@@ -471,6 +491,13 @@ namespace ChequePrinting.FormSys
             this.mnuBatchPrintingReport.Size = new System.Drawing.Size(158, 22);
             this.mnuBatchPrintingReport.Text = "Batch Printing";
             this.mnuBatchPrintingReport.Click += new System.EventHandler(this.mnuBatchPrintingReport_Click);
+            // 
+            // mnuListofChequesPrintedFromBatch
+            // 
+            this.mnuListofChequesPrintedFromBatch.Name = "mnuListofChequesPrintedFromBatch";
+            this.mnuListofChequesPrintedFromBatch.Size = new System.Drawing.Size(158, 22);
+            this.mnuListofChequesPrintedFromBatch.Text = "Batch Report";
+            this.mnuListofChequesPrintedFromBatch.Click += new System.EventHandler(this.mnuListofChequesPrintedFromBatch_Click);
             // 
             // mnuExcelPrinting
             // 
@@ -979,6 +1006,8 @@ namespace ChequePrinting.FormSys
         private System.Windows.Forms.ToolStripMenuItem mnuChequeBookWiseDetail;
         private System.Windows.Forms.ToolStripSeparator mnuSepChequeBkDetail;
         private System.Windows.Forms.ToolStripMenuItem mnuListofCancelledCheques;
+        private System.Windows.Forms.ToolStripMenuItem mnuListofManualCheques;
+        private System.Windows.Forms.ToolStripMenuItem mnuListofPostdatedCheques;
         private System.Windows.Forms.ToolStripMenuItem mnuPrintEMICheques;
         private System.Windows.Forms.ToolStripSeparator mnuSepChequeBk;
         private System.Windows.Forms.ToolStripSeparator mnuSepModifyChqCheque;
@@ -1006,6 +1035,7 @@ namespace ChequePrinting.FormSys
         private System.Windows.Forms.ToolStripMenuItem mnuBulkPrintingReport;
         private System.Windows.Forms.ToolStripMenuItem mnuEMIPrinting;
         private System.Windows.Forms.ToolStripMenuItem mnuBatchPrintingReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuListofChequesPrintedFromBatch;
         private System.Windows.Forms.ToolStripMenuItem mnuExcelPrinting;
         public System.Windows.Forms.ToolStripMenuItem mnuIncompleteCheques;
         private System.Windows.Forms.ToolStripMenuItem mnuPrintManualIncompleteCheques;

@@ -527,6 +527,7 @@ namespace ChequePrinting.FormTrn
             this.btnPrintPreview.Text = "Print Pre&view";
             this.btnPrintPreview.BackColor = System.Drawing.Color.AliceBlue;
             this.btnPrintPreview.UseVisualStyleBackColor = false;
+            this.btnPrintPreview.Click += new System.EventHandler(this.btnPrintPreview_Click);
             // 
             // chkAccountPayee
             // 
@@ -590,6 +591,7 @@ namespace ChequePrinting.FormTrn
             this.lnkPreviouslyPrintedCheques.TabIndex = 46;
             this.lnkPreviouslyPrintedCheques.Text = "List of Previous Cheques";
             this.lnkPreviouslyPrintedCheques.Visible = false;
+            this.lnkPreviouslyPrintedCheques.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPreviouslyPrintedCheques_LinkClicked);
             // 
             // btnViewChequeDesign
             // 
