@@ -1492,8 +1492,8 @@ namespace ChequePrinting.FormSys
                     "            BACKUP_PATH, " +
                     "            BACKUP_FILE_NAME, " +
                     "            BACKUP_NOTES) VALUES (" +
-                    "            " + cmnService.J_DateOperator() + string.Format("{0:dd/MM/yyyy}", DateTime.Now.Date) + cmnService.J_DateOperator() + ", " +
-                    "           '" + string.Format("{0:hh:mm:ss}", DateTime.Now.TimeOfDay) + "', " +
+                    "            " + cmnService.J_DateOperator() + string.Format("{0:MM/dd/yyyy}", DateTime.Now.Date) + cmnService.J_DateOperator() + ", " +
+                    "           '" + string.Format("{0:hh\\:mm\\:ss}", DateTime.Now.TimeOfDay) + "', " +
                     "           '" + Application.StartupPath.Replace("'", "''") + "', " +
                     "           '" + strBackupFileName.Replace("'", "''") + "', " +
                     "           'DURING UPDATION')";
