@@ -306,12 +306,12 @@ namespace ChequePrinting.Tests
                             Windows.Add(frm.GetType().Name + ": " + string.Join(", ", frm.MdiChildren.Select(frmChild => frmChild.Name)));
                             // The exit is taken as confirmed, so closing asks nothing.
                             CP.MDIExit = true;
-                            frm.Close();
+                            frm.DialogResult = DialogResult.Cancel;
                         }
                         else
                         {
                             Windows.Add(frm.GetType().Name);
-                            frm.Close();
+                            frm.DialogResult = DialogResult.Cancel;
                         }
                     }
                 };

@@ -92,10 +92,10 @@ namespace ChequePrinting.FormCmn
 
                if (txtPassword.Text == ChequePrinting.T_GeneratePassword(DaScriptDate))
                     {
-                        Close();
-                        Dispose();
+                        Hide();
                         Classes.J_Var.frmMain = new FormSys.mdiChequePrinting();
                         Classes.J_Var.frmMain.ShowDialog();
+                        Close();
                     }
                     else 
                     {
@@ -123,10 +123,10 @@ namespace ChequePrinting.FormCmn
 
                         if (ds.Tables[0].Rows.Count > 0)
                         {
-                            Close();
-                            Dispose();
+                            Hide();
                             Classes.J_Var.frmMain = new FormSys.mdiChequePrinting();
                             Classes.J_Var.frmMain.ShowDialog();
+                            Close();
                         }
                         else
                         {
