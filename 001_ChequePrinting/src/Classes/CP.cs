@@ -239,9 +239,9 @@ namespace ChequePrinting.Classes
 
                 DataSet dsSetup;
                 if (T_pPackageType == (int)ePackageType.Network && T_pMACHINE_ID > 0)
-                    dsSetup = T_ReturnDataSet(dmlService, strSQL + "WHERE MACHINE_ID = ?", T_pMACHINE_ID);
+                    dsSetup = dmlService.J_ExecSqlReturnDataSetParameters(strSQL + "WHERE MACHINE_ID = ?", T_pMACHINE_ID);
                 else
-                    dsSetup = T_ReturnDataSet(dmlService, strSQL);
+                    dsSetup = dmlService.J_ExecSqlReturnDataSetParameters(strSQL);
 
                 if (dsSetup == null || dsSetup.Tables.Count == 0 || dsSetup.Tables[0].Rows.Count == 0)
                     return false;
@@ -278,8 +278,8 @@ namespace ChequePrinting.Classes
                 T_pPAGE_FEEDER_CRL = cmnService.J_ReturnInt32Value(Convert.ToString(drSetup["PAGE_FEEDER_LR"]));
                 T_pPAGE_FEEDER_TB = cmnService.J_ReturnInt32Value(Convert.ToString(drSetup["PAGE_FEEDER_TCB"]));
 
-                T_pMinorCurrency = Convert.ToString(T_ReturnScalar(dmlService, "SELECT MINOR FROM MST_CURRENCY WHERE CURRENCY_ID = ?",
-                                                    cmnService.J_NullToZero(drSetup["CURRENCY_ID"])));
+                T_pMinorCurrency = Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT MINOR FROM MST_CURRENCY WHERE CURRENCY_ID = ?",
+                                                                                               cmnService.J_NullToZero(drSetup["CURRENCY_ID"])));
 
                 // The NOT OVER box prints this text and the main currency of the country version.
                 T_pDisplayNotOverText = "NOT OVER";
@@ -356,7 +356,7 @@ namespace ChequePrinting.Classes
         {
             using (DMLService dmlService = new DMLService())
             {
-                T_ExecSql(dmlService,
+                dmlService.J_ExecSqlParameters(
                     "UPDATE MST_SETUP SET CHEQUE_FONT = ?, CHEQUE_FONT_SIZE = ?, CHEQUE_FONT_STYLE = ?, CHEQUE_ORIENTATION = ?, " +
                     "       DOUBLE_ENTRY = 0, INWORDS_CASE = 0, PRE_CHEQUE_AMOUNT = 0, COMMA_CHEQUE_AMOUNT = 0, NO_CHEQUE_DISPLAY = 10, " +
                     "       PAYEE_NAME_ALL_CAPS = 0, MANAGE_OUTPUT = 0, SHOW_REMARKS = 0, UNPRECEDE = 0, REUSE = 0, " +
@@ -378,8 +378,8 @@ namespace ChequePrinting.Classes
             long lngMachineId = cmnService.J_ReturnInt64Value(machineId);
             using (DMLService dmlService = new DMLService())
             {
-                string strPassword = Convert.ToString(T_ReturnScalar(dmlService, "SELECT PASSWORD1 FROM MST_SETUP WHERE MACHINE_ID = (SELECT MIN(MACHINE_ID) FROM MST_SETUP)"));
-                if (!T_ExecSql(dmlService, "INSERT INTO MST_SETUP (MACHINE_ID, PASSWORD1) VALUES (?, ?)", lngMachineId, strPassword))
+                string strPassword = Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT PASSWORD1 FROM MST_SETUP WHERE MACHINE_ID = (SELECT MIN(MACHINE_ID) FROM MST_SETUP)"));
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_SETUP (MACHINE_ID, PASSWORD1) VALUES (?, ?)", lngMachineId, strPassword))
                     return;
             }
             ResetPreferences(lngMachineId);
@@ -575,7 +575,7 @@ namespace ChequePrinting.Classes
         {
             using (DMLService dmlService = new DMLService())
             {
-                return (int)cmnService.J_NullToZero(T_ReturnScalar(dmlService,
+                return (int)cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters(
                     "SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_FLAG IN (?, ?)",
                     J_Enum_Cheque.CHEQUE_FLAG.PRINTED, J_Enum_Cheque.CHEQUE_FLAG.BATCH_PRINT));
             }
@@ -589,7 +589,7 @@ namespace ChequePrinting.Classes
         {
             using (DMLService dmlService = new DMLService())
             {
-                return (int)cmnService.J_NullToZero(T_ReturnScalar(dmlService,
+                return (int)cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters(
                     "SELECT COUNT(*) FROM TRN_CHEQUE_LOG_DETAIL WHERE STATUS_ID = ?", 5));
             }
         }
@@ -607,7 +607,7 @@ namespace ChequePrinting.Classes
         {
             using (DMLService dmlService = new DMLService())
             {
-                DataSet dsLock = T_ReturnDataSet(dmlService,
+                DataSet dsLock = dmlService.J_ExecSqlReturnDataSetParameters(
                     "SELECT PRINT_USER_SERIAL, LAST_UPDATED_TIME FROM TEMP_STACK_CHEQUEBOOK WHERE CHEQUE_HEADER_ID = ?", T_pCHEQUE_HEADER_ID);
                 if (dsLock == null) return false;
 
@@ -631,14 +631,14 @@ namespace ChequePrinting.Classes
                 }
 
                 dmlService.J_BeginTransaction();
-                if (!T_ExecSql(dmlService, "DELETE FROM TEMP_STACK_CHEQUEBOOK WHERE CHEQUE_HEADER_ID = ?", T_pCHEQUE_HEADER_ID))
+                if (!dmlService.J_ExecSqlParameters("DELETE FROM TEMP_STACK_CHEQUEBOOK WHERE CHEQUE_HEADER_ID = ?", T_pCHEQUE_HEADER_ID))
                 {
                     dmlService.J_Rollback();
                     return false;
                 }
-                if (!T_ExecSql(dmlService, "INSERT INTO TEMP_STACK_CHEQUEBOOK (CHEQUE_HEADER_ID, PRINT_USER_SERIAL, LAST_UPDATED_TIME) " +
-                                           "VALUES (?, ?, " + cmnService.J_DateOperator() + GetServerDateTime() + cmnService.J_DateOperator() + ")",
-                                           T_pCHEQUE_HEADER_ID, T_pProductSerial))
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO TEMP_STACK_CHEQUEBOOK (CHEQUE_HEADER_ID, PRINT_USER_SERIAL, LAST_UPDATED_TIME) " +
+                                                    "VALUES (?, ?, " + cmnService.J_DateOperator() + GetServerDateTime() + cmnService.J_DateOperator() + ")",
+                                                    T_pCHEQUE_HEADER_ID, T_pProductSerial))
                 {
                     dmlService.J_Rollback();
                     return false;
@@ -655,7 +655,7 @@ namespace ChequePrinting.Classes
         {
             using (DMLService dmlService = new DMLService())
             {
-                return T_ExecSql(dmlService, "DELETE FROM TEMP_STACK_CHEQUEBOOK WHERE PRINT_USER_SERIAL = ?", T_pProductSerial);
+                return dmlService.J_ExecSqlParameters("DELETE FROM TEMP_STACK_CHEQUEBOOK WHERE PRINT_USER_SERIAL = ?", T_pProductSerial);
             }
         }
 
@@ -728,7 +728,7 @@ namespace ChequePrinting.Classes
                 byte[] bytImage = File.ReadAllBytes(imageFile);
                 using (DMLService dmlService = new DMLService())
                 {
-                    T_ExecSql(dmlService, "UPDATE " + tableName + " SET " + columnName + " = ?", bytImage);
+                    dmlService.J_ExecSqlParameters("UPDATE " + tableName + " SET " + columnName + " = ?", bytImage);
                 }
             }
             catch (Exception ex)
@@ -1132,63 +1132,6 @@ namespace ChequePrinting.Classes
             if (xmlChild == null)
                 xmlChild = (XmlElement)xmlParent.AppendChild(xmlDoc.CreateElement(strName));
             xmlChild.InnerText = strValue;
-        }
-
-        // Puts the values on the shared command as positional (?) parameters.
-        private IDbCommand T_ParameterCommand(DMLService dmlService, object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool T_ExecSql(DMLService dmlService, string strSQL, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = T_ParameterCommand(dmlService, arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strSQL);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object T_ReturnScalar(DMLService dmlService, string strSQL, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = T_ParameterCommand(dmlService, arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strSQL);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet T_ReturnDataSet(DMLService dmlService, string strSQL, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = T_ParameterCommand(dmlService, arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strSQL);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
         }
 
         #endregion

@@ -59,6 +59,18 @@ namespace ChequePrinting.Classes
             return true;
         }
 
+        /// <summary>
+        /// Marks the field with the message, shows the message and puts the focus on the field.
+        /// Always false, so a validation can return it.
+        /// </summary>
+        public bool J_RefuseField(ErrorProvider errProvider, Control ctlField, string strMessage)
+        {
+            errProvider.SetError(ctlField, strMessage);
+            J_UserMessage(strMessage);
+            ctlField.Select();
+            return false;
+        }
+
         #endregion
 
         #region "Values"

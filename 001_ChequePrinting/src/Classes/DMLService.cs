@@ -604,5 +604,114 @@ namespace ChequePrinting.Classes
         }
 
         #endregion
+
+        #region "Parameters"
+
+        /// <summary>
+        /// Puts the values on the shared command as positional (?) parameters, in order (null goes
+        /// as DBNull). The caller takes them off again (Parameters.Clear) when done. Null when the
+        /// database cannot be opened.
+        /// </summary>
+        public IDbCommand J_ParameterCommand(object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_pCommand;
+            if (cmdParameters == null) return null;
+            cmdParameters.Parameters.Clear();
+            foreach (object objValue in arrValues)
+            {
+                IDbDataParameter prmValue = cmdParameters.CreateParameter();
+                prmValue.Value = objValue ?? DBNull.Value;
+                cmdParameters.Parameters.Add(prmValue);
+            }
+            return cmdParameters;
+        }
+
+        /// <summary>
+        /// J_ExecSql with the values as positional (?) parameters. The values are taken off the
+        /// command again afterwards, so the next statement on it starts without any.
+        /// </summary>
+        public bool J_ExecSqlParameters(string strSQL, params object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_ParameterCommand(arrValues);
+            if (cmdParameters == null) return false;
+            try
+            {
+                return J_ExecSql(cmdParameters, strSQL);
+            }
+            finally
+            {
+                cmdParameters.Parameters.Clear();
+            }
+        }
+
+        /// <summary>
+        /// J_ExecSqlReturnScalar with the values as positional (?) parameters.
+        /// </summary>
+        public object J_ExecSqlReturnScalarParameters(string strSQL, params object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_ParameterCommand(arrValues);
+            if (cmdParameters == null) return null;
+            try
+            {
+                return J_ExecSqlReturnScalar(cmdParameters, strSQL);
+            }
+            finally
+            {
+                cmdParameters.Parameters.Clear();
+            }
+        }
+
+        /// <summary>
+        /// J_ExecSqlReturnDataSet with the values as positional (?) parameters.
+        /// </summary>
+        public DataSet J_ExecSqlReturnDataSetParameters(string strSQL, params object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_ParameterCommand(arrValues);
+            if (cmdParameters == null) return null;
+            try
+            {
+                return J_ExecSqlReturnDataSet(strSQL);
+            }
+            finally
+            {
+                cmdParameters.Parameters.Clear();
+            }
+        }
+
+        /// <summary>
+        /// J_ShowDataInGrid with the values as positional (?) parameters.
+        /// </summary>
+        public DataSet J_ShowDataInGridParameters(ref DataGrid grdGrid, string strSQL, string[,] strMatrix, params object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_ParameterCommand(arrValues);
+            if (cmdParameters == null) return null;
+            try
+            {
+                return J_ShowDataInGrid(ref grdGrid, strSQL, strMatrix);
+            }
+            finally
+            {
+                cmdParameters.Parameters.Clear();
+            }
+        }
+
+        /// <summary>
+        /// J_PopulateComboBox (placeholder selected) with the values as positional (?) parameters.
+        /// </summary>
+        public bool J_PopulateComboBoxParameters(string strSQL, ref ComboBox cmbComboBox, params object[] arrValues)
+        {
+            IDbCommand cmdParameters = J_ParameterCommand(arrValues);
+            if (cmdParameters == null) return false;
+            try
+            {
+                return J_PopulateComboBox(cmdParameters, strSQL, ref cmbComboBox, J_ComboBoxSelectedIndex.YES);
+            }
+            finally
+            {
+                cmdParameters.Parameters.Clear();
+            }
+        }
+
+        #endregion
     }
 }

@@ -95,7 +95,7 @@ namespace ChequePrinting.FormCmn
                         Hide();
                         Classes.J_Var.frmMain = new FormSys.mdiChequePrinting();
                         Classes.J_Var.frmMain.ShowDialog();
-                        Close();
+                        Application.Exit();
                     }
                     else 
                     {
@@ -126,7 +126,7 @@ namespace ChequePrinting.FormCmn
                             Hide();
                             Classes.J_Var.frmMain = new FormSys.mdiChequePrinting();
                             Classes.J_Var.frmMain.ShowDialog();
-                            Close();
+                            Application.Exit();
                         }
                         else
                         {

@@ -20,7 +20,7 @@ namespace ChequePrinting.FormMst
     /// updated. With the rubber stamp preference on, the account also keeps its stamp image, which
     /// is copied into the scanned images folder, and its size in millimetres.
     /// </summary>
-    public class MstAccountDetailsNew : ChequePrinting.FormGen.GenForm
+    public class MstAccountDetailsNew : ChequePrinting.FormGen.GenListForm
     {
         #region Controls
 
@@ -69,13 +69,10 @@ namespace ChequePrinting.FormMst
         DateService dtService = new DateService();
         CP ChequePrinting = new CP();
 
-        private long lngSearchId;
-        private DataSet dsetGridClone = new DataSet();
         private string strSQL;
         private string strQuery;
         private string strOrderBy;
         private string[,] strMatrix = null;
-        private bool blnSearchAll = false;
         /// <summary>
         /// The account holder the loaded account had, so its count of accounts is set again when
         /// an edit moves the account to another holder.
@@ -164,7 +161,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnEdit_Click(object sender, EventArgs e)
+        protected override void BtnEdit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -201,12 +198,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Insert_Update_Delete_Data();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
+        protected override void BtnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -222,126 +214,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnDelete_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                // The mode label tells Insert_Update_Delete_Data to delete.
-                lblMode.Text = "Delete Mode";
-                Insert_Update_Delete_Data();
-            }
-            else
-                cmnService.J_UserMessage("Record not found");
-        }
-
-        private void BtnRefresh_Click(object sender, EventArgs e)
-        {
-            BtnCancel_Click(sender, e);
-        }
-
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-            Dispose();
-        }
-
         #endregion Buttons
-
-        #region Search All
-
-        private void txtSearchAll_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Searching is off until Load has finished and while the box holds its placeholder.
-                if (!blnSearchAll)
-                    return;
-
-                if (txtSearchAll.Text == CP.T_pSearchAllText)
-                    return;
-
-                if (txtSearchAll.Text.Length > 0)
-                    txtSearchAll.BackColor = Color.White;
-                else
-                    txtSearchAll.BackColor = Color.AliceBlue;
-
-                ShowGrid(txtSearchAll.Text.Trim());
-            }
-            catch
-            {
-            }
-        }
-
-        private void txtSearchAll_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter in the search box selects the current grid row, as a click does.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                ViewGrid_Click(sender, e);
-        }
-
-        #endregion Search All
-
-        #region ViewGrid
-
-        /// <summary>
-        /// Whether the list has a current row. An empty list can still report row 0 as current,
-        /// so the rows are counted as well.
-        /// </summary>
-        private bool GridHasRow()
-        {
-            return ViewGrid.CurrentRowIndex >= 0 && dsetGridClone != null && dsetGridClone.Tables.Count > 0
-                && ViewGrid.CurrentRowIndex < dsetGridClone.Tables[0].Rows.Count;
-        }
-
-        private void ViewGrid_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-                ViewGrid.Select(ViewGrid.CurrentRowIndex);
-                ViewGrid.Select();
-                ViewGrid.Focus();
-            }
-            else
-                BtnAdd.Focus();
-        }
-
-        private void ViewGrid_DoubleClick(object sender, EventArgs e)
-        {
-            BtnEdit_Click(sender, e);
-        }
-
-        private void ViewGrid_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-
-            if (e.KeyCode == Keys.Return)
-                BtnEdit_Click(sender, e);
-
-            if (e.KeyCode == Keys.Delete)
-                BtnDelete_Click(sender, e);
-        }
-
-        private void ViewGrid_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-        }
-
-        private void ViewGrid_MouseUp(object sender, MouseEventArgs e)
-        {
-            ViewGrid_Click(sender, e);
-        }
-
-        #endregion ViewGrid
-
-        private void Control_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter moves to the next field, as Tab would.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                SendKeys.Send("{tab}");
-        }
 
         private void btnRubberStamp_Click(object sender, EventArgs e)
         {
@@ -363,17 +236,12 @@ namespace ChequePrinting.FormMst
 
         #region GenTask Methods
 
-        private void ControlVisible(bool bVisible)
-        {
-            pnlControls.Visible = bVisible;
-        }
-
         /// <summary>
         /// The bank and account type combos are filled again, so a bank added meanwhile on the bank
         /// master is offered. Setting the search box to its placeholder fires TextChanged, which
         /// ignores the placeholder.
         /// </summary>
-        private void ClearControls()
+        protected override void ClearControls()
         {
             ErrProvider.Clear();
 
@@ -406,44 +274,31 @@ namespace ChequePrinting.FormMst
         /// Lists the accounts; a search text narrows the list to the accounts whose holder, number,
         /// bank or branch holds it.
         /// </summary>
-        private void ShowGrid(string strSearch)
+        protected override void ShowGrid(string strSearch)
         {
+            if (dsetGridClone != null)
+                dsetGridClone.Clear();
             if (strSearch == "")
-                dsetGridClone = ShowDataInGrid(strQuery + "ORDER BY " + strOrderBy);
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + "ORDER BY " + strOrderBy, strMatrix);
             else
-                dsetGridClone = ShowDataInGrid(strQuery + " AND (MST_COMPANY.COMPANY_NAME LIKE ? OR MST_ACCOUNT.ACCOUNT_NUMBER LIKE ? OR MST_BANK.BANK_NAME LIKE ? OR MST_ACCOUNT.BRANCH_NAME LIKE ?) ORDER BY " + strOrderBy,
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + " AND (MST_COMPANY.COMPANY_NAME LIKE ? OR MST_ACCOUNT.ACCOUNT_NUMBER LIKE ? OR MST_BANK.BANK_NAME LIKE ? OR MST_ACCOUNT.BRANCH_NAME LIKE ?) ORDER BY " + strOrderBy, strMatrix,
                     "%" + strSearch + "%", "%" + strSearch + "%", "%" + strSearch + "%", "%" + strSearch + "%");
-        }
-
-        /// <summary>
-        /// Back to the list in View Mode, reloaded.
-        /// </summary>
-        private void BackToList()
-        {
-            lblMode.Text = "View Mode";
-            cmnService.J_StatusButton(this, lblMode.Text);
-            lblSearchMode.Text = "Step 1 of 2";
-
-            ControlVisible(false);
-            ClearControls();
-            ViewGrid.Visible = true;
-            ShowGrid("");
         }
 
         private bool ShowRecord(long Id)
         {
             try
             {
-                DataSet dsShow = ReturnDataSet("SELECT MST_ACCOUNT.COMPANY_ID, MST_COMPANY.COMPANY_NAME, MST_COMPANY.COMPANY_SHORT_NAME, " +
-                                               "       MST_COMPANY.RESPONSIBLE_PERSON_NAME, MST_COMPANY.DESIGNATION, MST_BANK.BANK_NAME, " +
-                                               "       MST_ACCOUNT.ACCOUNT_NUMBER, MST_ACCOUNT.ACCOUNT_TYPE_ID, MST_ACCOUNT.BRANCH_NAME, " +
-                                               "       MST_ACCOUNT.BRANCH_SHORT_NAME, " + cmnService.J_SQLDBFormat("MST_ACCOUNT.DATE_OF_OPENING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_OPENING, " +
-                                               "       MST_ACCOUNT.SIGNATORY, MST_ACCOUNT.REMARKS, MST_ACCOUNT.BLOCK_ACCOUNT, " +
-                                               "       MST_ACCOUNT.RUBBER_STAMP_PATH, MST_ACCOUNT.RUBBER_STAMP_HEIGHT, MST_ACCOUNT.RUBBER_STAMP_WIDTH " +
-                                               "FROM   ((MST_ACCOUNT " +
-                                               "INNER JOIN MST_COMPANY ON MST_ACCOUNT.COMPANY_ID = MST_COMPANY.COMPANY_ID) " +
-                                               "INNER JOIN MST_BANK ON MST_ACCOUNT.BANK_ID = MST_BANK.BANK_ID) " +
-                                               "WHERE  MST_ACCOUNT.ACCOUNT_ID = ?", Id);
+                DataSet dsShow = dmlService.J_ExecSqlReturnDataSetParameters("SELECT MST_ACCOUNT.COMPANY_ID, MST_COMPANY.COMPANY_NAME, MST_COMPANY.COMPANY_SHORT_NAME, " +
+                                                                             "       MST_COMPANY.RESPONSIBLE_PERSON_NAME, MST_COMPANY.DESIGNATION, MST_BANK.BANK_NAME, " +
+                                                                             "       MST_ACCOUNT.ACCOUNT_NUMBER, MST_ACCOUNT.ACCOUNT_TYPE_ID, MST_ACCOUNT.BRANCH_NAME, " +
+                                                                             "       MST_ACCOUNT.BRANCH_SHORT_NAME, " + cmnService.J_SQLDBFormat("MST_ACCOUNT.DATE_OF_OPENING", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DATE_OF_OPENING, " +
+                                                                             "       MST_ACCOUNT.SIGNATORY, MST_ACCOUNT.REMARKS, MST_ACCOUNT.BLOCK_ACCOUNT, " +
+                                                                             "       MST_ACCOUNT.RUBBER_STAMP_PATH, MST_ACCOUNT.RUBBER_STAMP_HEIGHT, MST_ACCOUNT.RUBBER_STAMP_WIDTH " +
+                                                                             "FROM   ((MST_ACCOUNT " +
+                                                                             "INNER JOIN MST_COMPANY ON MST_ACCOUNT.COMPANY_ID = MST_COMPANY.COMPANY_ID) " +
+                                                                             "INNER JOIN MST_BANK ON MST_ACCOUNT.BANK_ID = MST_BANK.BANK_ID) " +
+                                                                             "WHERE  MST_ACCOUNT.ACCOUNT_ID = ?", Id);
                 if (dsShow == null)
                     return false;
 
@@ -536,11 +391,11 @@ namespace ChequePrinting.FormMst
             // In Edit Mode the account itself is left out of the duplicate search.
             object objAccountId;
             if (lblMode.Text == "Edit Mode")
-                objAccountId = ReturnScalar("SELECT ACCOUNT_ID FROM MST_ACCOUNT WHERE ACCOUNT_NUMBER = ? AND BANK_ID = ? AND ACCOUNT_ID <> ?",
-                                            txtAccountNumber.Text.Trim(), VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), lngSearchId);
+                objAccountId = dmlService.J_ExecSqlReturnScalarParameters("SELECT ACCOUNT_ID FROM MST_ACCOUNT WHERE ACCOUNT_NUMBER = ? AND BANK_ID = ? AND ACCOUNT_ID <> ?",
+                                                                          txtAccountNumber.Text.Trim(), VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), lngSearchId);
             else
-                objAccountId = ReturnScalar("SELECT ACCOUNT_ID FROM MST_ACCOUNT WHERE ACCOUNT_NUMBER = ? AND BANK_ID = ?",
-                                            txtAccountNumber.Text.Trim(), VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex));
+                objAccountId = dmlService.J_ExecSqlReturnScalarParameters("SELECT ACCOUNT_ID FROM MST_ACCOUNT WHERE ACCOUNT_NUMBER = ? AND BANK_ID = ?",
+                                                                          txtAccountNumber.Text.Trim(), VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex));
 
             if (cmnService.J_NullToZero(objAccountId) > 0)
             {
@@ -557,19 +412,19 @@ namespace ChequePrinting.FormMst
         /// </summary>
         private long SaveCompany()
         {
-            long lngCompanyId = cmnService.J_NullToZero(ReturnScalar("SELECT COMPANY_ID FROM MST_COMPANY WHERE COMPANY_NAME = ?", txtCompanyName.Text.Trim()));
+            long lngCompanyId = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COMPANY_ID FROM MST_COMPANY WHERE COMPANY_NAME = ?", txtCompanyName.Text.Trim()));
 
             if (lngCompanyId == 0)
             {
-                if (!ExecSql("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME, RESPONSIBLE_PERSON_NAME, DESIGNATION, NO_OF_ACCOUNTS) VALUES (?, ?, ?, ?, 0)",
-                             txtCompanyName.Text.Trim(), txtCompanyShortName.Text.Trim(), txtResponsiblePerson.Text.Trim(), txtDesignation.Text.Trim()))
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME, RESPONSIBLE_PERSON_NAME, DESIGNATION, NO_OF_ACCOUNTS) VALUES (?, ?, ?, ?, 0)",
+                                                    txtCompanyName.Text.Trim(), txtCompanyShortName.Text.Trim(), txtResponsiblePerson.Text.Trim(), txtDesignation.Text.Trim()))
                     return 0;
 
                 return dmlService.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
             }
 
-            if (!ExecSql("UPDATE MST_COMPANY SET COMPANY_SHORT_NAME = ?, RESPONSIBLE_PERSON_NAME = ?, DESIGNATION = ? WHERE COMPANY_ID = ?",
-                         txtCompanyShortName.Text.Trim(), txtResponsiblePerson.Text.Trim(), txtDesignation.Text.Trim(), lngCompanyId))
+            if (!dmlService.J_ExecSqlParameters("UPDATE MST_COMPANY SET COMPANY_SHORT_NAME = ?, RESPONSIBLE_PERSON_NAME = ?, DESIGNATION = ? WHERE COMPANY_ID = ?",
+                                                txtCompanyShortName.Text.Trim(), txtResponsiblePerson.Text.Trim(), txtDesignation.Text.Trim(), lngCompanyId))
                 return 0;
 
             return lngCompanyId;
@@ -582,8 +437,8 @@ namespace ChequePrinting.FormMst
         {
             if (lngCompanyId == 0) return true;
 
-            long lngAccounts = cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM MST_ACCOUNT WHERE COMPANY_ID = ?", lngCompanyId));
-            return ExecSql("UPDATE MST_COMPANY SET NO_OF_ACCOUNTS = ? WHERE COMPANY_ID = ?", lngAccounts, lngCompanyId);
+            long lngAccounts = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM MST_ACCOUNT WHERE COMPANY_ID = ?", lngCompanyId));
+            return dmlService.J_ExecSqlParameters("UPDATE MST_COMPANY SET NO_OF_ACCOUNTS = ? WHERE COMPANY_ID = ?", lngAccounts, lngCompanyId);
         }
 
         /// <summary>
@@ -602,7 +457,7 @@ namespace ChequePrinting.FormMst
                 File.Copy(strRubberStampSource, Path.Combine(strFolder, Path.GetFileName(strRubberStampSource)));
         }
 
-        private void Insert_Update_Delete_Data()
+        protected override void Insert_Update_Delete_Data()
         {
             try
             {
@@ -633,14 +488,14 @@ namespace ChequePrinting.FormMst
                             return;
                         }
 
-                        if (!ExecSql("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_TYPE_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, " +
-                                     "                         DATE_OF_OPENING, SIGNATORY, REMARKS, BLOCK_ACCOUNT, " +
-                                     "                         RUBBER_STAMP_PATH, RUBBER_STAMP_HEIGHT, RUBBER_STAMP_WIDTH) " +
-                                     "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                                     lngCompanyId, VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), objAccountType,
-                                     txtAccountNumber.Text.Trim(), txtBranchName.Text.Trim(), txtBranchShortName.Text.Trim(),
-                                     objDateOfOpening, txtSignatory.Text.Trim(), txtRemarks.Text.Trim(), chkBlockAccount.Checked ? 1 : 0,
-                                     txtRubberStampPath.Text.Trim(), cmnService.J_ReturnDoubleValue(txtRubberStampHeight.Text), cmnService.J_ReturnDoubleValue(txtRubberStampWidth.Text)))
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_TYPE_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, " +
+                                                            "                         DATE_OF_OPENING, SIGNATORY, REMARKS, BLOCK_ACCOUNT, " +
+                                                            "                         RUBBER_STAMP_PATH, RUBBER_STAMP_HEIGHT, RUBBER_STAMP_WIDTH) " +
+                                                            "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                                                            lngCompanyId, VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), objAccountType,
+                                                            txtAccountNumber.Text.Trim(), txtBranchName.Text.Trim(), txtBranchShortName.Text.Trim(),
+                                                            objDateOfOpening, txtSignatory.Text.Trim(), txtRemarks.Text.Trim(), chkBlockAccount.Checked ? 1 : 0,
+                                                            txtRubberStampPath.Text.Trim(), cmnService.J_ReturnDoubleValue(txtRubberStampHeight.Text), cmnService.J_ReturnDoubleValue(txtRubberStampWidth.Text)))
                         {
                             dmlService.J_Rollback();
                             txtCompanyName.Select();
@@ -680,15 +535,15 @@ namespace ChequePrinting.FormMst
                             return;
                         }
 
-                        if (!ExecSql("UPDATE MST_ACCOUNT SET COMPANY_ID = ?, BANK_ID = ?, ACCOUNT_TYPE_ID = ?, ACCOUNT_NUMBER = ?, BRANCH_NAME = ?, " +
-                                     "       BRANCH_SHORT_NAME = ?, DATE_OF_OPENING = ?, SIGNATORY = ?, REMARKS = ?, BLOCK_ACCOUNT = ?, " +
-                                     "       RUBBER_STAMP_PATH = ?, RUBBER_STAMP_HEIGHT = ?, RUBBER_STAMP_WIDTH = ? " +
-                                     "WHERE  ACCOUNT_ID = ?",
-                                     lngCompanyId, VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), objAccountType,
-                                     txtAccountNumber.Text.Trim(), txtBranchName.Text.Trim(), txtBranchShortName.Text.Trim(),
-                                     objDateOfOpening, txtSignatory.Text.Trim(), txtRemarks.Text.Trim(), chkBlockAccount.Checked ? 1 : 0,
-                                     txtRubberStampPath.Text.Trim(), cmnService.J_ReturnDoubleValue(txtRubberStampHeight.Text), cmnService.J_ReturnDoubleValue(txtRubberStampWidth.Text),
-                                     lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("UPDATE MST_ACCOUNT SET COMPANY_ID = ?, BANK_ID = ?, ACCOUNT_TYPE_ID = ?, ACCOUNT_NUMBER = ?, BRANCH_NAME = ?, " +
+                                                            "       BRANCH_SHORT_NAME = ?, DATE_OF_OPENING = ?, SIGNATORY = ?, REMARKS = ?, BLOCK_ACCOUNT = ?, " +
+                                                            "       RUBBER_STAMP_PATH = ?, RUBBER_STAMP_HEIGHT = ?, RUBBER_STAMP_WIDTH = ? " +
+                                                            "WHERE  ACCOUNT_ID = ?",
+                                                            lngCompanyId, VB6.Support.GetItemData(cmbBank, cmbBank.SelectedIndex), objAccountType,
+                                                            txtAccountNumber.Text.Trim(), txtBranchName.Text.Trim(), txtBranchShortName.Text.Trim(),
+                                                            objDateOfOpening, txtSignatory.Text.Trim(), txtRemarks.Text.Trim(), chkBlockAccount.Checked ? 1 : 0,
+                                                            txtRubberStampPath.Text.Trim(), cmnService.J_ReturnDoubleValue(txtRubberStampHeight.Text), cmnService.J_ReturnDoubleValue(txtRubberStampWidth.Text),
+                                                            lngSearchId))
                         {
                             dmlService.J_Rollback();
                             txtCompanyName.Select();
@@ -715,7 +570,7 @@ namespace ChequePrinting.FormMst
                         lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
                         // An account with a cheque book stays.
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_HEADER WHERE ACCOUNT_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_HEADER WHERE ACCOUNT_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Account cannot be deleted [present in Cheque Book]");
                             lblMode.Text = "View Mode";
@@ -729,11 +584,11 @@ namespace ChequePrinting.FormMst
                             return;
                         }
 
-                        long lngCompanyId = cmnService.J_NullToZero(ReturnScalar("SELECT COMPANY_ID FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?", lngSearchId));
+                        long lngCompanyId = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COMPANY_ID FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?", lngSearchId));
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("DELETE FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?", lngSearchId) || !SetNoOfAccounts(lngCompanyId))
+                        if (!dmlService.J_ExecSqlParameters("DELETE FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?", lngSearchId) || !SetNoOfAccounts(lngCompanyId))
                         {
                             lblMode.Text = "View Mode";
                             dmlService.J_Rollback();
@@ -755,84 +610,6 @@ namespace ChequePrinting.FormMst
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ReturnDataSet(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ShowDataInGrid(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                if (dsetGridClone != null)
-                    dsetGridClone.Clear();
-                return dmlService.J_ShowDataInGrid(ref ViewGrid, strStatement, strMatrix);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

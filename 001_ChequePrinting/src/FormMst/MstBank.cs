@@ -15,7 +15,7 @@ namespace ChequePrinting.FormMst
     /// for the bank's name and the short name that the account string shows. A bank that an account
     /// or a cheque design uses cannot be deleted.
     /// </summary>
-    public class MstBank : ChequePrinting.FormGen.GenForm
+    public class MstBank : ChequePrinting.FormGen.GenListForm
     {
         #region Controls
 
@@ -34,13 +34,10 @@ namespace ChequePrinting.FormMst
         CommonService cmnService = new CommonService();
         CP ChequePrinting = new CP();
 
-        private long lngSearchId;
-        private DataSet dsetGridClone = new DataSet();
         private string strSQL;
         private string strQuery;
         private string strOrderBy;
         private string[,] strMatrix = null;
-        private bool blnSearchAll = false;
 
         #endregion Variable Declarations
 
@@ -106,7 +103,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnEdit_Click(object sender, EventArgs e)
+        protected override void BtnEdit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -143,12 +140,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Insert_Update_Delete_Data();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
+        protected override void BtnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -164,138 +156,14 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnDelete_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                // The mode label tells Insert_Update_Delete_Data to delete.
-                lblMode.Text = "Delete Mode";
-                Insert_Update_Delete_Data();
-            }
-            else
-                cmnService.J_UserMessage("Record not found");
-        }
-
-        private void BtnRefresh_Click(object sender, EventArgs e)
-        {
-            BtnCancel_Click(sender, e);
-        }
-
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-            Dispose();
-        }
-
         #endregion Buttons
 
-        #region Search All
-
-        private void txtSearchAll_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Searching is off until Load has finished and while the box holds its placeholder.
-                if (!blnSearchAll)
-                    return;
-
-                if (txtSearchAll.Text == CP.T_pSearchAllText)
-                    return;
-
-                if (txtSearchAll.Text.Length > 0)
-                    txtSearchAll.BackColor = Color.White;
-                else
-                    txtSearchAll.BackColor = Color.AliceBlue;
-
-                ShowGrid(txtSearchAll.Text.Trim());
-            }
-            catch
-            {
-            }
-        }
-
-        private void txtSearchAll_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter in the search box selects the current grid row, as a click does.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                ViewGrid_Click(sender, e);
-        }
-
-        #endregion Search All
-
-        #region ViewGrid
-
-        /// <summary>
-        /// Whether the list has a current row. An empty list can still report row 0 as current,
-        /// so the rows are counted as well.
-        /// </summary>
-        private bool GridHasRow()
-        {
-            return ViewGrid.CurrentRowIndex >= 0 && dsetGridClone != null && dsetGridClone.Tables.Count > 0
-                && ViewGrid.CurrentRowIndex < dsetGridClone.Tables[0].Rows.Count;
-        }
-
-        private void ViewGrid_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-                ViewGrid.Select(ViewGrid.CurrentRowIndex);
-                ViewGrid.Select();
-                ViewGrid.Focus();
-            }
-            else
-                BtnAdd.Focus();
-        }
-
-        private void ViewGrid_DoubleClick(object sender, EventArgs e)
-        {
-            BtnEdit_Click(sender, e);
-        }
-
-        private void ViewGrid_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-
-            if (e.KeyCode == Keys.Return)
-                BtnEdit_Click(sender, e);
-
-            if (e.KeyCode == Keys.Delete)
-                BtnDelete_Click(sender, e);
-        }
-
-        private void ViewGrid_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-        }
-
-        private void ViewGrid_MouseUp(object sender, MouseEventArgs e)
-        {
-            ViewGrid_Click(sender, e);
-        }
-
-        #endregion ViewGrid
-
-        private void Control_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter moves to the next field, as Tab would.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                SendKeys.Send("{tab}");
-        }
-
         #region GenTask Methods
-
-        private void ControlVisible(bool bVisible)
-        {
-            pnlControls.Visible = bVisible;
-        }
 
         /// <summary>
         /// Setting the search box to its placeholder fires TextChanged, which ignores the placeholder.
         /// </summary>
-        private void ClearControls()
+        protected override void ClearControls()
         {
             ErrProvider.Clear();
 
@@ -311,35 +179,22 @@ namespace ChequePrinting.FormMst
         /// Lists the banks; a search text narrows the list to the banks whose name or short name
         /// holds it.
         /// </summary>
-        private void ShowGrid(string strSearch)
+        protected override void ShowGrid(string strSearch)
         {
+            if (dsetGridClone != null)
+                dsetGridClone.Clear();
             if (strSearch == "")
-                dsetGridClone = ShowDataInGrid(strQuery + "ORDER BY " + strOrderBy);
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + "ORDER BY " + strOrderBy, strMatrix);
             else
-                dsetGridClone = ShowDataInGrid(strQuery + " AND (MST_BANK.BANK_NAME LIKE ? OR MST_BANK.BANK_SHORT_NAME LIKE ?) ORDER BY " + strOrderBy,
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + " AND (MST_BANK.BANK_NAME LIKE ? OR MST_BANK.BANK_SHORT_NAME LIKE ?) ORDER BY " + strOrderBy, strMatrix,
                     "%" + strSearch + "%", "%" + strSearch + "%");
-        }
-
-        /// <summary>
-        /// Back to the list in View Mode, reloaded.
-        /// </summary>
-        private void BackToList()
-        {
-            lblMode.Text = "View Mode";
-            cmnService.J_StatusButton(this, lblMode.Text);
-            lblSearchMode.Text = "Step 1 of 2";
-
-            ControlVisible(false);
-            ClearControls();
-            ViewGrid.Visible = true;
-            ShowGrid("");
         }
 
         private bool ShowRecord(long Id)
         {
             try
             {
-                DataSet dsShow = ReturnDataSet("SELECT BANK_ID, BANK_NAME, BANK_SHORT_NAME FROM MST_BANK WHERE BANK_ID = ?", Id);
+                DataSet dsShow = dmlService.J_ExecSqlReturnDataSetParameters("SELECT BANK_ID, BANK_NAME, BANK_SHORT_NAME FROM MST_BANK WHERE BANK_ID = ?", Id);
                 if (dsShow == null)
                     return false;
 
@@ -386,9 +241,9 @@ namespace ChequePrinting.FormMst
             // In Edit Mode the bank itself is left out of the duplicate search.
             object objBankId;
             if (lblMode.Text == "Edit Mode")
-                objBankId = ReturnScalar("SELECT BANK_ID FROM MST_BANK WHERE BANK_NAME = ? AND BANK_ID <> ?", txtBankName.Text.Trim(), lngSearchId);
+                objBankId = dmlService.J_ExecSqlReturnScalarParameters("SELECT BANK_ID FROM MST_BANK WHERE BANK_NAME = ? AND BANK_ID <> ?", txtBankName.Text.Trim(), lngSearchId);
             else
-                objBankId = ReturnScalar("SELECT BANK_ID FROM MST_BANK WHERE BANK_NAME = ?", txtBankName.Text.Trim());
+                objBankId = dmlService.J_ExecSqlReturnScalarParameters("SELECT BANK_ID FROM MST_BANK WHERE BANK_NAME = ?", txtBankName.Text.Trim());
 
             if (cmnService.J_NullToZero(objBankId) > 0)
             {
@@ -399,7 +254,7 @@ namespace ChequePrinting.FormMst
             return true;
         }
 
-        private void Insert_Update_Delete_Data()
+        protected override void Insert_Update_Delete_Data()
         {
             try
             {
@@ -412,8 +267,8 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (?, ?)",
-                                     txtBankName.Text.Trim(), txtBankShortName.Text.Trim()))
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (?, ?)",
+                                                            txtBankName.Text.Trim(), txtBankShortName.Text.Trim()))
                         {
                             dmlService.J_Rollback();
                             txtBankName.Select();
@@ -437,8 +292,8 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("UPDATE MST_BANK SET BANK_NAME = ?, BANK_SHORT_NAME = ? WHERE BANK_ID = ?",
-                                     txtBankName.Text.Trim(), txtBankShortName.Text.Trim(), lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("UPDATE MST_BANK SET BANK_NAME = ?, BANK_SHORT_NAME = ? WHERE BANK_ID = ?",
+                                                            txtBankName.Text.Trim(), txtBankShortName.Text.Trim(), lngSearchId))
                         {
                             dmlService.J_Rollback();
                             txtBankName.Select();
@@ -458,13 +313,13 @@ namespace ChequePrinting.FormMst
                         lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
                         // A bank in use by an account or a cheque design stays.
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM MST_ACCOUNT WHERE BANK_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM MST_ACCOUNT WHERE BANK_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Bank cannot be deleted [present in Account]");
                             lblMode.Text = "View Mode";
                             return;
                         }
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM MST_CHEQUE_DESIGN WHERE BANK_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM MST_CHEQUE_DESIGN WHERE BANK_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Bank cannot be deleted [present in Cheque Design]");
                             lblMode.Text = "View Mode";
@@ -480,7 +335,7 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("DELETE FROM MST_BANK WHERE BANK_ID = ?", lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("DELETE FROM MST_BANK WHERE BANK_ID = ?", lngSearchId))
                         {
                             lblMode.Text = "View Mode";
                             dmlService.J_Rollback();
@@ -502,84 +357,6 @@ namespace ChequePrinting.FormMst
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ReturnDataSet(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ShowDataInGrid(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                if (dsetGridClone != null)
-                    dsetGridClone.Clear();
-                return dmlService.J_ShowDataInGrid(ref ViewGrid, strStatement, strMatrix);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

@@ -17,7 +17,7 @@ namespace ChequePrinting.FormMst
     /// Printing loads to print a cheque to each. Hide takes a batch off Batch Printing's list. A
     /// batch that has been queued or printed cannot be deleted.
     /// </summary>
-    public class MstBatchCreation : ChequePrinting.FormGen.GenForm
+    public class MstBatchCreation : ChequePrinting.FormGen.GenListForm
     {
         #region Controls
 
@@ -49,13 +49,10 @@ namespace ChequePrinting.FormMst
         CP ChequePrinting = new CP();
         ZALVINOR.VB.JVBCommon mainVB = new ZALVINOR.VB.JVBCommon();
 
-        private long lngSearchId;
-        private DataSet dsetGridClone = new DataSet();
         private string strSQL;
         private string strQuery;
         private string strOrderBy;
         private string[,] strMatrix = null;
-        private bool blnSearchAll = false;
 
         #endregion Variable Declarations
 
@@ -125,7 +122,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnEdit_Click(object sender, EventArgs e)
+        protected override void BtnEdit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -162,12 +159,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Insert_Update_Delete_Data();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
+        protected override void BtnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -183,126 +175,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnDelete_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                // The mode label tells Insert_Update_Delete_Data to delete.
-                lblMode.Text = "Delete Mode";
-                Insert_Update_Delete_Data();
-            }
-            else
-                cmnService.J_UserMessage("Record not found");
-        }
-
-        private void BtnRefresh_Click(object sender, EventArgs e)
-        {
-            BtnCancel_Click(sender, e);
-        }
-
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-            Dispose();
-        }
-
         #endregion Buttons
-
-        #region Search All
-
-        private void txtSearchAll_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Searching is off until Load has finished and while the box holds its placeholder.
-                if (!blnSearchAll)
-                    return;
-
-                if (txtSearchAll.Text == CP.T_pSearchAllText)
-                    return;
-
-                if (txtSearchAll.Text.Length > 0)
-                    txtSearchAll.BackColor = Color.White;
-                else
-                    txtSearchAll.BackColor = Color.AliceBlue;
-
-                ShowGrid(txtSearchAll.Text.Trim());
-            }
-            catch
-            {
-            }
-        }
-
-        private void txtSearchAll_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter in the search box selects the current grid row, as a click does.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                ViewGrid_Click(sender, e);
-        }
-
-        #endregion Search All
-
-        #region ViewGrid
-
-        /// <summary>
-        /// Whether the list has a current row. An empty list can still report row 0 as current,
-        /// so the rows are counted as well.
-        /// </summary>
-        private bool GridHasRow()
-        {
-            return ViewGrid.CurrentRowIndex >= 0 && dsetGridClone != null && dsetGridClone.Tables.Count > 0
-                && ViewGrid.CurrentRowIndex < dsetGridClone.Tables[0].Rows.Count;
-        }
-
-        private void ViewGrid_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-                ViewGrid.Select(ViewGrid.CurrentRowIndex);
-                ViewGrid.Select();
-                ViewGrid.Focus();
-            }
-            else
-                BtnAdd.Focus();
-        }
-
-        private void ViewGrid_DoubleClick(object sender, EventArgs e)
-        {
-            BtnEdit_Click(sender, e);
-        }
-
-        private void ViewGrid_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-
-            if (e.KeyCode == Keys.Return)
-                BtnEdit_Click(sender, e);
-
-            if (e.KeyCode == Keys.Delete)
-                BtnDelete_Click(sender, e);
-        }
-
-        private void ViewGrid_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-        }
-
-        private void ViewGrid_MouseUp(object sender, MouseEventArgs e)
-        {
-            ViewGrid_Click(sender, e);
-        }
-
-        #endregion ViewGrid
-
-        private void Control_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter moves to the next field, as Tab would.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                SendKeys.Send("{tab}");
-        }
 
         #region Payees of the batch
 
@@ -352,17 +225,12 @@ namespace ChequePrinting.FormMst
 
         #region GenTask Methods
 
-        private void ControlVisible(bool bVisible)
-        {
-            pnlControls.Visible = bVisible;
-        }
-
         /// <summary>
         /// The account holder and payee combos are filled again, so holders and payees added
         /// meanwhile are offered; hidden payees are left out. Setting the search box to its
         /// placeholder fires TextChanged, which ignores the placeholder.
         /// </summary>
-        private void ClearControls()
+        protected override void ClearControls()
         {
             ErrProvider.Clear();
 
@@ -383,37 +251,24 @@ namespace ChequePrinting.FormMst
         /// Lists the batches; a search text narrows the list to the batches whose identifier or
         /// account holder holds it.
         /// </summary>
-        private void ShowGrid(string strSearch)
+        protected override void ShowGrid(string strSearch)
         {
+            if (dsetGridClone != null)
+                dsetGridClone.Clear();
             if (strSearch == "")
-                dsetGridClone = ShowDataInGrid(strQuery + "ORDER BY " + strOrderBy);
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + "ORDER BY " + strOrderBy, strMatrix);
             else
-                dsetGridClone = ShowDataInGrid(strQuery + " AND (TRN_BATCH_HEADER.BATCH_HEADER_IDENTIFIER LIKE ? OR MST_COMPANY.COMPANY_NAME LIKE ?) ORDER BY " + strOrderBy,
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + " AND (TRN_BATCH_HEADER.BATCH_HEADER_IDENTIFIER LIKE ? OR MST_COMPANY.COMPANY_NAME LIKE ?) ORDER BY " + strOrderBy, strMatrix,
                     "%" + strSearch + "%", "%" + strSearch + "%");
-        }
-
-        /// <summary>
-        /// Back to the list in View Mode, reloaded.
-        /// </summary>
-        private void BackToList()
-        {
-            lblMode.Text = "View Mode";
-            cmnService.J_StatusButton(this, lblMode.Text);
-            lblSearchMode.Text = "Step 1 of 2";
-
-            ControlVisible(false);
-            ClearControls();
-            ViewGrid.Visible = true;
-            ShowGrid("");
         }
 
         private bool ShowRecord(long Id)
         {
             try
             {
-                DataSet dsShow = ReturnDataSet("SELECT TRN_BATCH_HEADER.BATCH_HEADER_IDENTIFIER, TRN_BATCH_HEADER.HIDE, MST_COMPANY.COMPANY_NAME " +
-                                               "FROM   TRN_BATCH_HEADER INNER JOIN MST_COMPANY ON TRN_BATCH_HEADER.COMPANY_ID = MST_COMPANY.COMPANY_ID " +
-                                               "WHERE  TRN_BATCH_HEADER.BATCH_HEADER_ID = ?", Id);
+                DataSet dsShow = dmlService.J_ExecSqlReturnDataSetParameters("SELECT TRN_BATCH_HEADER.BATCH_HEADER_IDENTIFIER, TRN_BATCH_HEADER.HIDE, MST_COMPANY.COMPANY_NAME " +
+                                                                             "FROM   TRN_BATCH_HEADER INNER JOIN MST_COMPANY ON TRN_BATCH_HEADER.COMPANY_ID = MST_COMPANY.COMPANY_ID " +
+                                                                             "WHERE  TRN_BATCH_HEADER.BATCH_HEADER_ID = ?", Id);
                 if (dsShow == null)
                     return false;
 
@@ -431,10 +286,10 @@ namespace ChequePrinting.FormMst
                 chkHide.Checked = Convert.ToString(drShow["HIDE"]) == "1";
                 cmbAccountHolder.SelectedIndex = cmbAccountHolder.FindStringExact(Convert.ToString(drShow["COMPANY_NAME"]));
 
-                DataSet dsPayees = ReturnDataSet("SELECT TRN_BATCH_DETAIL.PAYEE_ID, MST_PAYEE.PAYEE_NAME, TRN_BATCH_DETAIL.CHEQUE_AMOUNT " +
-                                                 "FROM   TRN_BATCH_DETAIL INNER JOIN MST_PAYEE ON TRN_BATCH_DETAIL.PAYEE_ID = MST_PAYEE.PAYEE_ID " +
-                                                 "WHERE  TRN_BATCH_DETAIL.BATCH_HEADER_ID = ? " +
-                                                 "ORDER BY TRN_BATCH_DETAIL.BATCH_DETAIL_ID", Id);
+                DataSet dsPayees = dmlService.J_ExecSqlReturnDataSetParameters("SELECT TRN_BATCH_DETAIL.PAYEE_ID, MST_PAYEE.PAYEE_NAME, TRN_BATCH_DETAIL.CHEQUE_AMOUNT " +
+                                                                               "FROM   TRN_BATCH_DETAIL INNER JOIN MST_PAYEE ON TRN_BATCH_DETAIL.PAYEE_ID = MST_PAYEE.PAYEE_ID " +
+                                                                               "WHERE  TRN_BATCH_DETAIL.BATCH_HEADER_ID = ? " +
+                                                                               "ORDER BY TRN_BATCH_DETAIL.BATCH_DETAIL_ID", Id);
                 if (dsPayees == null)
                     return false;
 
@@ -472,9 +327,9 @@ namespace ChequePrinting.FormMst
             // In Edit Mode the batch itself is left out of the duplicate search.
             object objBatchId;
             if (lblMode.Text == "Edit Mode")
-                objBatchId = ReturnScalar("SELECT BATCH_HEADER_ID FROM TRN_BATCH_HEADER WHERE TYPE = 'B' AND BATCH_HEADER_IDENTIFIER = ? AND BATCH_HEADER_ID <> ?", txtBatchIdentifier.Text.Trim(), lngSearchId);
+                objBatchId = dmlService.J_ExecSqlReturnScalarParameters("SELECT BATCH_HEADER_ID FROM TRN_BATCH_HEADER WHERE TYPE = 'B' AND BATCH_HEADER_IDENTIFIER = ? AND BATCH_HEADER_ID <> ?", txtBatchIdentifier.Text.Trim(), lngSearchId);
             else
-                objBatchId = ReturnScalar("SELECT BATCH_HEADER_ID FROM TRN_BATCH_HEADER WHERE TYPE = 'B' AND BATCH_HEADER_IDENTIFIER = ?", txtBatchIdentifier.Text.Trim());
+                objBatchId = dmlService.J_ExecSqlReturnScalarParameters("SELECT BATCH_HEADER_ID FROM TRN_BATCH_HEADER WHERE TYPE = 'B' AND BATCH_HEADER_IDENTIFIER = ?", txtBatchIdentifier.Text.Trim());
 
             if (cmnService.J_NullToZero(objBatchId) > 0)
             {
@@ -509,14 +364,14 @@ namespace ChequePrinting.FormMst
         {
             foreach (DataGridViewRow dRow in grdvPayees.Rows)
             {
-                if (!ExecSql("INSERT INTO TRN_BATCH_DETAIL (BATCH_HEADER_ID, PAYEE_ID, CHEQUE_AMOUNT) VALUES (?, ?, ?)",
-                             lngSearchId, cmnService.J_NullToZero(dRow.Cells[0].Value), cmnService.J_ReturnDoubleValue(Convert.ToString(dRow.Cells[2].Value))))
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_BATCH_DETAIL (BATCH_HEADER_ID, PAYEE_ID, CHEQUE_AMOUNT) VALUES (?, ?, ?)",
+                                                    lngSearchId, cmnService.J_NullToZero(dRow.Cells[0].Value), cmnService.J_ReturnDoubleValue(Convert.ToString(dRow.Cells[2].Value))))
                     return false;
             }
             return true;
         }
 
-        private void Insert_Update_Delete_Data()
+        protected override void Insert_Update_Delete_Data()
         {
             try
             {
@@ -529,8 +384,8 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("INSERT INTO TRN_BATCH_HEADER (BATCH_HEADER_IDENTIFIER, COMPANY_ID, TYPE, HIDE) VALUES (?, ?, 'B', ?)",
-                                     txtBatchIdentifier.Text.Trim(), VB6.Support.GetItemData(cmbAccountHolder, cmbAccountHolder.SelectedIndex), chkHide.Checked ? 1 : 0))
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_BATCH_HEADER (BATCH_HEADER_IDENTIFIER, COMPANY_ID, TYPE, HIDE) VALUES (?, ?, 'B', ?)",
+                                                            txtBatchIdentifier.Text.Trim(), VB6.Support.GetItemData(cmbAccountHolder, cmbAccountHolder.SelectedIndex), chkHide.Checked ? 1 : 0))
                         {
                             dmlService.J_Rollback();
                             txtBatchIdentifier.Select();
@@ -561,9 +416,9 @@ namespace ChequePrinting.FormMst
                         dmlService.J_BeginTransaction();
 
                         // The detail rows are written again from the list.
-                        if (!ExecSql("UPDATE TRN_BATCH_HEADER SET BATCH_HEADER_IDENTIFIER = ?, COMPANY_ID = ?, HIDE = ? WHERE BATCH_HEADER_ID = ?",
-                                     txtBatchIdentifier.Text.Trim(), VB6.Support.GetItemData(cmbAccountHolder, cmbAccountHolder.SelectedIndex), chkHide.Checked ? 1 : 0, lngSearchId)
-                            || !ExecSql("DELETE FROM TRN_BATCH_DETAIL WHERE BATCH_HEADER_ID = ?", lngSearchId)
+                        if (!dmlService.J_ExecSqlParameters("UPDATE TRN_BATCH_HEADER SET BATCH_HEADER_IDENTIFIER = ?, COMPANY_ID = ?, HIDE = ? WHERE BATCH_HEADER_ID = ?",
+                                                            txtBatchIdentifier.Text.Trim(), VB6.Support.GetItemData(cmbAccountHolder, cmbAccountHolder.SelectedIndex), chkHide.Checked ? 1 : 0, lngSearchId)
+                            || !dmlService.J_ExecSqlParameters("DELETE FROM TRN_BATCH_DETAIL WHERE BATCH_HEADER_ID = ?", lngSearchId)
                             || !SaveBatchDetail())
                         {
                             dmlService.J_Rollback();
@@ -584,8 +439,8 @@ namespace ChequePrinting.FormMst
                         lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
                         // A batch whose cheques are queued or printed stays; Hide takes it off the list.
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_STACK_PRINT WHERE BATCH_HEADER_ID = ?", lngSearchId)) > 0
-                            || cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE BATCH_PRINT = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_STACK_PRINT WHERE BATCH_HEADER_ID = ?", lngSearchId)) > 0
+                            || cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE BATCH_PRINT = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Batch cannot be deleted [present in Cheque Print]");
                             lblMode.Text = "View Mode";
@@ -601,8 +456,8 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("DELETE FROM TRN_BATCH_DETAIL WHERE BATCH_HEADER_ID = ?", lngSearchId)
-                            || !ExecSql("DELETE FROM TRN_BATCH_HEADER WHERE BATCH_HEADER_ID = ?", lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("DELETE FROM TRN_BATCH_DETAIL WHERE BATCH_HEADER_ID = ?", lngSearchId)
+                            || !dmlService.J_ExecSqlParameters("DELETE FROM TRN_BATCH_HEADER WHERE BATCH_HEADER_ID = ?", lngSearchId))
                         {
                             lblMode.Text = "View Mode";
                             dmlService.J_Rollback();
@@ -624,84 +479,6 @@ namespace ChequePrinting.FormMst
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ReturnDataSet(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ShowDataInGrid(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                if (dsetGridClone != null)
-                    dsetGridClone.Clear();
-                return dmlService.J_ShowDataInGrid(ref ViewGrid, strStatement, strMatrix);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
 
         #region Windows Form Designer generated code

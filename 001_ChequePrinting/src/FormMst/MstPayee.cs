@@ -16,7 +16,7 @@ namespace ChequePrinting.FormMst
     /// remarks and Hide (a hidden payee is left out of the payee look-ups). A payee that a cheque or
     /// a batch uses cannot be deleted. Group membership is set on the Payee Group screen.
     /// </summary>
-    public class MstPayee : ChequePrinting.FormGen.GenForm
+    public class MstPayee : ChequePrinting.FormGen.GenListForm
     {
         #region Controls
 
@@ -49,13 +49,10 @@ namespace ChequePrinting.FormMst
         CommonService cmnService = new CommonService();
         CP ChequePrinting = new CP();
 
-        private long lngSearchId;
-        private DataSet dsetGridClone = new DataSet();
         private string strSQL;
         private string strQuery;
         private string strOrderBy;
         private string[,] strMatrix = null;
-        private bool blnSearchAll = false;
 
         #endregion Variable Declarations
 
@@ -148,7 +145,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnEdit_Click(object sender, EventArgs e)
+        protected override void BtnEdit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -185,12 +182,7 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Insert_Update_Delete_Data();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
+        protected override void BtnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -206,138 +198,14 @@ namespace ChequePrinting.FormMst
             }
         }
 
-        private void BtnDelete_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                // The mode label tells Insert_Update_Delete_Data to delete.
-                lblMode.Text = "Delete Mode";
-                Insert_Update_Delete_Data();
-            }
-            else
-                cmnService.J_UserMessage("Record not found");
-        }
-
-        private void BtnRefresh_Click(object sender, EventArgs e)
-        {
-            BtnCancel_Click(sender, e);
-        }
-
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-            Dispose();
-        }
-
         #endregion Buttons
 
-        #region Search All
-
-        private void txtSearchAll_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Searching is off until Load has finished and while the box holds its placeholder.
-                if (!blnSearchAll)
-                    return;
-
-                if (txtSearchAll.Text == CP.T_pSearchAllText)
-                    return;
-
-                if (txtSearchAll.Text.Length > 0)
-                    txtSearchAll.BackColor = Color.White;
-                else
-                    txtSearchAll.BackColor = Color.AliceBlue;
-
-                ShowGrid(txtSearchAll.Text.Trim());
-            }
-            catch
-            {
-            }
-        }
-
-        private void txtSearchAll_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter in the search box selects the current grid row, as a click does.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                ViewGrid_Click(sender, e);
-        }
-
-        #endregion Search All
-
-        #region ViewGrid
-
-        /// <summary>
-        /// Whether the list has a current row. An empty list can still report row 0 as current,
-        /// so the rows are counted as well.
-        /// </summary>
-        private bool GridHasRow()
-        {
-            return ViewGrid.CurrentRowIndex >= 0 && dsetGridClone != null && dsetGridClone.Tables.Count > 0
-                && ViewGrid.CurrentRowIndex < dsetGridClone.Tables[0].Rows.Count;
-        }
-
-        private void ViewGrid_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-                ViewGrid.Select(ViewGrid.CurrentRowIndex);
-                ViewGrid.Select();
-                ViewGrid.Focus();
-            }
-            else
-                BtnAdd.Focus();
-        }
-
-        private void ViewGrid_DoubleClick(object sender, EventArgs e)
-        {
-            BtnEdit_Click(sender, e);
-        }
-
-        private void ViewGrid_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-
-            if (e.KeyCode == Keys.Return)
-                BtnEdit_Click(sender, e);
-
-            if (e.KeyCode == Keys.Delete)
-                BtnDelete_Click(sender, e);
-        }
-
-        private void ViewGrid_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-        }
-
-        private void ViewGrid_MouseUp(object sender, MouseEventArgs e)
-        {
-            ViewGrid_Click(sender, e);
-        }
-
-        #endregion ViewGrid
-
-        private void Control_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter moves to the next field, as Tab would.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                SendKeys.Send("{tab}");
-        }
-
         #region GenTask Methods
-
-        private void ControlVisible(bool bVisible)
-        {
-            pnlControls.Visible = bVisible;
-        }
 
         /// <summary>
         /// Setting the search box to its placeholder fires TextChanged, which ignores the placeholder.
         /// </summary>
-        private void ClearControls()
+        protected override void ClearControls()
         {
             ErrProvider.Clear();
 
@@ -362,37 +230,24 @@ namespace ChequePrinting.FormMst
         /// Lists the payees; a search text narrows the list to the payees whose name, name on the
         /// cheque or city holds it.
         /// </summary>
-        private void ShowGrid(string strSearch)
+        protected override void ShowGrid(string strSearch)
         {
+            if (dsetGridClone != null)
+                dsetGridClone.Clear();
             if (strSearch == "")
-                dsetGridClone = ShowDataInGrid(strQuery + "ORDER BY " + strOrderBy);
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + "ORDER BY " + strOrderBy, strMatrix);
             else
-                dsetGridClone = ShowDataInGrid(strQuery + " AND (MST_PAYEE.PAYEE_NAME LIKE ? OR MST_PAYEE.PAYEE_DISPLAY_NAME LIKE ? OR MST_PAYEE.CITY LIKE ?) ORDER BY " + strOrderBy,
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + " AND (MST_PAYEE.PAYEE_NAME LIKE ? OR MST_PAYEE.PAYEE_DISPLAY_NAME LIKE ? OR MST_PAYEE.CITY LIKE ?) ORDER BY " + strOrderBy, strMatrix,
                     "%" + strSearch + "%", "%" + strSearch + "%", "%" + strSearch + "%");
-        }
-
-        /// <summary>
-        /// Back to the list in View Mode, reloaded.
-        /// </summary>
-        private void BackToList()
-        {
-            lblMode.Text = "View Mode";
-            cmnService.J_StatusButton(this, lblMode.Text);
-            lblSearchMode.Text = "Step 1 of 2";
-
-            ControlVisible(false);
-            ClearControls();
-            ViewGrid.Visible = true;
-            ShowGrid("");
         }
 
         private bool ShowRecord(long Id)
         {
             try
             {
-                DataSet dsShow = ReturnDataSet("SELECT PAYEE_ID, PAYEE_NAME, PAYEE_DISPLAY_NAME, AC_PAYEE_DEFAULT_FLAG, HIDE, " +
-                                               "       ADDRESS1, ADDRESS2, ADDRESS3, CITY, STATE_NAME, PIN, REMARKS " +
-                                               "FROM   MST_PAYEE WHERE PAYEE_ID = ?", Id);
+                DataSet dsShow = dmlService.J_ExecSqlReturnDataSetParameters("SELECT PAYEE_ID, PAYEE_NAME, PAYEE_DISPLAY_NAME, AC_PAYEE_DEFAULT_FLAG, HIDE, " +
+                                                                             "       ADDRESS1, ADDRESS2, ADDRESS3, CITY, STATE_NAME, PIN, REMARKS " +
+                                                                             "FROM   MST_PAYEE WHERE PAYEE_ID = ?", Id);
                 if (dsShow == null)
                     return false;
 
@@ -442,9 +297,9 @@ namespace ChequePrinting.FormMst
             // In Edit Mode the payee itself is left out of the duplicate search.
             object objPayeeId;
             if (lblMode.Text == "Edit Mode")
-                objPayeeId = ReturnScalar("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ? AND PAYEE_ID <> ?", txtPayeeName.Text.Trim(), lngSearchId);
+                objPayeeId = dmlService.J_ExecSqlReturnScalarParameters("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ? AND PAYEE_ID <> ?", txtPayeeName.Text.Trim(), lngSearchId);
             else
-                objPayeeId = ReturnScalar("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ?", txtPayeeName.Text.Trim());
+                objPayeeId = dmlService.J_ExecSqlReturnScalarParameters("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ?", txtPayeeName.Text.Trim());
 
             if (cmnService.J_NullToZero(objPayeeId) > 0)
             {
@@ -455,7 +310,7 @@ namespace ChequePrinting.FormMst
             return true;
         }
 
-        private void Insert_Update_Delete_Data()
+        protected override void Insert_Update_Delete_Data()
         {
             try
             {
@@ -473,13 +328,13 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME, USER_ID, AC_PAYEE_DEFAULT_FLAG, HIDE, " +
-                                     "                       ADDRESS1, ADDRESS2, ADDRESS3, CITY, STATE_NAME, PIN, REMARKS) " +
-                                     "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-                                     txtPayeeName.Text.Trim(), strDisplayName, J_Var.J_pUserId,
-                                     chkAcPayee.Checked ? 1 : 0, chkHide.Checked ? 1 : 0,
-                                     txtAddress1.Text.Trim(), txtAddress2.Text.Trim(), txtAddress3.Text.Trim(),
-                                     txtCity.Text.Trim(), txtState.Text.Trim(), txtPIN.Text.Trim(), txtRemarks.Text.Trim()))
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME, USER_ID, AC_PAYEE_DEFAULT_FLAG, HIDE, " +
+                                                            "                       ADDRESS1, ADDRESS2, ADDRESS3, CITY, STATE_NAME, PIN, REMARKS) " +
+                                                            "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                                                            txtPayeeName.Text.Trim(), strDisplayName, J_Var.J_pUserId,
+                                                            chkAcPayee.Checked ? 1 : 0, chkHide.Checked ? 1 : 0,
+                                                            txtAddress1.Text.Trim(), txtAddress2.Text.Trim(), txtAddress3.Text.Trim(),
+                                                            txtCity.Text.Trim(), txtState.Text.Trim(), txtPIN.Text.Trim(), txtRemarks.Text.Trim()))
                         {
                             dmlService.J_Rollback();
                             txtPayeeName.Select();
@@ -503,14 +358,14 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("UPDATE MST_PAYEE SET PAYEE_NAME = ?, PAYEE_DISPLAY_NAME = ?, AC_PAYEE_DEFAULT_FLAG = ?, HIDE = ?, " +
-                                     "       ADDRESS1 = ?, ADDRESS2 = ?, ADDRESS3 = ?, CITY = ?, STATE_NAME = ?, PIN = ?, REMARKS = ? " +
-                                     "WHERE  PAYEE_ID = ?",
-                                     txtPayeeName.Text.Trim(), strDisplayName,
-                                     chkAcPayee.Checked ? 1 : 0, chkHide.Checked ? 1 : 0,
-                                     txtAddress1.Text.Trim(), txtAddress2.Text.Trim(), txtAddress3.Text.Trim(),
-                                     txtCity.Text.Trim(), txtState.Text.Trim(), txtPIN.Text.Trim(), txtRemarks.Text.Trim(),
-                                     lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("UPDATE MST_PAYEE SET PAYEE_NAME = ?, PAYEE_DISPLAY_NAME = ?, AC_PAYEE_DEFAULT_FLAG = ?, HIDE = ?, " +
+                                                            "       ADDRESS1 = ?, ADDRESS2 = ?, ADDRESS3 = ?, CITY = ?, STATE_NAME = ?, PIN = ?, REMARKS = ? " +
+                                                            "WHERE  PAYEE_ID = ?",
+                                                            txtPayeeName.Text.Trim(), strDisplayName,
+                                                            chkAcPayee.Checked ? 1 : 0, chkHide.Checked ? 1 : 0,
+                                                            txtAddress1.Text.Trim(), txtAddress2.Text.Trim(), txtAddress3.Text.Trim(),
+                                                            txtCity.Text.Trim(), txtState.Text.Trim(), txtPIN.Text.Trim(), txtRemarks.Text.Trim(),
+                                                            lngSearchId))
                         {
                             dmlService.J_Rollback();
                             txtPayeeName.Select();
@@ -530,13 +385,13 @@ namespace ChequePrinting.FormMst
                         lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
                         // A payee named on a cheque or in a batch stays.
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE PAYEE_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE PAYEE_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Payee cannot be deleted [present in Cheque Print]");
                             lblMode.Text = "View Mode";
                             return;
                         }
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_BATCH_DETAIL WHERE PAYEE_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_BATCH_DETAIL WHERE PAYEE_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Payee cannot be deleted [present in Batch]");
                             lblMode.Text = "View Mode";
@@ -552,7 +407,7 @@ namespace ChequePrinting.FormMst
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("DELETE FROM MST_PAYEE WHERE PAYEE_ID = ?", lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("DELETE FROM MST_PAYEE WHERE PAYEE_ID = ?", lngSearchId))
                         {
                             lblMode.Text = "View Mode";
                             dmlService.J_Rollback();
@@ -574,84 +429,6 @@ namespace ChequePrinting.FormMst
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ReturnDataSet(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ShowDataInGrid(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                if (dsetGridClone != null)
-                    dsetGridClone.Clear();
-                return dmlService.J_ShowDataInGrid(ref ViewGrid, strStatement, strMatrix);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

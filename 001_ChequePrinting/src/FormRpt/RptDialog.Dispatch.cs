@@ -180,20 +180,14 @@ namespace ChequePrinting.FormRpt
             switch ((J_Reports)J_Var.J_pReportEnumIndex)
             {
                 case J_Reports.PayeeWiseChequeIssueRegister:
-                    IDbCommand cmdAccounts = dmlService.J_pCommand;
-                    cmdAccounts.Parameters.Clear();
-                    IDbDataParameter prmCompany = cmdAccounts.CreateParameter();
-                    prmCompany.Value = VB6.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
-                    cmdAccounts.Parameters.Add(prmCompany);
-                    dmlService.J_PopulateComboBox(cmdAccounts,
+                    dmlService.J_PopulateComboBoxParameters(
                         "SELECT MST_ACCOUNT.ACCOUNT_ID, " + CP.T_pACCOUNT_STRING +
                         " FROM MST_ACCOUNT, MST_COMPANY, MST_BANK" +
                         " WHERE MST_ACCOUNT.COMPANY_ID = MST_COMPANY.COMPANY_ID" +
                         " AND MST_ACCOUNT.BANK_ID = MST_BANK.BANK_ID" +
                         " AND MST_ACCOUNT.COMPANY_ID = ?" +
                         " ORDER BY MST_ACCOUNT.ACCOUNT_NUMBER",
-                        ref cmbCombo2, J_ComboBoxSelectedIndex.YES);
-                    cmdAccounts.Parameters.Clear();
+                        ref cmbCombo2, VB6.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex));
                     break;
 
                 case J_Reports.ChequeIssueRegister:
@@ -245,18 +239,13 @@ namespace ChequePrinting.FormRpt
 
             if (!dmlService.J_ExecSql("DELETE FROM TEMP_REPORT_GRID_ITEMS_SELECTED")) return;
 
-            IDbCommand cmdItem = dmlService.J_pCommand;
             foreach (DataGridViewRow grdRow in grdvDescription.Rows)
             {
                 if (!Convert.ToBoolean(grdRow.Cells[0].Value)) continue;
 
-                cmdItem.Parameters.Clear();
-                IDbDataParameter prmItem = cmdItem.CreateParameter();
-                prmItem.Value = cmnService.J_ReturnInt32Value(Convert.ToString(grdRow.Cells[1].Value));
-                cmdItem.Parameters.Add(prmItem);
-                if (!dmlService.J_ExecSql(cmdItem, "INSERT INTO TEMP_REPORT_GRID_ITEMS_SELECTED (ITEM_ID) VALUES (?)")) break;
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO TEMP_REPORT_GRID_ITEMS_SELECTED (ITEM_ID) VALUES (?)",
+                                                    cmnService.J_ReturnInt32Value(Convert.ToString(grdRow.Cells[1].Value)))) break;
             }
-            cmdItem.Parameters.Clear();
         }
 
         #endregion

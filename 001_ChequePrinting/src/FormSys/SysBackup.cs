@@ -173,8 +173,8 @@ namespace ChequePrinting.FormSys
                 return;
             }
 
-            if (!ExecSql("INSERT INTO TRN_BACKUP (BACKUP_DATE, BACKUP_TIME, BACKUP_PATH, BACKUP_FILE_NAME, BACKUP_NOTES, TYPE) VALUES (?, ?, ?, ?, ?, ?)",
-                         dtNow.Date, dtNow.ToString("HH:mm:ss"), strBackupPath, strBackupName, txtBackupNotes.Text.Trim(), strType))
+            if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_BACKUP (BACKUP_DATE, BACKUP_TIME, BACKUP_PATH, BACKUP_FILE_NAME, BACKUP_NOTES, TYPE) VALUES (?, ?, ?, ?, ?, ?)",
+                                                dtNow.Date, dtNow.ToString("HH:mm:ss"), strBackupPath, strBackupName, txtBackupNotes.Text.Trim(), strType))
                 return;
             long lngBackupId = dmlService.J_ReturnMaxValue("TRN_BACKUP", "BACKUP_ID");
 
@@ -198,7 +198,7 @@ namespace ChequePrinting.FormSys
             {
                 // A backup that was not written is not offered for restore.
                 this.Cursor = Cursors.Default;
-                ExecSql("DELETE FROM TRN_BACKUP WHERE BACKUP_ID = ?", lngBackupId);
+                dmlService.J_ExecSqlParameters("DELETE FROM TRN_BACKUP WHERE BACKUP_ID = ?", lngBackupId);
                 cmnService.J_UserMessage(ex.Message, MessageBoxIcon.Error);
                 return;
             }
@@ -209,33 +209,6 @@ namespace ChequePrinting.FormSys
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return false;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

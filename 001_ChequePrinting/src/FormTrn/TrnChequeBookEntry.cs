@@ -19,7 +19,7 @@ namespace ChequePrinting.FormTrn
     /// for the same account cannot be entered again. Only a book none of whose leaves has been used
     /// can be deleted, and the numbers of a saved book cannot be edited.
     /// </summary>
-    public class TrnChequeBookEntry : ChequePrinting.FormGen.GenForm
+    public class TrnChequeBookEntry : ChequePrinting.FormGen.GenListForm
     {
         #region Controls
 
@@ -50,12 +50,9 @@ namespace ChequePrinting.FormTrn
         DateService dtService = new DateService();
         CP ChequePrinting = new CP();
 
-        private long lngSearchId;
-        private DataSet dsetGridClone = new DataSet();
         private string strQuery;
         private string strOrderBy;
         private string[,] strMatrix = null;
-        private bool blnSearchAll = false;
 
         #endregion Variable Declarations
 
@@ -154,7 +151,7 @@ namespace ChequePrinting.FormTrn
             }
         }
 
-        private void BtnEdit_Click(object sender, EventArgs e)
+        protected override void BtnEdit_Click(object sender, EventArgs e)
         {
             try
             {
@@ -195,12 +192,7 @@ namespace ChequePrinting.FormTrn
             }
         }
 
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Insert_Update_Delete_Data();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
+        protected override void BtnCancel_Click(object sender, EventArgs e)
         {
             try
             {
@@ -216,29 +208,6 @@ namespace ChequePrinting.FormTrn
             }
         }
 
-        private void BtnDelete_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                // The mode label tells Insert_Update_Delete_Data to delete.
-                lblMode.Text = "Delete Mode";
-                Insert_Update_Delete_Data();
-            }
-            else
-                cmnService.J_UserMessage("Record not found");
-        }
-
-        private void BtnRefresh_Click(object sender, EventArgs e)
-        {
-            BtnCancel_Click(sender, e);
-        }
-
-        private void BtnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-            Dispose();
-        }
-
         #endregion Buttons
 
         #region Entry fields
@@ -247,20 +216,11 @@ namespace ChequePrinting.FormTrn
         {
             // The designs offered are those of the account's bank; index 0 means no design yet
             // (the print screens then refuse to print from the book).
-            IDbCommand cmdCommand = ParameterCommand(new object[] { (long)Support.GetItemData(cmbAccount, Math.Max(cmbAccount.SelectedIndex, 0)) });
-            if (cmdCommand == null) return;
-            try
-            {
-                dmlService.J_PopulateComboBox(cmdCommand,
-                    "SELECT CHEQUE_DESIGN_ID, CHEQUE_DESIGN_IDENTIFIER FROM MST_CHEQUE_DESIGN " +
-                    "WHERE  BANK_ID = (SELECT BANK_ID FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?) AND FORMAT_OBSOLETE = 0 " +
-                    "ORDER BY CHEQUE_DESIGN_IDENTIFIER",
-                    ref cmbChequeDesign, J_ComboBoxSelectedIndex.YES);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
+            dmlService.J_PopulateComboBoxParameters(
+                "SELECT CHEQUE_DESIGN_ID, CHEQUE_DESIGN_IDENTIFIER FROM MST_CHEQUE_DESIGN " +
+                "WHERE  BANK_ID = (SELECT BANK_ID FROM MST_ACCOUNT WHERE ACCOUNT_ID = ?) AND FORMAT_OBSOLETE = 0 " +
+                "ORDER BY CHEQUE_DESIGN_IDENTIFIER",
+                ref cmbChequeDesign, (long)Support.GetItemData(cmbAccount, Math.Max(cmbAccount.SelectedIndex, 0)));
 
             // A bank with a single design gets it chosen.
             if (cmbChequeDesign.Items.Count == 2)
@@ -305,114 +265,13 @@ namespace ChequePrinting.FormTrn
 
         #endregion Entry fields
 
-        #region Search All
-
-        private void txtSearchAll_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // Searching is off until Load has finished and while the box holds its placeholder.
-                if (!blnSearchAll)
-                    return;
-
-                if (txtSearchAll.Text == CP.T_pSearchAllText)
-                    return;
-
-                if (txtSearchAll.Text.Length > 0)
-                    txtSearchAll.BackColor = Color.White;
-                else
-                    txtSearchAll.BackColor = Color.AliceBlue;
-
-                ShowGrid(txtSearchAll.Text.Trim());
-            }
-            catch
-            {
-            }
-        }
-
-        private void txtSearchAll_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter in the search box selects the current grid row, as a click does.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                ViewGrid_Click(sender, e);
-        }
-
-        #endregion Search All
-
-        #region ViewGrid
-
-        /// <summary>
-        /// Whether the list has a current row. An empty list can still report row 0 as current,
-        /// so the rows are counted as well.
-        /// </summary>
-        private bool GridHasRow()
-        {
-            return ViewGrid.CurrentRowIndex >= 0 && dsetGridClone != null && dsetGridClone.Tables.Count > 0
-                && ViewGrid.CurrentRowIndex < dsetGridClone.Tables[0].Rows.Count;
-        }
-
-        private void ViewGrid_Click(object sender, EventArgs e)
-        {
-            if (GridHasRow())
-            {
-                lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-                ViewGrid.Select(ViewGrid.CurrentRowIndex);
-                ViewGrid.Select();
-                ViewGrid.Focus();
-            }
-            else
-                BtnAdd.Focus();
-        }
-
-        private void ViewGrid_DoubleClick(object sender, EventArgs e)
-        {
-            BtnEdit_Click(sender, e);
-        }
-
-        private void ViewGrid_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-
-            if (e.KeyCode == Keys.Return)
-                BtnEdit_Click(sender, e);
-
-            if (e.KeyCode == Keys.Delete)
-                BtnDelete_Click(sender, e);
-        }
-
-        private void ViewGrid_CurrentCellChanged(object sender, EventArgs e)
-        {
-            if (!GridHasRow()) return;
-            lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
-        }
-
-        private void ViewGrid_MouseUp(object sender, MouseEventArgs e)
-        {
-            ViewGrid_Click(sender, e);
-        }
-
-        #endregion ViewGrid
-
-        private void Control_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            // Enter moves to the next field, as Tab would.
-            if (Convert.ToInt64(e.KeyChar) == (long)Keys.Enter)
-                SendKeys.Send("{tab}");
-        }
-
         #region GenTask Methods
-
-        private void ControlVisible(bool bVisible)
-        {
-            pnlControls.Visible = bVisible;
-        }
 
         /// <summary>
         /// Setting the search box to its placeholder fires TextChanged, which ignores the
         /// placeholder. The entry date starts at today.
         /// </summary>
-        private void ClearControls()
+        protected override void ClearControls()
         {
             ErrProvider.Clear();
 
@@ -435,38 +294,25 @@ namespace ChequePrinting.FormTrn
         /// Lists the cheque books; a search text narrows the list to the books whose account
         /// number, account holder or starting number holds it.
         /// </summary>
-        private void ShowGrid(string strSearch)
+        protected override void ShowGrid(string strSearch)
         {
+            if (dsetGridClone != null)
+                dsetGridClone.Clear();
             if (strSearch == "")
-                dsetGridClone = ShowDataInGrid(strQuery + "ORDER BY " + strOrderBy);
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + "ORDER BY " + strOrderBy, strMatrix);
             else
-                dsetGridClone = ShowDataInGrid(strQuery + " AND (MST_ACCOUNT.ACCOUNT_NUMBER LIKE ? OR MST_COMPANY.COMPANY_NAME LIKE ? OR CSTR(TRN_CHEQUE_BOOK_HEADER.STARTING_CHEQUE_NO) LIKE ?) ORDER BY " + strOrderBy,
+                dsetGridClone = dmlService.J_ShowDataInGridParameters(ref ViewGrid, strQuery + " AND (MST_ACCOUNT.ACCOUNT_NUMBER LIKE ? OR MST_COMPANY.COMPANY_NAME LIKE ? OR CSTR(TRN_CHEQUE_BOOK_HEADER.STARTING_CHEQUE_NO) LIKE ?) ORDER BY " + strOrderBy, strMatrix,
                     "%" + strSearch + "%", "%" + strSearch + "%", "%" + strSearch + "%");
-        }
-
-        /// <summary>
-        /// Back to the list in View Mode, reloaded.
-        /// </summary>
-        private void BackToList()
-        {
-            lblMode.Text = "View Mode";
-            cmnService.J_StatusButton(this, lblMode.Text);
-            lblSearchMode.Text = "Step 1 of 2";
-
-            ControlVisible(false);
-            ClearControls();
-            ViewGrid.Visible = true;
-            ShowGrid("");
         }
 
         private bool ShowRecord(long Id)
         {
             try
             {
-                DataSet dsShow = ReturnDataSet("SELECT ACCOUNT_ID, CHEQUE_DESIGN_ID, " +
-                                               cmnService.J_SQLDBFormat("ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS ENTRY_DATE, " +
-                                               "STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, BLOCK_CHEQUE_BOOK, ACCOUNT_NO_VISIBLE, RUBBER_STAMP_VISIBLE " +
-                                               "FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", Id);
+                DataSet dsShow = dmlService.J_ExecSqlReturnDataSetParameters("SELECT ACCOUNT_ID, CHEQUE_DESIGN_ID, " +
+                                                                             cmnService.J_SQLDBFormat("ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS ENTRY_DATE, " +
+                                                                             "STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, BLOCK_CHEQUE_BOOK, ACCOUNT_NO_VISIBLE, RUBBER_STAMP_VISIBLE " +
+                                                                             "FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", Id);
                 if (dsShow == null)
                     return false;
 
@@ -559,11 +405,11 @@ namespace ChequePrinting.FormTrn
                 return false;
             }
 
-            object objCount = ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL, TRN_CHEQUE_BOOK_HEADER " +
-                                           "WHERE  TRN_CHEQUE_BOOK_DETAIL.CHEQUE_HEADER_ID = TRN_CHEQUE_BOOK_HEADER.CHEQUE_HEADER_ID " +
-                                           "AND    TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID = ? " +
-                                           "AND    TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO >= ? AND TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO <= ?",
-                                           (long)Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex), lngStartChequeNo, lngStartChequeNo + lngNumberOfLeaves - 1);
+            object objCount = dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL, TRN_CHEQUE_BOOK_HEADER " +
+                                                                         "WHERE  TRN_CHEQUE_BOOK_DETAIL.CHEQUE_HEADER_ID = TRN_CHEQUE_BOOK_HEADER.CHEQUE_HEADER_ID " +
+                                                                         "AND    TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID = ? " +
+                                                                         "AND    TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO >= ? AND TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO <= ?",
+                                                                         (long)Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex), lngStartChequeNo, lngStartChequeNo + lngNumberOfLeaves - 1);
             if (cmnService.J_NullToZero(objCount) > 0)
             {
                 ErrProvider.SetError(txtStartingChequeNo, "Cheque No. already entered for this Account");
@@ -575,7 +421,7 @@ namespace ChequePrinting.FormTrn
             return true;
         }
 
-        private void Insert_Update_Delete_Data()
+        protected override void Insert_Update_Delete_Data()
         {
             try
             {
@@ -592,14 +438,14 @@ namespace ChequePrinting.FormTrn
                         dmlService.J_BeginTransaction();
 
                         // Every leaf is empty, so EMPTY_LEAVES starts at the number of leaves.
-                        if (!ExecSql("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, " +
-                                     "STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK, ACCOUNT_NO_VISIBLE, RUBBER_STAMP_VISIBLE) " +
-                                     "VALUES (?, ?, 0, ?, ?, ?, ?, ?, ?, ?)",
-                                     (long)Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex),
-                                     (long)Support.GetItemData(cmbChequeDesign, Math.Max(cmbChequeDesign.SelectedIndex, 0)),
-                                     dtService.J_ConvertddMMyyyy(mskEntryDate.Text),
-                                     lngStartChequeNo, lngNumberOfLeaves, lngNumberOfLeaves,
-                                     chkBlockChequeBook.Checked ? 1 : 0, chkAccountNoVisible.Checked ? 1 : 0, chkRubberStampVisible.Checked ? 1 : 0))
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, " +
+                                                            "STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK, ACCOUNT_NO_VISIBLE, RUBBER_STAMP_VISIBLE) " +
+                                                            "VALUES (?, ?, 0, ?, ?, ?, ?, ?, ?, ?)",
+                                                            (long)Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex),
+                                                            (long)Support.GetItemData(cmbChequeDesign, Math.Max(cmbChequeDesign.SelectedIndex, 0)),
+                                                            dtService.J_ConvertddMMyyyy(mskEntryDate.Text),
+                                                            lngStartChequeNo, lngNumberOfLeaves, lngNumberOfLeaves,
+                                                            chkBlockChequeBook.Checked ? 1 : 0, chkAccountNoVisible.Checked ? 1 : 0, chkRubberStampVisible.Checked ? 1 : 0))
                         {
                             dmlService.J_Rollback();
                             cmbAccount.Select();
@@ -612,8 +458,8 @@ namespace ChequePrinting.FormTrn
                         // One blank, available leaf per cheque, numbered on from the first.
                         for (long lngLeaf = 1; lngLeaf <= lngNumberOfLeaves; lngLeaf++)
                         {
-                            if (!ExecSql("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG) VALUES (?, ?, ?, 0, ?)",
-                                         lngSearchId, lngLeaf, lngStartChequeNo + lngLeaf - 1, J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE))
+                            if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG) VALUES (?, ?, ?, 0, ?)",
+                                                                lngSearchId, lngLeaf, lngStartChequeNo + lngLeaf - 1, J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE))
                             {
                                 dmlService.J_Rollback();
                                 cmbAccount.Select();
@@ -635,12 +481,12 @@ namespace ChequePrinting.FormTrn
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("UPDATE TRN_CHEQUE_BOOK_HEADER SET CHEQUE_DESIGN_ID = ?, ENTRY_DATE = ?, BLOCK_CHEQUE_BOOK = ?, " +
-                                     "ACCOUNT_NO_VISIBLE = ?, RUBBER_STAMP_VISIBLE = ? WHERE CHEQUE_HEADER_ID = ?",
-                                     (long)Support.GetItemData(cmbChequeDesign, Math.Max(cmbChequeDesign.SelectedIndex, 0)),
-                                     dtService.J_ConvertddMMyyyy(mskEntryDate.Text),
-                                     chkBlockChequeBook.Checked ? 1 : 0, chkAccountNoVisible.Checked ? 1 : 0, chkRubberStampVisible.Checked ? 1 : 0,
-                                     lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("UPDATE TRN_CHEQUE_BOOK_HEADER SET CHEQUE_DESIGN_ID = ?, ENTRY_DATE = ?, BLOCK_CHEQUE_BOOK = ?, " +
+                                                            "ACCOUNT_NO_VISIBLE = ?, RUBBER_STAMP_VISIBLE = ? WHERE CHEQUE_HEADER_ID = ?",
+                                                            (long)Support.GetItemData(cmbChequeDesign, Math.Max(cmbChequeDesign.SelectedIndex, 0)),
+                                                            dtService.J_ConvertddMMyyyy(mskEntryDate.Text),
+                                                            chkBlockChequeBook.Checked ? 1 : 0, chkAccountNoVisible.Checked ? 1 : 0, chkRubberStampVisible.Checked ? 1 : 0,
+                                                            lngSearchId))
                         {
                             dmlService.J_Rollback();
                             cmbChequeDesign.Select();
@@ -660,8 +506,8 @@ namespace ChequePrinting.FormTrn
                         lngSearchId = cmnService.J_NullToZero(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
                         // A book with a leaf printed, written, cancelled or queued for printing stays.
-                        if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_HEADER_ID = ? AND (CHEQUE_FLAG <> 0 OR PAYEE_ID <> 0)", lngSearchId)) > 0
-                            || cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM " + CP.T_ptblTEMP_CHEQUE_PRINT + " WHERE CHEQUE_BOOK_HEADER_ID = ?", lngSearchId)) > 0)
+                        if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_HEADER_ID = ? AND (CHEQUE_FLAG <> 0 OR PAYEE_ID <> 0)", lngSearchId)) > 0
+                            || cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM " + CP.T_ptblTEMP_CHEQUE_PRINT + " WHERE CHEQUE_BOOK_HEADER_ID = ?", lngSearchId)) > 0)
                         {
                             cmnService.J_UserMessage("The Cheque Book cannot be deleted [Cheques of this Cheque Book have been used]");
                             lblMode.Text = "View Mode";
@@ -677,8 +523,8 @@ namespace ChequePrinting.FormTrn
 
                         dmlService.J_BeginTransaction();
 
-                        if (!ExecSql("DELETE FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_HEADER_ID = ?", lngSearchId)
-                            || !ExecSql("DELETE FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", lngSearchId))
+                        if (!dmlService.J_ExecSqlParameters("DELETE FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_HEADER_ID = ?", lngSearchId)
+                            || !dmlService.J_ExecSqlParameters("DELETE FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", lngSearchId))
                         {
                             lblMode.Text = "View Mode";
                             dmlService.J_Rollback();
@@ -700,84 +546,6 @@ namespace ChequePrinting.FormTrn
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ReturnDataSet(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnDataSet(strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private DataSet ShowDataInGrid(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                if (dsetGridClone != null)
-                    dsetGridClone.Clear();
-                return dmlService.J_ShowDataInGrid(ref ViewGrid, strStatement, strMatrix);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

@@ -95,7 +95,7 @@ namespace ChequePrinting.FormTrn
                 {
                     if (xmlNode["oncam"] == null || xmlNode["oncam"].InnerText == "") continue;
                     long lngMachineId = cmnService.J_ReturnInt64Value(cmnService.J_Decode(xmlNode["oncam"].InnerText));
-                    bool blnSetup = cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM MST_SETUP WHERE MACHINE_ID = ?", lngMachineId)) > 0;
+                    bool blnSetup = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM MST_SETUP WHERE MACHINE_ID = ?", lngMachineId)) > 0;
                     dtClients.Rows.Add(lngMachineId, xmlNode["ncam"] == null ? "" : cmnService.J_Decode(xmlNode["ncam"].InnerText), blnSetup ? "Yes" : "No");
                 }
             }
@@ -143,7 +143,7 @@ namespace ChequePrinting.FormTrn
                     if (!Convert.ToBoolean(grdRow.Cells[0].Value)) continue;
                     long lngMachineId = cmnService.J_NullToZero(grdRow.Cells[1].Value);
 
-                    if (!ExecSql("DELETE FROM MST_SETUP WHERE MACHINE_ID = ?", lngMachineId))
+                    if (!dmlService.J_ExecSqlParameters("DELETE FROM MST_SETUP WHERE MACHINE_ID = ?", lngMachineId))
                     {
                         dmlService.J_Rollback();
                         return;
@@ -172,54 +172,6 @@ namespace ChequePrinting.FormTrn
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

@@ -116,7 +116,6 @@ namespace ChequePrinting.FormTrn
             // 
             // pnlControls
             // 
-            this.pnlControls.Controls.Add(this.flxgrdDetails);
             this.pnlControls.Controls.Add(this.txtSetGridText);
             this.pnlControls.Controls.Add(this.mskChequeDate);
             this.pnlControls.Controls.Add(this.lstHelp);
@@ -133,6 +132,7 @@ namespace ChequePrinting.FormTrn
             this.pnlControls.Controls.Add(this.btnViewChequeDesign);
             this.pnlControls.Controls.Add(this.btnCalculator);
             this.pnlControls.Controls.Add(this.lblPrintTotalValue);
+            this.pnlControls.Controls.Add(this.flxgrdDetails);
             // 
             // ViewGrid
             // 

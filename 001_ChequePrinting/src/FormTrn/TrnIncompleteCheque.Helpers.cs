@@ -49,7 +49,6 @@ namespace ChequePrinting.FormTrn
 		/// </summary>
 		private void btnPrintPreview_Click(object sender, System.EventArgs e)
 		{
-			System.Data.IDbCommand cmdCommand = null;
 			try
 			{
 				if (cmbStartingChequeNo.SelectedIndex <= 0)
@@ -60,15 +59,11 @@ namespace ChequePrinting.FormTrn
 				global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex);
 				global::ChequePrinting.Classes.CP.T_pFromIncompleteChequesModule = true;
 
-				cmdCommand = dmlService.J_pCommand;
-				if (cmdCommand == null) return;
+				if (dmlService.J_pCommand == null) return;
 
-				cmdCommand.Parameters.Clear();
-				AddPreviewParameter(cmdCommand, global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID);
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(cmdCommand, "SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?")));
+				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID)));
 
-				cmdCommand.Parameters.Clear();
-				if (!dmlService.J_ExecSql(cmdCommand, "DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
+				if (!dmlService.J_ExecSql("DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
 
 				int intPreviewId = 0;
 				for (int i = 1; i <= flxgrdDetails.Rows - 1; i++)
@@ -92,19 +87,11 @@ namespace ChequePrinting.FormTrn
 						dblNotAboveAmount = System.Math.Ceiling(dblAmount);
 
 					intPreviewId = intPreviewId + 1;
-					cmdCommand.Parameters.Clear();
-					AddPreviewParameter(cmdCommand, intPreviewId);
-					AddPreviewParameter(cmdCommand, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)));
-					AddPreviewParameter(cmdCommand, blnDate ? (object)dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)) : System.DBNull.Value);
-					AddPreviewParameter(cmdCommand, strPayee);
-					AddPreviewParameter(cmdCommand, dblAmount);
-					AddPreviewParameter(cmdCommand, strAmountWords);
-					AddPreviewParameter(cmdCommand, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1);
-					AddPreviewParameter(cmdCommand, dblNotAboveAmount);
-					if (!dmlService.J_ExecSql(cmdCommand, "INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)"))
+					if (!dmlService.J_ExecSqlParameters("INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+						intPreviewId, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)), blnDate ? (object)dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)) : System.DBNull.Value, strPayee,
+						dblAmount, strAmountWords, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1, dblNotAboveAmount))
 						return;
 				}
-				cmdCommand.Parameters.Clear();
 
 				if (intPreviewId == 0)
 				{
@@ -117,17 +104,8 @@ namespace ChequePrinting.FormTrn
 			}
 			catch (System.Exception ex)
 			{
-				if (cmdCommand != null)
-					cmdCommand.Parameters.Clear();
 				cmnService.J_UserMessage(ex.Message);
 			}
-		}
-
-		private void AddPreviewParameter(System.Data.IDbCommand cmdCommand, object objValue)
-		{
-			System.Data.IDbDataParameter prmValue = cmdCommand.CreateParameter();
-			prmValue.Value = objValue;
-			cmdCommand.Parameters.Add(prmValue);
 		}
 
 		/// <summary>

@@ -111,10 +111,10 @@ namespace ChequePrinting.FormTrn
         {
             // The account's unblocked books with empty leaves, shown as the print screens show
             // them: starting number and entry date.
-            PopulateCombo("SELECT CHEQUE_HEADER_ID, " +
-                          "FORMAT(CSTR(STARTING_CHEQUE_NO),'000000') + ' - ' + CSTR(" + cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_HEADER.ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + ") AS STARTING_CHEQUE_NO " +
-                          "FROM   TRN_CHEQUE_BOOK_HEADER WHERE ACCOUNT_ID = ? AND EMPTY_LEAVES > 0 AND BLOCK_CHEQUE_BOOK = 0 ORDER BY CHEQUE_HEADER_ID",
-                          cmbStartingChequeNo, ItemData(cmbAccount));
+            dmlService.J_PopulateComboBoxParameters("SELECT CHEQUE_HEADER_ID, " +
+                                                    "FORMAT(CSTR(STARTING_CHEQUE_NO),'000000') + ' - ' + CSTR(" + cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_HEADER.ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + ") AS STARTING_CHEQUE_NO " +
+                                                    "FROM   TRN_CHEQUE_BOOK_HEADER WHERE ACCOUNT_ID = ? AND EMPTY_LEAVES > 0 AND BLOCK_CHEQUE_BOOK = 0 ORDER BY CHEQUE_HEADER_ID",
+                                                    ref cmbStartingChequeNo, ItemData(cmbAccount));
 
             if (cmbStartingChequeNo.Items.Count == 2)
                 cmbStartingChequeNo.SelectedIndex = 1;
@@ -123,9 +123,9 @@ namespace ChequePrinting.FormTrn
         private void cmbStartingChequeNo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The blank (unused) leaves of the book.
-            PopulateCombo("SELECT CHEQUE_DETAIL_ID, FORMAT(CSTR(CHEQUE_NO),'000000') AS CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL " +
-                          "WHERE CHEQUE_HEADER_ID = ? AND CHEQUE_FLAG = ? AND PAYEE_ID = 0 ORDER BY CHEQUE_NO",
-                          cmbChequeNo, ItemData(cmbStartingChequeNo), J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE);
+            dmlService.J_PopulateComboBoxParameters("SELECT CHEQUE_DETAIL_ID, FORMAT(CSTR(CHEQUE_NO),'000000') AS CHEQUE_NO FROM TRN_CHEQUE_BOOK_DETAIL " +
+                                                    "WHERE CHEQUE_HEADER_ID = ? AND CHEQUE_FLAG = ? AND PAYEE_ID = 0 ORDER BY CHEQUE_NO",
+                                                    ref cmbChequeNo, ItemData(cmbStartingChequeNo), J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE);
         }
 
         private void txtChequeAmount_KeyPress(object sender, KeyPressEventArgs e)
@@ -172,32 +172,24 @@ namespace ChequePrinting.FormTrn
             ErrProvider.Clear();
 
             if (cmbAccount.SelectedIndex <= 0)
-                return Refuse(cmbAccount, "Account - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, cmbAccount, "Account - cannot be blank");
             if (cmbStartingChequeNo.SelectedIndex <= 0)
-                return Refuse(cmbStartingChequeNo, "Cheque Book - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, cmbStartingChequeNo, "Cheque Book - cannot be blank");
             if (cmbChequeNo.SelectedIndex <= 0)
-                return Refuse(cmbChequeNo, "Cheque No. - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, cmbChequeNo, "Cheque No. - cannot be blank");
             if (txtPayeeName.Text.Trim() == "")
-                return Refuse(txtPayeeName, "Payee Name - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, txtPayeeName, "Payee Name - cannot be blank");
             if (!dtService.J_IsDateValid(mskChequeDate))
-                return Refuse(mskChequeDate, "Cheque Date - invalid");
+                return cmnService.J_RefuseField(ErrProvider, mskChequeDate, "Cheque Date - invalid");
             if (cmnService.J_ReturnDoubleValue(txtChequeAmount.Text) <= 0)
-                return Refuse(txtChequeAmount, "Cheque Amount - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, txtChequeAmount, "Cheque Amount - cannot be blank");
 
             // The leaf may have been used on another screen or machine since the list was filled.
-            if (cmnService.J_NullToZero(ReturnScalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = ? AND CHEQUE_FLAG = ? AND PAYEE_ID = 0",
-                                                     ItemData(cmbChequeNo), J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE)) == 0)
-                return Refuse(cmbChequeNo, "Cheque No. : " + cmbChequeNo.Text + " is not free for allocation");
+            if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = ? AND CHEQUE_FLAG = ? AND PAYEE_ID = 0",
+                                                                                   ItemData(cmbChequeNo), J_Enum_Cheque.CHEQUE_FLAG.AVAILABLE)) == 0)
+                return cmnService.J_RefuseField(ErrProvider, cmbChequeNo, "Cheque No. : " + cmbChequeNo.Text + " is not free for allocation");
 
             return true;
-        }
-
-        private bool Refuse(Control ctlField, string strMessage)
-        {
-            ErrProvider.SetError(ctlField, strMessage);
-            cmnService.J_UserMessage(strMessage);
-            ctlField.Select();
-            return false;
         }
 
         private void Insert_Update_Delete_Data()
@@ -223,38 +215,38 @@ namespace ChequePrinting.FormTrn
 
                 dmlService.J_BeginTransaction();
 
-                long lngPayeeId = cmnService.J_NullToZero(ReturnScalar("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ?", strPayeeName));
+                long lngPayeeId = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarParameters("SELECT PAYEE_ID FROM MST_PAYEE WHERE PAYEE_NAME = ?", strPayeeName));
                 if (lngPayeeId == 0)
                 {
-                    if (!ExecSql("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME, USER_ID, AC_PAYEE_DEFAULT_FLAG) VALUES (?, ?, ?, 1)",
-                                 strPayeeName, strPayeeName, J_Var.J_pUserId))
+                    if (!dmlService.J_ExecSqlParameters("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME, USER_ID, AC_PAYEE_DEFAULT_FLAG) VALUES (?, ?, ?, 1)",
+                                                        strPayeeName, strPayeeName, J_Var.J_pUserId))
                     {
                         dmlService.J_Rollback();
                         return;
                     }
                     lngPayeeId = dmlService.J_ReturnMaxValue("MST_PAYEE", "PAYEE_ID");
                     // The payee list kept for the print screens is rebuilt when next needed.
-                    ExecSql("DELETE FROM " + CP.T_ptblTEMP_PAYEE);
+                    dmlService.J_ExecSqlParameters("DELETE FROM " + CP.T_ptblTEMP_PAYEE);
                 }
 
-                if (!ExecSql("INSERT INTO TRN_CHEQUE_LOG_HEADER (MODULE_AFFECTED, CREATE_DATE, USER_ID) VALUES ('CHEQUE MANUAL', ?, ?)",
-                             dtToday, J_Var.J_pUserId))
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_CHEQUE_LOG_HEADER (MODULE_AFFECTED, CREATE_DATE, USER_ID) VALUES ('CHEQUE MANUAL', ?, ?)",
+                                                    dtToday, J_Var.J_pUserId))
                 {
                     dmlService.J_Rollback();
                     return;
                 }
                 long lngLogHeaderId = dmlService.J_ReturnMaxValue("TRN_CHEQUE_LOG_HEADER", "LOG_HEADER_ID");
 
-                if (!ExecSql("INSERT INTO TRN_CHEQUE_LOG_DETAIL (LOG_HEADER_ID, CHEQUE_HEADER_ID, CHEQUE_DETAIL_ID, CHEQUE_NO, STATUS_ID, STATUS, PAYEE_NAME, CHEQUE_AMOUNT) " +
-                             "VALUES (?, ?, ?, ?, ?, 'SAVE', ?, ?)",
-                             lngLogHeaderId, lngChequeHeaderId, lngChequeDetailId, lngChequeNo, (int)J_ChequeDetailStatusId.ManualEntry, strPayeeName, dblAmount)
-                    || !ExecSql("UPDATE TRN_CHEQUE_BOOK_DETAIL SET PAYEE_ID = ?, CHEQUE_DATE = ?, CHEQUE_AMOUNT = ?, CHEQUE_AMOUNT_INWORDS = ?, " +
-                                "       CHEQUE_AMOUNT_COMMA = ?, CHEQUE_FLAG = ?, REMARKS = ?, CREATE_DATE = ? " +
-                                "WHERE  CHEQUE_DETAIL_ID = ?",
-                                lngPayeeId, dtService.J_ConvertddMMyyyy(mskChequeDate.Text), dblAmount, strAmountInWords,
-                                ChequePrinting.T_CommaSeparatorAmount(dblAmount), CP.MANUAL_CHEQUE, txtRemarks.Text.Trim(), dtToday,
-                                lngChequeDetailId)
-                    || !ExecSql("UPDATE TRN_CHEQUE_BOOK_HEADER SET EMPTY_LEAVES = (EMPTY_LEAVES - 1) WHERE CHEQUE_HEADER_ID = ?", lngChequeHeaderId))
+                if (!dmlService.J_ExecSqlParameters("INSERT INTO TRN_CHEQUE_LOG_DETAIL (LOG_HEADER_ID, CHEQUE_HEADER_ID, CHEQUE_DETAIL_ID, CHEQUE_NO, STATUS_ID, STATUS, PAYEE_NAME, CHEQUE_AMOUNT) " +
+                                                    "VALUES (?, ?, ?, ?, ?, 'SAVE', ?, ?)",
+                                                    lngLogHeaderId, lngChequeHeaderId, lngChequeDetailId, lngChequeNo, (int)J_ChequeDetailStatusId.ManualEntry, strPayeeName, dblAmount)
+                    || !dmlService.J_ExecSqlParameters("UPDATE TRN_CHEQUE_BOOK_DETAIL SET PAYEE_ID = ?, CHEQUE_DATE = ?, CHEQUE_AMOUNT = ?, CHEQUE_AMOUNT_INWORDS = ?, " +
+                                                       "       CHEQUE_AMOUNT_COMMA = ?, CHEQUE_FLAG = ?, REMARKS = ?, CREATE_DATE = ? " +
+                                                       "WHERE  CHEQUE_DETAIL_ID = ?",
+                                                       lngPayeeId, dtService.J_ConvertddMMyyyy(mskChequeDate.Text), dblAmount, strAmountInWords,
+                                                       ChequePrinting.T_CommaSeparatorAmount(dblAmount), CP.MANUAL_CHEQUE, txtRemarks.Text.Trim(), dtToday,
+                                                       lngChequeDetailId)
+                    || !dmlService.J_ExecSqlParameters("UPDATE TRN_CHEQUE_BOOK_HEADER SET EMPTY_LEAVES = (EMPTY_LEAVES - 1) WHERE CHEQUE_HEADER_ID = ?", lngChequeHeaderId))
                 {
                     dmlService.J_Rollback();
                     return;
@@ -278,68 +270,6 @@ namespace ChequePrinting.FormTrn
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private object ReturnScalar(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return null;
-            try
-            {
-                return dmlService.J_ExecSqlReturnScalar(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        private void PopulateCombo(string strStatement, ComboBox cmbCombo, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return;
-            try
-            {
-                dmlService.J_PopulateComboBox(cmdCommand, strStatement, ref cmbCombo, J_ComboBoxSelectedIndex.YES);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 

@@ -116,7 +116,6 @@ namespace ChequePrinting.FormTrn
             // 
             // pnlControls
             // 
-            this.pnlControls.Controls.Add(this.flxgrdDetails);
             this.pnlControls.Controls.Add(this.panel1);
             this.pnlControls.Controls.Add(this.txtSetGridText);
             this.pnlControls.Controls.Add(this.mskChequeDate);
@@ -133,6 +132,7 @@ namespace ChequePrinting.FormTrn
             this.pnlControls.Controls.Add(this.chkAccountPayee);
             this.pnlControls.Controls.Add(this.lnkViewIssuedCheques);
             this.pnlControls.Controls.Add(this.btnViewChequeDesign);
+            this.pnlControls.Controls.Add(this.flxgrdDetails);
             // 
             // ViewGrid
             // 
@@ -187,6 +187,8 @@ namespace ChequePrinting.FormTrn
             this.txtSetGridText.Visible = false;
             this.txtSetGridText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSetGridText_KeyDown);
             this.txtSetGridText.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSetGridText_KeyPress);
+            this.txtSetGridText.TextChanged += new System.EventHandler(this.txtSetGridText_TextChanged);
+            this.txtSetGridText.Leave += new System.EventHandler(this.txtSetGridText_Leave);
             // 
             // mskChequeDate
             // 

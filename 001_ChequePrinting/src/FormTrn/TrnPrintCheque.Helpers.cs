@@ -322,7 +322,6 @@ namespace ChequePrinting.FormTrn
 		/// </summary>
 		private void btnPrintPreview_Click(object sender, EventArgs e)
 		{
-			IDbCommand cmdCommand = null;
 			try {
 				if (cmbStartingChequeNo.SelectedIndex <= 0) {
 					cmnService.J_UserMessage("Cheque Book ID - cannot be blank");
@@ -331,15 +330,11 @@ namespace ChequePrinting.FormTrn
 				global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex);
 				global::ChequePrinting.Classes.CP.T_pFromIncompleteChequesModule = false;
 
-				cmdCommand = dmlService.J_pCommand;
-				if (cmdCommand == null) return;
+				if (dmlService.J_pCommand == null) return;
 
-				cmdCommand.Parameters.Clear();
-				AddPreviewParameter(cmdCommand, global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID);
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar(cmdCommand, "SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?")));
+				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID)));
 
-				cmdCommand.Parameters.Clear();
-				if (!dmlService.J_ExecSql(cmdCommand, "DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
+				if (!dmlService.J_ExecSql("DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
 
 				int intPreviewId = 0;
 				for (int i = 1; i <= flxgrdDetails.Rows - 1; i++) {
@@ -355,19 +350,11 @@ namespace ChequePrinting.FormTrn
 						strAmountWords = this.ChequePrinting.AmountInwordsInternational(dblAmount, global::ChequePrinting.Classes.CP.T_pCurrencyBeforeAfter).ToUpper();
 
 					intPreviewId = intPreviewId + 1;
-					cmdCommand.Parameters.Clear();
-					AddPreviewParameter(cmdCommand, intPreviewId);
-					AddPreviewParameter(cmdCommand, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)));
-					AddPreviewParameter(cmdCommand, dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)));
-					AddPreviewParameter(cmdCommand, strPayee);
-					AddPreviewParameter(cmdCommand, dblAmount);
-					AddPreviewParameter(cmdCommand, strAmountWords);
-					AddPreviewParameter(cmdCommand, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1);
-					AddPreviewParameter(cmdCommand, Math.Ceiling(dblAmount));
-					if (!dmlService.J_ExecSql(cmdCommand, "INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)"))
+					if (!dmlService.J_ExecSqlParameters("INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+						intPreviewId, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)), dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)), strPayee,
+						dblAmount, strAmountWords, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1, Math.Ceiling(dblAmount)))
 						return;
 				}
-				cmdCommand.Parameters.Clear();
 
 				if (intPreviewId == 0) {
 					cmnService.J_UserMessage("No cheque has been entered to preview");
@@ -377,17 +364,8 @@ namespace ChequePrinting.FormTrn
 				TrnChequePrintPreview frmPreview = new TrnChequePrintPreview();
 				frmPreview.ShowDialog();
 			} catch (Exception ex) {
-				if (cmdCommand != null)
-					cmdCommand.Parameters.Clear();
 				cmnService.J_UserMessage(ex.Message);
 			}
-		}
-
-		private void AddPreviewParameter(IDbCommand cmdCommand, object objValue)
-		{
-			IDbDataParameter prmValue = cmdCommand.CreateParameter();
-			prmValue.Value = objValue;
-			cmdCommand.Parameters.Add(prmValue);
 		}
 
 		/// <summary>
@@ -400,6 +378,29 @@ namespace ChequePrinting.FormTrn
 			global::ChequePrinting.Classes.CP.T_pACCOUNT_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex);
 			TrnViewPreviousCheques frmPreviousCheques = new TrnViewPreviousCheques();
 			frmPreviousCheques.ShowDialog();
+		}
+
+		/// <summary>
+		/// Writes the grid editor's text back to its cell as it is typed, as the sister forms do.
+		/// The payee is written on Enter instead. A partial number shows as 0.00.
+		/// </summary>
+		private void txtSetGridText_TextChanged(object sender, EventArgs e)
+		{
+			if (blnTextBox || flxgrdDetails.Col == (int)enmChequeBookEntry.PAYEE_NAME)
+				return;
+			if (flxgrdDetails.Col == (int)enmChequeBookEntry.CHEQUE_REMARKS)
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, txtSetGridText.Text);
+			else
+			{
+				string strAmount = txtSetGridText.Text;
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, (strAmount == "" || strAmount == "-" || strAmount == "." || strAmount == "-.") ? "0.00" : strAmount);
+				NumberFormatDetail(flxgrdDetails);
+			}
+		}
+
+		private void txtSetGridText_Leave(object sender, EventArgs e)
+		{
+			txtSetGridText.Visible = false;
 		}
 
 		#endregion

@@ -118,7 +118,7 @@ namespace ChequePrinting.FormTrn
 
             long lngAccountId = cmbAccount.SelectedIndex > 0 ? Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex) : 0;
 
-            IDbCommand cmdCommand = ParameterCommand(new object[] { lngAccountId });
+            IDbCommand cmdCommand = dmlService.J_ParameterCommand(new object[] { lngAccountId });
             if (cmdCommand == null) return;
             try
             {
@@ -152,11 +152,11 @@ namespace ChequePrinting.FormTrn
             ErrProvider.Clear();
 
             if (cmbAccount.SelectedIndex <= 0)
-                return Refuse(cmbAccount, "Account - cannot be blank");
+                return cmnService.J_RefuseField(ErrProvider, cmbAccount, "Account - cannot be blank");
             if (!dtService.J_IsDateValid(mskClearingDate))
-                return Refuse(mskClearingDate, "Clearing Date - invalid");
+                return cmnService.J_RefuseField(ErrProvider, mskClearingDate, "Clearing Date - invalid");
             if (ChequePrinting.T_GenerateDataGridViewSelectedCount(grdvDescription, 0) == 0)
-                return Refuse(grdvDescription, "Select the Cheques cleared");
+                return cmnService.J_RefuseField(ErrProvider, grdvDescription, "Select the Cheques cleared");
 
             DateTime dtClearing = dtService.J_ConvertddMMyyyy(mskClearingDate.Text);
             foreach (DataGridViewRow grdRow in grdvDescription.Rows)
@@ -165,7 +165,7 @@ namespace ChequePrinting.FormTrn
                 DateTime dtCheque;
                 if (DateTime.TryParseExact(Convert.ToString(grdRow.Cells[3].Value), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCheque)
                     && dtClearing < dtCheque)
-                    return Refuse(mskClearingDate, "Cheque No. : " + Convert.ToString(grdRow.Cells[2].Value) + " is dated " + Convert.ToString(grdRow.Cells[3].Value) + ".\nClearing Date cannot be before the Cheque Date");
+                    return cmnService.J_RefuseField(ErrProvider, mskClearingDate, "Cheque No. : " + Convert.ToString(grdRow.Cells[2].Value) + " is dated " + Convert.ToString(grdRow.Cells[3].Value) + ".\nClearing Date cannot be before the Cheque Date");
             }
             return true;
         }
@@ -173,14 +173,6 @@ namespace ChequePrinting.FormTrn
         private bool Ticked(DataGridViewRow grdRow)
         {
             return !grdRow.IsNewRow && Convert.ToBoolean(grdRow.Cells[0].Value);
-        }
-
-        private bool Refuse(Control ctlField, string strMessage)
-        {
-            ErrProvider.SetError(ctlField, strMessage);
-            cmnService.J_UserMessage(strMessage);
-            ctlField.Select();
-            return false;
         }
 
         private void Insert_Update_Delete_Data()
@@ -198,8 +190,8 @@ namespace ChequePrinting.FormTrn
                 foreach (DataGridViewRow grdRow in grdvDescription.Rows)
                 {
                     if (!Ticked(grdRow)) continue;
-                    if (!ExecSql("UPDATE TRN_CHEQUE_BOOK_DETAIL SET CHEQUE_PASSING_FLAG = 1, CHEQUE_PASSING_DATE = ? WHERE CHEQUE_DETAIL_ID = ?",
-                                 dtClearing, cmnService.J_NullToZero(grdRow.Cells[1].Value)))
+                    if (!dmlService.J_ExecSqlParameters("UPDATE TRN_CHEQUE_BOOK_DETAIL SET CHEQUE_PASSING_FLAG = 1, CHEQUE_PASSING_DATE = ? WHERE CHEQUE_DETAIL_ID = ?",
+                                                        dtClearing, cmnService.J_NullToZero(grdRow.Cells[1].Value)))
                     {
                         dmlService.J_Rollback();
                         return;
@@ -218,40 +210,6 @@ namespace ChequePrinting.FormTrn
         }
 
         #endregion GenTask Methods
-
-        #region Parameters
-
-        // The values go on the shared command as positional (?) parameters for one call and are
-        // taken off again afterwards, so the next statement on the command starts without any.
-        private IDbCommand ParameterCommand(object[] arrValues)
-        {
-            IDbCommand cmdCommand = dmlService.J_pCommand;
-            if (cmdCommand == null) return null;
-            cmdCommand.Parameters.Clear();
-            foreach (object objValue in arrValues)
-            {
-                IDbDataParameter prmValue = cmdCommand.CreateParameter();
-                prmValue.Value = objValue ?? DBNull.Value;
-                cmdCommand.Parameters.Add(prmValue);
-            }
-            return cmdCommand;
-        }
-
-        private bool ExecSql(string strStatement, params object[] arrValues)
-        {
-            IDbCommand cmdCommand = ParameterCommand(arrValues);
-            if (cmdCommand == null) return false;
-            try
-            {
-                return dmlService.J_ExecSql(cmdCommand, strStatement);
-            }
-            finally
-            {
-                cmdCommand.Parameters.Clear();
-            }
-        }
-
-        #endregion Parameters
 
         #region Windows Form Designer generated code
 
