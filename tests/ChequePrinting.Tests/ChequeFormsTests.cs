@@ -139,6 +139,27 @@ namespace ChequePrinting.Tests
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TEMP_CHEQUE_PRINT"));
         }
 
+        [Fact]
+        public void PrintChequeAmountTypedInTheGridEditorReachesItsCell()
+        {
+            SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnPrintCheque frmPrint = new TrnPrintCheque())
+            {
+                frmPrint.Show();
+                Control flxgrdDetails = Find<Control>(frmPrint, "flxgrdDetails");
+                TextBox txtSetGridText = Find<TextBox>(frmPrint, "txtSetGridText");
+                flxgrdDetails.GetType().GetProperty("Row").SetValue(flxgrdDetails, 1);
+                flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 5);
+                typeof(TrnPrintCheque).GetMethod("setTextBoxInGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmPrint, null);
+                txtSetGridText.Text = "1500.50";
+
+                // The editor lies over the grid, and what is typed in it is the cell's amount.
+                Assert.True(flxgrdDetails.Parent.Controls.GetChildIndex(txtSetGridText) < flxgrdDetails.Parent.Controls.GetChildIndex(flxgrdDetails));
+                Assert.Equal("1,500.50", flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) }).Invoke(flxgrdDetails, new object[] { 1, 5 }));
+            }
+        }
+
         #endregion
 
         #region Incomplete cheques

@@ -11,7 +11,6 @@ using Xunit;
 using OleDbConnection = app::System.Data.OleDb.OleDbConnection;
 using OleDbCommand = app::System.Data.OleDb.OleDbCommand;
 using OleDbDataAdapter = app::System.Data.OleDb.OleDbDataAdapter;
-using OleDbSchemaGuid = app::System.Data.OleDb.OleDbSchemaGuid;
 
 namespace ChequePrinting.Tests
 {
@@ -173,9 +172,12 @@ namespace ChequePrinting.Tests
                 Assert.Equal("Acme Traders", Convert.ToString(values[0]));
                 Assert.Equal("1500.5", Convert.ToString(values[1], System.Globalization.CultureInfo.InvariantCulture));
 
-                Assert.Single(excel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, "Payee List$", "TABLE" }).Rows);
-                Assert.Single(excel.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, "Payee List$", "PAYEE AMOUNT" }).Rows);
-                Assert.Empty(excel.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, "Payee List$", "CHEQUE DATE (DD/MM/YYYY)" }).Rows);
+                // The program's own check, as TrnExcelBulkPrinting.5.cs:325-349 calls it.
+                ChequePrinting.Classes.CP objCP = new ChequePrinting.Classes.CP();
+                Assert.True(objCP.T_IsExcelDatabaseObjectExist("Payee List", null, excel));
+                Assert.True(objCP.T_IsExcelDatabaseObjectExist("Payee List", "PAYEE AMOUNT", excel));
+                Assert.False(objCP.T_IsExcelDatabaseObjectExist("Payee List", "CHEQUE DATE (DD/MM/YYYY)", excel));
+                Assert.False(objCP.T_IsExcelDatabaseObjectExist("Payees", null, excel));
             }
         }
     }

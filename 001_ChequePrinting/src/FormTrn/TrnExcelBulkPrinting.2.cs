@@ -297,6 +297,9 @@ namespace ChequePrinting.FormTrn
                         
                         LoadDetailGrid(Convert.ToInt32(Support.GetItemData(cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex)));
                         
+                        // No second workbook named: the queue loaded above fills the grid.
+                        if (global::ChequePrinting.Classes.CP.T_sExcelPath != "")
+                        {
                         blnExcelSheetWithDate  = false;
                         Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
@@ -447,6 +450,7 @@ namespace ChequePrinting.FormTrn
                         cmnService.J_UserMessage("No. of records fetched from Excel: " + (successRowsCnt + failedRowsCnt) + Microsoft.VisualBasic.Constants.vbCrLf +
                                                  "Rows having Transaction Amount as '0.00' or Payee Name Blank are removed" + Microsoft.VisualBasic.Constants.vbCrLf +
                                                  "No. of records inserted: " + successRowsCnt);
+                        }
 
 						
                         strSQL = "SELECT TRN_EXCEL_STACK_PRINT.STACK_ID        AS STACK_ID,            TRN_EXCEL_STACK_PRINT.PAYEE_ID        AS PAYEE_ID,            TRN_EXCEL_STACK_PRINT.PAYEE_NAME      AS PAYEE_NAME,            " +

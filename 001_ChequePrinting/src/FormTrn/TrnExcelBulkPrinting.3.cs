@@ -40,7 +40,7 @@ namespace ChequePrinting.FormTrn
 					}
 					strSQL = "SELECT BATCH_HEADER_ID "  + " FROM   TRN_BATCH_HEADER " + 
 						" WHERE  BATCH_HEADER_IDENTIFIER  ='" + cmnService.J_ReplaceQuote(txtListDescription.Text) + "' " + ""  + 
-						" AND    TYPE ='X' ";
+						" AND    TYPE ='E' ";
 					// In Edit Mode the list being edited is left out, so it can be saved again
 					// under its own name.
 					if (lblMode.Text == "Edit Mode")
