@@ -160,6 +160,33 @@ namespace ChequePrinting.Tests
             }
         }
 
+        [Fact]
+        public void PrintChequeDateAndAcPayeeSetInTheGridEditorsReachTheirCells()
+        {
+            SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnPrintCheque frmPrint = new TrnPrintCheque())
+            {
+                frmPrint.Show();
+                Control flxgrdDetails = Find<Control>(frmPrint, "flxgrdDetails");
+                MethodInfo setTextBoxInGrid = typeof(TrnPrintCheque).GetMethod("setTextBoxInGrid", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo getCell = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
+                SetCell(flxgrdDetails, 1, 3, "ACME TRADERS");
+                SetCell(flxgrdDetails, 1, 11, "√");
+                flxgrdDetails.GetType().GetProperty("Row").SetValue(flxgrdDetails, 1);
+
+                flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 7);
+                setTextBoxInGrid.Invoke(frmPrint, null);
+                Find<MaskedTextBox>(frmPrint, "mskChequeDate").Text = strToday;
+                Assert.Equal(strToday, getCell.Invoke(flxgrdDetails, new object[] { 1, 7 }));
+
+                flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 11);
+                setTextBoxInGrid.Invoke(frmPrint, null);
+                Find<CheckBox>(frmPrint, "chkAccountPayee").Checked = false;
+                Assert.Equal("", getCell.Invoke(flxgrdDetails, new object[] { 1, 11 }));
+            }
+        }
+
         #endregion
 
         #region Incomplete cheques

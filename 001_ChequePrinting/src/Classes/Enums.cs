@@ -141,15 +141,16 @@ namespace ChequePrinting.Classes
 
     /// <summary>
     /// TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG under the names the report and incomplete-cheque code
-    /// use; the codes are the same as J_ChequeDetailStatusId's. A damaged leaf is kept as
-    /// cancelled, with its print date as cancellation date.
+    /// use; the codes are the same as J_ChequeDetailStatusId's, except CHEQUE_PRINT: the leaf the
+    /// incomplete-cheque screen prints stays incomplete (7, 'Incomplete(P)') until updated. A
+    /// damaged leaf is kept as cancelled, with its print date as cancellation date.
     /// </summary>
     public enum ChequeFlags
     {
         NOT_PRINTED = 0,
         Normal = 1,
         Auto = 1,
-        CHEQUE_PRINT = 1,
+        CHEQUE_PRINT = 7,
         CHEQUE_PRINT_CONFIRM = 1,
         Cancelled = 2,
         DAMAGED = 2,

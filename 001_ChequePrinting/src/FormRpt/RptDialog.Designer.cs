@@ -272,7 +272,7 @@ namespace ChequePrinting.FormRpt
             this.grpCheckBox.Controls.Add(this.chkBox3);
             this.grpCheckBox.Location = new System.Drawing.Point(293, 100);
             this.grpCheckBox.Name = "grpCheckBox";
-            this.grpCheckBox.Size = new System.Drawing.Size(240, 40);
+            this.grpCheckBox.Size = new System.Drawing.Size(200, 40);
             this.grpCheckBox.Visible = false;
             SetCheckBox(this.chkBox1, "chkBox1", new System.Drawing.Point(11, 15));
             SetCheckBox(this.chkBox2, "chkBox2", new System.Drawing.Point(11, 17));
@@ -387,7 +387,7 @@ namespace ChequePrinting.FormRpt
             // 
             this.AcceptButton = this.BtnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(830, 570);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.grpCombo);

@@ -62,6 +62,8 @@ namespace ChequePrinting.FormSys
             lblTitle.Text = "Backup";
             lblMode.Text = "Add Mode";
             cmnService.J_StatusButton(this, lblMode.Text);
+            // The screen never leaves its entry mode, so Exit is left usable.
+            BtnExit.Enabled = true; BtnExit.BackColor = Color.AliceBlue;
             lblSearchMode.Text = "Backup Mode";
 
             // The backup goes beside the database unless another folder is chosen.

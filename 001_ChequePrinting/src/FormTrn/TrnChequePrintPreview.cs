@@ -1270,6 +1270,7 @@ namespace ChequePrinting.FormTrn
             // 
             // txtDate
             // 
+            this.txtDate.AutoSize = true;
             this.txtDate.BackColor = System.Drawing.Color.Transparent;
             this.txtDate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDate.Location = new System.Drawing.Point(288, 46);

@@ -624,6 +624,8 @@ namespace ChequePrinting.FormTrn
             this.txtSetGridText.Size = new System.Drawing.Size(100, 20);
             this.txtSetGridText.TabIndex = 47;
             this.txtSetGridText.Visible = false;
+            this.txtSetGridText.TextChanged += new System.EventHandler(this.txtSetGridText_TextChanged);
+            this.txtSetGridText.Leave += new System.EventHandler(this.txtSetGridText_Leave);
             // 
             // mskChequeDate
             // 
@@ -633,6 +635,8 @@ namespace ChequePrinting.FormTrn
             this.mskChequeDate.Size = new System.Drawing.Size(90, 20);
             this.mskChequeDate.TabIndex = 48;
             this.mskChequeDate.Visible = false;
+            this.mskChequeDate.TextChanged += new System.EventHandler(this.mskChequeDate_TextChanged);
+            this.mskChequeDate.Leave += new System.EventHandler(this.mskChequeDate_Leave);
             // 
             // cmbConfirm
             // 
@@ -642,6 +646,8 @@ namespace ChequePrinting.FormTrn
             this.cmbConfirm.Size = new System.Drawing.Size(100, 21);
             this.cmbConfirm.TabIndex = 49;
             this.cmbConfirm.Visible = false;
+            this.cmbConfirm.SelectedIndexChanged += new System.EventHandler(this.cmbConfirm_SelectedIndexChanged);
+            this.cmbConfirm.Leave += new System.EventHandler(this.cmbConfirm_Leave);
             // 
             // chkAccountPayee
             // 
@@ -651,6 +657,8 @@ namespace ChequePrinting.FormTrn
             this.chkAccountPayee.TabIndex = 50;
             this.chkAccountPayee.UseVisualStyleBackColor = true;
             this.chkAccountPayee.Visible = false;
+            this.chkAccountPayee.CheckedChanged += new System.EventHandler(this.chkAccountPayee_CheckedChanged);
+            this.chkAccountPayee.Leave += new System.EventHandler(this.chkAccountPayee_Leave);
             // 
             // pnlViewPreviouslyPrintedCheques
             // 

@@ -197,6 +197,8 @@ namespace ChequePrinting.FormTrn
             this.txtSetGridText.Visible = false;
             this.txtSetGridText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSetGridText_KeyDown);
             this.txtSetGridText.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSetGridText_KeyPress);
+            this.txtSetGridText.TextChanged += new System.EventHandler(this.txtSetGridText_TextChanged);
+            this.txtSetGridText.Leave += new System.EventHandler(this.txtSetGridText_Leave);
             // 
             // mskChequeDate
             // 
@@ -206,6 +208,8 @@ namespace ChequePrinting.FormTrn
             this.mskChequeDate.TabIndex = 5;
             this.mskChequeDate.Mask = "00/00/0000";
             this.mskChequeDate.Visible = false;
+            this.mskChequeDate.TextChanged += new System.EventHandler(this.mskChequeDate_TextChanged);
+            this.mskChequeDate.Leave += new System.EventHandler(this.mskChequeDate_Leave);
             // 
             // lstHelp
             // 
@@ -286,6 +290,8 @@ namespace ChequePrinting.FormTrn
             this.cmbConfirm.TabIndex = 14;
             this.cmbConfirm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbConfirm.Visible = false;
+            this.cmbConfirm.SelectedIndexChanged += new System.EventHandler(this.cmbConfirm_SelectedIndexChanged);
+            this.cmbConfirm.Leave += new System.EventHandler(this.cmbConfirm_Leave);
             // 
             // grpHeader
             // 
@@ -536,6 +542,8 @@ namespace ChequePrinting.FormTrn
             this.chkAccountPayee.Size = new System.Drawing.Size(40, 17);
             this.chkAccountPayee.TabIndex = 40;
             this.chkAccountPayee.Visible = false;
+            this.chkAccountPayee.CheckedChanged += new System.EventHandler(this.chkAccountPayee_CheckedChanged);
+            this.chkAccountPayee.Leave += new System.EventHandler(this.chkAccountPayee_Leave);
             // 
             // pnlViewPreviouslyPrintedCheques
             // 

@@ -121,5 +121,75 @@ namespace ChequePrinting.FormTrn
 		}
 
 		#endregion
+
+		#region Grid editors
+
+		/// <summary>
+		/// The grid editors write back to their cell as they change, as TrnPrintCheque's do; the
+		/// flags are raised while setTextBoxInGrid loads them. The payee is written on Enter
+		/// instead, and a partial number shows as 0.00.
+		/// </summary>
+		private void txtSetGridText_TextChanged(object sender, System.EventArgs e)
+		{
+			if (blnTextBox || flxgrdDetails.Col == (int)TrnCheque.iNDColumn.PayeeDisplayName)
+				return;
+			if (flxgrdDetails.Col == (int)TrnCheque.iNDColumn.CheckRemarks)
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, txtSetGridText.Text);
+			else
+			{
+				string strAmount = txtSetGridText.Text;
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, (strAmount == "" || strAmount == "-" || strAmount == "." || strAmount == "-.") ? "0.00" : strAmount);
+				NumberFormatDetail(flxgrdDetails);
+			}
+		}
+
+		private void txtSetGridText_Leave(object sender, System.EventArgs e)
+		{
+			txtSetGridText.Visible = false;
+		}
+
+		private void mskChequeDate_TextChanged(object sender, System.EventArgs e)
+		{
+			if (!blnMaskEditBox)
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, mskChequeDate.Text);
+		}
+
+		private void mskChequeDate_Leave(object sender, System.EventArgs e)
+		{
+			mskChequeDate.Visible = false;
+		}
+
+		private void chkAccountPayee_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (!blnChecked)
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, chkAccountPayee.Checked ? "√" : "");
+		}
+
+		private void chkAccountPayee_Leave(object sender, System.EventArgs e)
+		{
+			chkAccountPayee.Visible = false;
+		}
+
+		/// <summary>
+		/// A status ending in " (All)" is given to every row.
+		/// </summary>
+		private void cmbConfirm_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (blnChecked)
+				return;
+			if (cmbConfirm.Text.EndsWith(" (All)"))
+				for (int i = 1; i <= flxgrdDetails.Rows - 1; i++)
+					flxgrdDetails.set_TextMatrix(i, flxgrdDetails.Col, cmbConfirm.Text.Replace(" (All)", ""));
+			else
+				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, cmbConfirm.Text);
+			CalculateFooterInformation();
+		}
+
+		private void cmbConfirm_Leave(object sender, System.EventArgs e)
+		{
+			cmbConfirm.Visible = false;
+		}
+
+		#endregion
 	}
 }

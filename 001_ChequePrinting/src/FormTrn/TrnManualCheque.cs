@@ -60,6 +60,8 @@ namespace ChequePrinting.FormTrn
             lblTitle.Text = "Manual Cheques";
             lblMode.Text = "Add Mode";
             cmnService.J_StatusButton(this, lblMode.Text);
+            // The screen never leaves its entry mode, so Exit is left usable.
+            BtnExit.Enabled = true; BtnExit.BackColor = Color.AliceBlue;
             lblSearchMode.Text = "Save Mode";
 
             if (!ChequePrinting.GetSetup())

@@ -198,6 +198,8 @@ namespace ChequePrinting.FormTrn
             this.mskChequeDate.TabIndex = 4;
             this.mskChequeDate.Mask = "00/00/0000";
             this.mskChequeDate.Visible = false;
+            this.mskChequeDate.TextChanged += new System.EventHandler(this.mskChequeDate_TextChanged);
+            this.mskChequeDate.Leave += new System.EventHandler(this.mskChequeDate_Leave);
             // 
             // Reprint
             // 
@@ -299,6 +301,8 @@ namespace ChequePrinting.FormTrn
             this.cmbConfirm.TabIndex = 16;
             this.cmbConfirm.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbConfirm.Visible = false;
+            this.cmbConfirm.SelectedIndexChanged += new System.EventHandler(this.cmbConfirm_SelectedIndexChanged);
+            this.cmbConfirm.Leave += new System.EventHandler(this.cmbConfirm_Leave);
             // 
             // grpHeader
             // 
@@ -617,6 +621,8 @@ namespace ChequePrinting.FormTrn
             this.chkAccountPayee.Size = new System.Drawing.Size(40, 17);
             this.chkAccountPayee.TabIndex = 49;
             this.chkAccountPayee.Visible = false;
+            this.chkAccountPayee.CheckedChanged += new System.EventHandler(this.chkAccountPayee_CheckedChanged);
+            this.chkAccountPayee.Leave += new System.EventHandler(this.chkAccountPayee_Leave);
             // 
             // tmrLoginRefresh
             // 

@@ -59,6 +59,8 @@ namespace ChequePrinting.FormTrn
             lblTitle.Text = "Clearing of Cheques";
             lblMode.Text = "Edit Mode";
             cmnService.J_StatusButton(this, lblMode.Text);
+            // The screen never leaves its entry mode, so Exit is left usable.
+            BtnExit.Enabled = true; BtnExit.BackColor = Color.AliceBlue;
             lblSearchMode.Text = "Save Mode";
 
             if (!ChequePrinting.GetSetup())
