@@ -173,6 +173,36 @@ namespace ChequePrinting.Tests
         }
 
         [Fact]
+        public void ExcelListLoadedGoesOnToPrintingWithItsPayeesInTheGrid()
+        {
+            long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, @p2, @p3, @p4, 0)",
+                lngCompanyId, lngBankId, "0012345678", "MAIN ROAD", "MR");
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
+                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
+            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
+                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+            string strWorkbook = WriteWorkbook(false, new[] { "CITY FINANCE", "1500" }, new[] { "ACME LTD", "2750.50" });
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
+            {
+                frmExcel.Show();
+                ImportExcel(frmExcel, strWorkbook);
+                Find<Button>(frmExcel, "btnProceedtoPrint").PerformClick();
+                Find<ComboBox>(frmExcel, "cmbAccount").SelectedIndex = 1;
+                Find<ComboBox>(frmExcel, "cmbStartingChequeNo").SelectedIndex = 1;
+
+                Assert.DoesNotContain(answers.Texts, s => s.Contains("already exists"));
+                Control flxgrdDetails = Find<Control>(frmExcel, "flxgrdDetails");
+                MethodInfo mthText = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
+                Assert.Equal("CITY FINANCE", mthText.Invoke(flxgrdDetails, new object[] { 1, 4 }));
+                Assert.Equal("ACME LTD", mthText.Invoke(flxgrdDetails, new object[] { 2, 4 }));
+            }
+        }
+
+        [Fact]
         public void ExcelErrorsAreWrittenBackAndNothingIsQueued()
         {
             Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");

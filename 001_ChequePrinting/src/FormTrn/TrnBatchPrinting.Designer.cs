@@ -513,6 +513,8 @@ namespace ChequePrinting.FormTrn
             this.mskChequeDate.TabIndex = 34;
             this.mskChequeDate.Visible = false;
             this.mskChequeDate.Enter += new System.EventHandler(this.mskChequeDate_Enter);
+            this.mskChequeDate.TextChanged += new System.EventHandler(this.mskChequeDate_TextChanged);
+            this.mskChequeDate.Leave += new System.EventHandler(this.mskChequeDate_Leave);
             // 
             // cmbConfirm
             // 
@@ -522,6 +524,8 @@ namespace ChequePrinting.FormTrn
             this.cmbConfirm.Size = new System.Drawing.Size(100, 21);
             this.cmbConfirm.TabIndex = 35;
             this.cmbConfirm.Visible = false;
+            this.cmbConfirm.SelectedIndexChanged += new System.EventHandler(this.cmbConfirm_SelectedIndexChanged);
+            this.cmbConfirm.Leave += new System.EventHandler(this.cmbConfirm_Leave);
             // 
             // chkAccountPayee
             // 
@@ -531,6 +535,8 @@ namespace ChequePrinting.FormTrn
             this.chkAccountPayee.TabIndex = 36;
             this.chkAccountPayee.UseVisualStyleBackColor = true;
             this.chkAccountPayee.Visible = false;
+            this.chkAccountPayee.CheckedChanged += new System.EventHandler(this.chkAccountPayee_CheckedChanged);
+            this.chkAccountPayee.Leave += new System.EventHandler(this.chkAccountPayee_Leave);
             // 
             // pnlViewPreviouslyPrintedCheques
             // 

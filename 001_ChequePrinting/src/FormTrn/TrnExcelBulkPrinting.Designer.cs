@@ -686,6 +686,8 @@ namespace ChequePrinting.FormTrn
             this.mskChequeDate.TabIndex = 39;
             this.mskChequeDate.Visible = false;
             this.mskChequeDate.Enter += new System.EventHandler(this.mskChequeDate_Enter);
+            this.mskChequeDate.TextChanged += new System.EventHandler(this.mskChequeDate_TextChanged);
+            this.mskChequeDate.Leave += new System.EventHandler(this.mskChequeDate_Leave);
             this.mskChequeDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mskChequeDate_KeyPress);
             // 
             // cmbConfirm
@@ -696,6 +698,8 @@ namespace ChequePrinting.FormTrn
             this.cmbConfirm.Size = new System.Drawing.Size(100, 21);
             this.cmbConfirm.TabIndex = 40;
             this.cmbConfirm.Visible = false;
+            this.cmbConfirm.SelectedIndexChanged += new System.EventHandler(this.cmbConfirm_SelectedIndexChanged);
+            this.cmbConfirm.Leave += new System.EventHandler(this.cmbConfirm_Leave);
             // 
             // chkAccountPayee
             // 
@@ -705,6 +709,8 @@ namespace ChequePrinting.FormTrn
             this.chkAccountPayee.TabIndex = 41;
             this.chkAccountPayee.UseVisualStyleBackColor = true;
             this.chkAccountPayee.Visible = false;
+            this.chkAccountPayee.CheckedChanged += new System.EventHandler(this.chkAccountPayee_CheckedChanged);
+            this.chkAccountPayee.Leave += new System.EventHandler(this.chkAccountPayee_Leave);
             // 
             // pnlViewPreviouslyPrintedCheques
             // 

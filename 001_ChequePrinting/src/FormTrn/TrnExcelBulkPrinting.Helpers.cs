@@ -756,5 +756,51 @@ namespace ChequePrinting.FormTrn
                 HFlexGrid.set_TextMatrix(GridCountRow, (int)enmLoadBatch.CHEQUE_AMOUNT, string.Format("{0:0.00}", Convert.ToDouble(HFlexGrid.get_TextMatrix(GridCountRow, (int)enmLoadBatch.CHEQUE_AMOUNT) == "" ? "0" : HFlexGrid.get_TextMatrix(GridCountRow, (int)enmLoadBatch.CHEQUE_AMOUNT))));
             }
         }
+
+        /// <summary>
+        /// The date, A/c payee and status editors write back to their cell as they change, as
+        /// TrnPrintCheque's do; the flags are raised while setTextBoxInGrid loads them.
+        /// </summary>
+        private void mskChequeDate_TextChanged(object sender, EventArgs e)
+        {
+            if (!blnMaskEditBox)
+                flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, mskChequeDate.Text);
+        }
+
+        private void mskChequeDate_Leave(object sender, EventArgs e)
+        {
+            mskChequeDate.Visible = false;
+        }
+
+        private void chkAccountPayee_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!blnChecked)
+                flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, chkAccountPayee.Checked ? "√" : "");
+        }
+
+        private void chkAccountPayee_Leave(object sender, EventArgs e)
+        {
+            chkAccountPayee.Visible = false;
+        }
+
+        /// <summary>
+        /// A status ending in " (All)" is given to every row.
+        /// </summary>
+        private void cmbConfirm_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (blnChecked)
+                return;
+            if (cmbConfirm.Text.EndsWith(" (All)"))
+                for (int i = 1; i <= flxgrdDetails.Rows - 1; i++)
+                    flxgrdDetails.set_TextMatrix(i, flxgrdDetails.Col, cmbConfirm.Text.Replace(" (All)", ""));
+            else
+                flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, cmbConfirm.Text);
+            CalculateFooterInformation();
+        }
+
+        private void cmbConfirm_Leave(object sender, EventArgs e)
+        {
+            cmbConfirm.Visible = false;
+        }
     }
 }
