@@ -1,16 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormTrn;
-using Mono.Data.Sqlite;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 namespace ChequePrinting.Tests
 {
@@ -19,32 +18,19 @@ namespace ChequePrinting.Tests
     /// Xvfb against a fresh database made from the shipped script. Message boxes are answered by a
     /// timer and their texts are kept.
     /// </summary>
-    public class BulkFormsTests : IDisposable
+    public class BulkFormsTests : TestDatabase
     {
-        private readonly string strFolder;
-        private readonly string strDatabase;
 
-        public BulkFormsTests()
+        public BulkFormsTests() : base("BulkForms_")
         {
-            strFolder = Path.Combine(Path.GetTempPath(), "BulkForms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strFolder);
-            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
-                    cmd.ExecuteNonQuery();
-            }
-            J_Var.J_pDatabaseName = strFolder;
             // The working table names are set by the main window when it starts.
             new CP().GET_TEMP_TABLES();
             Environment.SetEnvironmentVariable("CHEQUE_PRINT_DIR", strFolder);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            SqliteConnection.ClearAllPools();
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         #region EMI
@@ -53,7 +39,7 @@ namespace ChequePrinting.Tests
         public void EmiScheduleQueuesMonthlyChequesFromTheStartDate()
         {
             Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnEMIChequePrinting frmEMI = new TrnEMIChequePrinting())
             {
                 frmEMI.Show();
@@ -74,7 +60,7 @@ namespace ChequePrinting.Tests
         public void EmiScheduleWithoutPayeeIsRefused()
         {
             Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnEMIChequePrinting frmEMI = new TrnEMIChequePrinting())
             {
                 frmEMI.Show();
@@ -107,7 +93,7 @@ namespace ChequePrinting.Tests
         public void PayeeBatchIsLoadedIntoTheQueue()
         {
             SeedBatch(1500, 2750.5);
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
             {
                 frmBatch.Show();
@@ -126,7 +112,7 @@ namespace ChequePrinting.Tests
         public void BatchWithZeroAmountIsNotTakenToPrinting()
         {
             SeedBatch(1500, 0);
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
             {
                 frmBatch.Show();
@@ -159,7 +145,7 @@ namespace ChequePrinting.Tests
         {
             Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
             string strWorkbook = WriteWorkbook(false, new[] { "CITY FINANCE", "1500" }, new[] { "ACME LTD", "2750.50" });
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
             {
                 frmExcel.Show();
@@ -185,7 +171,7 @@ namespace ChequePrinting.Tests
             for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
                 Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
             string strWorkbook = WriteWorkbook(false, new[] { "CITY FINANCE", "1500" }, new[] { "ACME LTD", "2750.50" });
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
             {
                 frmExcel.Show();
@@ -207,7 +193,7 @@ namespace ChequePrinting.Tests
         {
             Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
             string strWorkbook = WriteWorkbook(true, new[] { "", "1500", "01/03/2025" }, new[] { "ACME LTD", "2750.50", "31/02/2025" });
-            using (MessageAnswers answers = new MessageAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnExcelBulkPrinting frmExcel = new TrnExcelBulkPrinting())
             {
                 frmExcel.Show();
@@ -261,101 +247,6 @@ namespace ChequePrinting.Tests
             {
                 IWorkbook wbPayees = new HSSFWorkbook(fs);
                 return Enumerable.Range(0, wbPayees.NumberOfSheets).Select(wbPayees.GetSheetName).ToArray();
-            }
-        }
-
-        #endregion
-
-        #region Helpers
-
-        private static string FindScript()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
-                if (File.Exists(strScript)) return strScript;
-            }
-            throw new FileNotFoundException("ChequePrinting.sql");
-        }
-
-        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
-        {
-            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i]);
-            return cmd;
-        }
-
-        private long Insert(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    cmd.ExecuteNonQuery();
-                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", cnn))
-                    return Convert.ToInt64(cmd.ExecuteScalar());
-            }
-        }
-
-        private object Scalar(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    return cmd.ExecuteScalar();
-            }
-        }
-
-        private List<object> Column(string strSQL, params object[] args)
-        {
-            DataTable dtRows = new DataTable();
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
-                    adp.Fill(dtRows);
-            }
-            return dtRows.Rows.Cast<DataRow>().Select(dr => dr[0]).ToList();
-        }
-
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            return (T)frm.Controls.Find(strName, true).Single();
-        }
-
-        /// <summary>
-        /// Answers every modal box that opens while it lives and keeps its text: "No" to the offer
-        /// to open the workbook in another program, "Yes" to everything else.
-        /// </summary>
-        private sealed class MessageAnswers : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer tmrAnswer = new Timer();
-
-            public MessageAnswers()
-            {
-                tmrAnswer.Interval = 100;
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
-                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        string strText = fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text;
-                        Texts.Add(strText);
-                        frm.DialogResult = strText.Contains("open and view") ? DialogResult.No : DialogResult.Yes;
-                    }
-                };
-                tmrAnswer.Start();
-            }
-
-            public void Dispose()
-            {
-                tmrAnswer.Stop();
-                tmrAnswer.Dispose();
             }
         }
 

@@ -11,7 +11,7 @@ namespace ChequePrinting.Tests
     public class CPTests : IDisposable
     {
         private readonly CP cp = new CP();
-        private readonly ServicesDatabaseFixture database = new ServicesDatabaseFixture();
+        private readonly TestDatabase database = new TestDatabase();
         private readonly int intCountry = CP.T_pCountryVersionType;
         private readonly string strMinor = CP.T_pMinorCurrency;
 

@@ -1,15 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormMst;
 using ChequePrinting.FormTrn;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 
 namespace ChequePrinting.Tests
@@ -19,33 +16,20 @@ namespace ChequePrinting.Tests
     /// database made from the shipped script. Message boxes are answered "Yes" by a timer and
     /// their texts are kept.
     /// </summary>
-    public class ChequeFormsTests : IDisposable
+    public class ChequeFormsTests : TestDatabase
     {
-        private readonly string strFolder;
-        private readonly string strDatabase;
         private readonly string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
 
-        public ChequeFormsTests()
+        public ChequeFormsTests() : base("ChequeForms_")
         {
-            strFolder = Path.Combine(Path.GetTempPath(), "ChequeForms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strFolder);
-            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
-                    cmd.ExecuteNonQuery();
-            }
-            J_Var.J_pDatabaseName = strFolder;
             // The working-table names are set once at start-up by the main window.
             new CP().GET_TEMP_TABLES();
             Environment.SetEnvironmentVariable("CHEQUE_PRINT_DIR", strFolder);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            SqliteConnection.ClearAllPools();
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         #region Cheque design
@@ -254,113 +238,6 @@ namespace ChequePrinting.Tests
                 Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)",
                     lngBookId, intLeaf, 100000 + intLeaf);
             return lngBookId;
-        }
-
-        private static string FindScript()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
-                if (File.Exists(strScript)) return strScript;
-            }
-            throw new FileNotFoundException("ChequePrinting.sql");
-        }
-
-        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
-        {
-            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i]);
-            return cmd;
-        }
-
-        private long Insert(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    cmd.ExecuteNonQuery();
-                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", cnn))
-                    return Convert.ToInt64(cmd.ExecuteScalar());
-            }
-        }
-
-        private object Scalar(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    return cmd.ExecuteScalar();
-            }
-        }
-
-        private DataRow Row(string strSQL, params object[] args)
-        {
-            DataTable dtRows = new DataTable();
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
-                    adp.Fill(dtRows);
-            }
-            Assert.Single(dtRows.Rows);
-            return dtRows.Rows[0];
-        }
-
-        /// <summary>
-        /// A control of the form by its field name (GenForm's buttons carry no Name).
-        /// </summary>
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fld != null) return (T)fld.GetValue(frm);
-            }
-            throw new ArgumentException(strName);
-        }
-
-        /// <summary>
-        /// Types a value into a cell of the form's flex grid, as the cell editors do.
-        /// </summary>
-        private static void SetCell(Control flxgrd, int intRow, int intCol, string strValue)
-        {
-            flxgrd.GetType().GetMethod("set_TextMatrix", new[] { typeof(int), typeof(int), typeof(string) })
-                .Invoke(flxgrd, new object[] { intRow, intCol, strValue });
-        }
-
-        /// <summary>
-        /// Answers every modal box that opens while it lives with "Yes" and keeps its text.
-        /// </summary>
-        private sealed class MessageAnswers : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer tmrAnswer = new Timer();
-
-            public MessageAnswers()
-            {
-                tmrAnswer.Interval = 100;
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
-                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Texts.Add(fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text);
-                        frm.DialogResult = DialogResult.Yes;
-                    }
-                };
-                tmrAnswer.Start();
-            }
-
-            public void Dispose()
-            {
-                tmrAnswer.Stop();
-                tmrAnswer.Dispose();
-            }
         }
 
         #endregion

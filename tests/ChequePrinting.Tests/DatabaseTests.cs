@@ -27,11 +27,7 @@ namespace ChequePrinting.Tests
         {
             Directory.CreateDirectory(folder);
             string database = Path.Combine(folder, "ChequePrinting.mdb");
-            using (SqliteConnection sqlite = new SqliteConnection("Data Source=" + database + ";Version=3;"))
-            {
-                sqlite.Open();
-                using (SqliteCommand script = new SqliteCommand(File.ReadAllText(Script()), sqlite)) script.ExecuteNonQuery();
-            }
+            TestDatabase.Create(database);
             connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + database + ";Persist Security Info=False");
             connection.Open();
         }
@@ -41,16 +37,6 @@ namespace ChequePrinting.Tests
             connection.Dispose();
             SqliteConnection.ClearAllPools();
             try { Directory.Delete(folder, true); } catch (IOException) { }
-        }
-
-        private static string Script()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "001_ChequePrinting", "ChequePrinting.sql");
-                if (File.Exists(path)) return path;
-            }
-            throw new FileNotFoundException("001_ChequePrinting/ChequePrinting.sql");
         }
 
         private int Exec(string sql)

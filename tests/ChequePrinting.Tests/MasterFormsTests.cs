@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
@@ -10,8 +7,8 @@ using ChequePrinting.FormGen;
 using ChequePrinting.FormMst;
 using ChequePrinting.FormSys;
 using ChequePrinting.FormTrn;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 namespace ChequePrinting.Tests
 {
@@ -22,25 +19,12 @@ namespace ChequePrinting.Tests
     /// script seeded with an account, a cheque book and printed cheques. Message boxes are
     /// answered by a timer and their texts kept.
     /// </summary>
-    public class MasterFormsTests : IDisposable
+    public class MasterFormsTests : TestDatabase
     {
-        private readonly string strFolder;
-        private readonly string strDatabase;
-        private readonly CommonService cmnService = new CommonService();
-        private readonly Form frmMdi = new Form();
+        private readonly MdiHost frmMdi = new MdiHost();
 
-        public MasterFormsTests()
+        public MasterFormsTests() : base("MasterForms_")
         {
-            strFolder = Path.Combine(Path.GetTempPath(), "MasterForms_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strFolder);
-            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
-                    cmd.ExecuteNonQuery();
-            }
-            J_Var.J_pDatabaseName = strFolder;
             // As the main window's Load does before any screen opens.
             CP cp = new CP();
             cp.GetMachineID();
@@ -62,16 +46,12 @@ namespace ChequePrinting.Tests
             Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG, CREATE_DATE) VALUES (1, 4, 103, 8, '2024-01-08')");
             Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG) VALUES (1, 5, 104, 0)");
             Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, CHEQUE_FLAG) VALUES (1, 6, 105, 0)");
-
-            frmMdi.IsMdiContainer = true;
-            frmMdi.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             frmMdi.Dispose();
-            SqliteConnection.ClearAllPools();
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         #region Cancel / restore
@@ -81,7 +61,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
+                GenForm frm = frmMdi.Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
                 Find<TextBox>(frm, "txtChequeNo").Text = "101";
                 Find<Button>(frm, "btnSaveAccount").PerformClick();
                 Find<TextBox>(frm, "txtCancellationReasons").Text = "TORN";
@@ -110,7 +90,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
+                GenForm frm = frmMdi.Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
                 Find<TextBox>(frm, "txtChequeNo").Text = "100";
                 Find<Button>(frm, "btnSaveAccount").PerformClick();
                 Find<Button>(frm, "btnYes").PerformClick();
@@ -163,7 +143,7 @@ namespace ChequePrinting.Tests
         /// </summary>
         private GenForm ShowChangeGrid(string strFrom, string strTo)
         {
-            GenForm frm = Open(new TrnChangeChequeNo(), "Modify Cheque No.");
+            GenForm frm = frmMdi.Open(new TrnChangeChequeNo(), "Modify Cheque No.");
             ComboBox cmbAccount = Find<ComboBox>(frm, "cmbAccount");
             if (cmbAccount.SelectedIndex <= 0) cmbAccount.SelectedIndex = 1;
             ComboBox cmbBook = Find<ComboBox>(frm, "cmbStartingChequeNo");
@@ -222,7 +202,7 @@ namespace ChequePrinting.Tests
         /// </summary>
         private GenForm OpenIncompleteCheque()
         {
-            GenForm frm = Open(new TrnUpdationIncompleteCheques(), "Updation of Incomplete Cheques");
+            GenForm frm = frmMdi.Open(new TrnUpdationIncompleteCheques(), "Updation of Incomplete Cheques");
             frm.ViewGrid.CurrentRowIndex = 0;
             Raise(frm.ViewGrid, "OnDoubleClick");
             Assert.Equal("Edit Mode", frm.lblMode.Text);
@@ -238,7 +218,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new SysSettings(), "Preferences");
+                GenForm frm = frmMdi.Open(new SysSettings(), "Preferences");
                 Find<ComboBox>(frm, "cmbDoubleEntry").Text = "Yes";
                 Find<ComboBox>(frm, "cmbManageOutput").Text = "Show Preview";
                 frm.BtnSave.PerformClick();
@@ -253,7 +233,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new SysSettings(), "Preferences");
+                GenForm frm = frmMdi.Open(new SysSettings(), "Preferences");
                 Find<ComboBox>(frm, "cmbDoubleEntry").Text = "Yes";
                 Find<CheckBox>(frm, "chkDateValidation").Checked = true;
                 Find<MaskedTextBox>(frm, "mskFromDate").Text = "";
@@ -270,7 +250,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new SysSetPrint(), "Print Setup");
+                GenForm frm = frmMdi.Open(new SysSetPrint(), "Print Setup");
                 Find<RadioButton>(frm, "rbnLeftTop").Checked = true;
                 frm.BtnSave.PerformClick();
             }
@@ -284,7 +264,7 @@ namespace ChequePrinting.Tests
             long lngBefore = Number("SELECT PAGE_FEEDER_LR FROM MST_SETUP");
             using (MessageAnswers answers = new MessageAnswers(DialogResult.No))
             {
-                GenForm frm = Open(new SysSetPrint(), "Print Setup");
+                GenForm frm = frmMdi.Open(new SysSetPrint(), "Print Setup");
                 Find<RadioButton>(frm, "rbnLeftTop").Checked = true;
                 frm.BtnSave.PerformClick();
 
@@ -302,7 +282,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new MstPayeeGroups(), "Payee Groups");
+                GenForm frm = frmMdi.Open(new MstPayeeGroups(), "Payee Groups");
                 ComboBox cmbGroups = Find<ComboBox>(frm, "cmbPayeeGroups");
                 SelectItemData(cmbGroups, 1);
                 TextBox txtGroup = Find<TextBox>(frm, "txtNewPayeeGroup");
@@ -326,7 +306,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                GenForm frm = Open(new MstPayeeGroups(), "Payee Groups");
+                GenForm frm = frmMdi.Open(new MstPayeeGroups(), "Payee Groups");
                 SelectItemData(Find<ComboBox>(frm, "cmbPayeeGroups"), 1);
                 Find<Button>(frm, "btnSaveGroup").PerformClick();
 
@@ -351,16 +331,6 @@ namespace ChequePrinting.Tests
         #region Helpers
 
         /// <summary>
-        /// Opens the screen as the main window's menus do.
-        /// </summary>
-        private GenForm Open(GenForm frm, string strTitle)
-        {
-            cmnService.J_ShowChildForm(frm, frmMdi, strTitle);
-            Application.DoEvents();
-            return frm;
-        }
-
-        /// <summary>
         /// Raises a control event the way the user's focus or mouse would (OnEnter, OnDoubleClick).
         /// </summary>
         private static void Raise(Control ctl, string strMethod)
@@ -368,120 +338,9 @@ namespace ChequePrinting.Tests
             typeof(Control).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { EventArgs.Empty });
         }
 
-        private static void SetCell(Control flxgrd, int intRow, int intCol, string strValue)
-        {
-            flxgrd.GetType().GetMethod("set_TextMatrix", new[] { typeof(int), typeof(int), typeof(string) })
-                .Invoke(flxgrd, new object[] { intRow, intCol, strValue });
-        }
-
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fld != null) return (T)fld.GetValue(frm);
-            }
-            throw new ArgumentException(strName);
-        }
-
-        private static string FindScript()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
-                if (File.Exists(strScript)) return strScript;
-            }
-            throw new FileNotFoundException("ChequePrinting.sql");
-        }
-
-        private SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
-        {
-            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i]);
-            return cmd;
-        }
-
-        private void Exec(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    cmd.ExecuteNonQuery();
-            }
-        }
-
-        private object Scalar(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    return cmd.ExecuteScalar();
-            }
-        }
-
         private long Number(string strSQL, params object[] args)
         {
             return Convert.ToInt64(Scalar(strSQL, args));
-        }
-
-        private DataTable Table(string strSQL, params object[] args)
-        {
-            DataTable dtRows = new DataTable();
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                using (SqliteDataAdapter adp = new SqliteDataAdapter(cmd))
-                    adp.Fill(dtRows);
-            }
-            return dtRows;
-        }
-
-        private DataRow Row(string strSQL, params object[] args)
-        {
-            DataTable dtRows = Table(strSQL, args);
-            Assert.Single(dtRows.Rows);
-            return dtRows.Rows[0];
-        }
-
-        private IEnumerable<string> Column(string strSQL, params object[] args)
-        {
-            return Table(strSQL, args).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0]));
-        }
-
-        /// <summary>
-        /// Answers every modal box that opens while it lives with the given answer and keeps its
-        /// text.
-        /// </summary>
-        private sealed class MessageAnswers : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer tmrAnswer = new Timer();
-
-            public MessageAnswers(DialogResult answer)
-            {
-                tmrAnswer.Interval = 100;
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
-                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Texts.Add(fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text);
-                        frm.DialogResult = answer;
-                    }
-                };
-                tmrAnswer.Start();
-            }
-
-            public void Dispose()
-            {
-                tmrAnswer.Stop();
-                tmrAnswer.Dispose();
-            }
         }
 
         #endregion

@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormGen;
 using ChequePrinting.FormMst;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 namespace ChequePrinting.Tests
 {
@@ -15,17 +14,15 @@ namespace ChequePrinting.Tests
     /// window opens it (J_ShowChildForm into an MDI window) and driven through its buttons, under
     /// Xvfb, on a fresh database. Message boxes are answered "Yes" and their texts kept.
     /// </summary>
-    public class MasterSetupTests : IClassFixture<ServicesDatabaseFixture>, IDisposable
+    public class MasterSetupTests : IClassFixture<TestDatabase>, IDisposable
     {
         private readonly CommonService cmnService = new CommonService();
         private readonly DMLService dmlService = new DMLService();
-        private readonly Form frmMdi = new Form();
+        private readonly MdiHost frmMdi = new MdiHost();
 
-        public MasterSetupTests(ServicesDatabaseFixture fixture)
+        public MasterSetupTests(TestDatabase fixture)
         {
-            J_Var.J_pDatabaseName = fixture.Folder;
-            frmMdi.IsMdiContainer = true;
-            frmMdi.Show();
+            J_Var.J_pDatabaseName = fixture.strFolder;
         }
 
         public void Dispose()
@@ -39,14 +36,14 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers())
             {
-                GenForm frmBank = Open(new MstBank(), "Bank Master");
+                GenForm frmBank = frmMdi.Open(new MstBank(), "Bank Master");
                 frmBank.BtnAdd.PerformClick();
                 Find<TextBox>(frmBank, "txtBankName").Text = "STATE BANK";
                 Find<TextBox>(frmBank, "txtBankShortName").Text = "SB";
                 frmBank.BtnSave.PerformClick();
                 frmBank.Close();
 
-                GenForm frmAccount = Open(new MstAccountDetailsNew(), "Account Details");
+                GenForm frmAccount = frmMdi.Open(new MstAccountDetailsNew(), "Account Details");
                 frmAccount.BtnAdd.PerformClick();
                 Find<TextBox>(frmAccount, "txtCompanyName").Text = "JAYA TRADING";
                 Find<TextBox>(frmAccount, "txtCompanyShortName").Text = "JT";
@@ -73,7 +70,7 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers())
             {
-                GenForm frmPayee = Open(new MstPayee(), "Payee Master");
+                GenForm frmPayee = frmMdi.Open(new MstPayee(), "Payee Master");
                 frmPayee.BtnAdd.PerformClick();
                 Find<TextBox>(frmPayee, "txtPayeeName").Text = "ACME TRADERS";
                 Find<CheckBox>(frmPayee, "chkAcPayee").Checked = true;
@@ -107,7 +104,7 @@ namespace ChequePrinting.Tests
 
             using (MessageAnswers answers = new MessageAnswers())
             {
-                GenForm frmBatch = Open(new MstBatchCreation(), "Batch Creation");
+                GenForm frmBatch = frmMdi.Open(new MstBatchCreation(), "Batch Creation");
                 frmBatch.BtnAdd.PerformClick();
                 ComboBox cmbAccountHolder = Find<ComboBox>(frmBatch, "cmbAccountHolder");
                 cmbAccountHolder.SelectedIndex = cmbAccountHolder.FindStringExact("BATCH HOLDER");
@@ -139,7 +136,7 @@ namespace ChequePrinting.Tests
             long lngBanks = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM MST_BANK"));
             using (MessageAnswers answers = new MessageAnswers())
             {
-                GenForm frmBank = Open(new MstBank(), "Bank Master");
+                GenForm frmBank = frmMdi.Open(new MstBank(), "Bank Master");
                 frmBank.BtnAdd.PerformClick();
                 Find<TextBox>(frmBank, "txtBankShortName").Text = "XB";
                 frmBank.BtnSave.PerformClick();
@@ -161,7 +158,7 @@ namespace ChequePrinting.Tests
 
             using (MessageAnswers answers = new MessageAnswers())
             {
-                GenForm frmBank = Open(new MstBank(), "Bank Master");
+                GenForm frmBank = frmMdi.Open(new MstBank(), "Bank Master");
                 SelectRow(frmBank, "USED BANK");
                 frmBank.BtnDelete.PerformClick();
                 frmBank.Close();
@@ -172,12 +169,6 @@ namespace ChequePrinting.Tests
         }
 
         #region Helpers
-
-        private GenForm Open(GenForm frmChild, string strTitle)
-        {
-            cmnService.J_ShowChildForm(frmChild, frmMdi, strTitle);
-            return frmChild;
-        }
 
         private string PayeeValue(string strColumn, string strPayee)
         {
@@ -193,50 +184,6 @@ namespace ChequePrinting.Tests
             int intRow = dtRows.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => Convert.ToString(r[1]) == strText);
             Assert.True(intRow >= 0, strText);
             frm.ViewGrid.CurrentRowIndex = intRow;
-        }
-
-        /// <summary>
-        /// A control of the form by its field name.
-        /// </summary>
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fld != null) return (T)fld.GetValue(frm);
-            }
-            throw new ArgumentException(strName);
-        }
-
-        /// <summary>
-        /// Answers every modal box that opens while it lives with "Yes" and keeps its text.
-        /// </summary>
-        private sealed class MessageAnswers : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer tmrAnswer = new Timer();
-
-            public MessageAnswers()
-            {
-                tmrAnswer.Interval = 100;
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
-                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Texts.Add(fldText != null ? Convert.ToString(fldText.GetValue(frm)) : frm.Text);
-                        frm.DialogResult = DialogResult.Yes;
-                    }
-                };
-                tmrAnswer.Start();
-            }
-
-            public void Dispose()
-            {
-                tmrAnswer.Stop();
-                tmrAnswer.Dispose();
-            }
         }
 
         #endregion

@@ -1,14 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormRpt;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 namespace ChequePrinting.Tests
 {
@@ -17,35 +14,20 @@ namespace ChequePrinting.Tests
     /// stand-in, against a fresh database made from the shipped script (evaluation version).
     /// Modal boxes are closed by a timer and their texts kept.
     /// </summary>
-    public class ReportTests : IDisposable
+    public class ReportTests : TestDatabase
     {
-        private readonly string strFolder;
-        private readonly string strDatabase;
-        private readonly Form frmMdi = new Form();
+        private readonly MdiHost frmMdi = new MdiHost();
 
-        public ReportTests()
+        public ReportTests() : base("Reports_")
         {
-            strFolder = Path.Combine(Path.GetTempPath(), "Reports_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strFolder);
-            strDatabase = Path.Combine(strFolder, J_Var.J_pMsAccessDatabaseName);
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
-                    cmd.ExecuteNonQuery();
-            }
-            J_Var.J_pDatabaseName = strFolder;
             new CP().GET_TEMP_TABLES();
             Environment.SetEnvironmentVariable("CHEQUE_PRINT_DIR", strFolder);
-            frmMdi.IsMdiContainer = true;
-            frmMdi.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             frmMdi.Dispose();
-            SqliteConnection.ClearAllPools();
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
         }
 
         #region Reports
@@ -87,7 +69,7 @@ namespace ChequePrinting.Tests
             long lngBookId = SeedChequeBook();
             Issue(lngBookId, 100001, "2024-03-05", 1, "ACME TRADERS");
 
-            using (ModalAnswers answers = new ModalAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.OK))
             {
                 RptDialog frmDialog = OpenDialog(J_Reports.ChequeIssueRegister);
                 Find<MaskedTextBox>(frmDialog, "mskFromDate").Text = "";
@@ -110,7 +92,7 @@ namespace ChequePrinting.Tests
             QueueCheque(lngBookId, 100001, 1500.50, strWords);
 
             bool blnPrinted;
-            using (ModalAnswers answers = new ModalAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.OK))
             using (RptDialog frmDialog = new RptDialog())
                 blnPrinted = frmDialog.PrintChequeNewLogic(DesignId(), lngBookId, "100001", false);
 
@@ -131,7 +113,7 @@ namespace ChequePrinting.Tests
             QueueCheque(lngBookId, 100001, 10, "Ten only");
 
             bool blnPrinted;
-            using (ModalAnswers answers = new ModalAnswers())
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.OK))
             using (RptDialog frmDialog = new RptDialog())
             {
                 blnPrinted = frmDialog.PrintChequeNewLogic(DesignId(), lngBookId, "100001", false);
@@ -157,7 +139,7 @@ namespace ChequePrinting.Tests
         /// </summary>
         private string RunReport(J_Reports enmReport, string strFrom, string strTo)
         {
-            using (new ModalAnswers())
+            using (new MessageAnswers(DialogResult.OK))
             {
                 RptDialog frmDialog = OpenDialog(enmReport);
                 Find<MaskedTextBox>(frmDialog, "mskFromDate").Text = strFrom;
@@ -202,92 +184,6 @@ namespace ChequePrinting.Tests
             long lngPayeeId = Insert("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME, AC_PAYEE_DEFAULT_FLAG) VALUES (@p0, @p0, 1)", "ACME TRADERS");
             Insert("INSERT INTO TEMP_CHEQUE_PRINT (CHEQUE_BOOK_HEADER_ID, CHEQUE_NO, CHEQUE_DATE, PRINT_DATE, PAYEE_ID, CHEQUE_AMOUNT, NOT_OVER_AMOUNT, CHEQUE_AMOUNT_INWORDS) " +
                    "VALUES (@p0, @p1, '2024-03-05', '2024-03-05', @p2, @p3, 0, @p4)", lngBookId, intChequeNo, lngPayeeId, dblAmount, strWords);
-        }
-
-        private static string FindScript()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
-                if (File.Exists(strScript)) return strScript;
-            }
-            throw new FileNotFoundException("ChequePrinting.sql");
-        }
-
-        private long Insert(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    cmd.ExecuteNonQuery();
-                using (SqliteCommand cmd = new SqliteCommand("SELECT last_insert_rowid()", cnn))
-                    return Convert.ToInt64(cmd.ExecuteScalar());
-            }
-        }
-
-        private void Exec(string strSQL, params object[] args)
-        {
-            Insert(strSQL, args);
-        }
-
-        private object Scalar(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = Command(cnn, strSQL, args))
-                    return cmd.ExecuteScalar();
-            }
-        }
-
-        private static SqliteCommand Command(SqliteConnection cnn, string strSQL, object[] args)
-        {
-            SqliteCommand cmd = new SqliteCommand(strSQL, cnn);
-            for (int i = 0; i < args.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, args[i]);
-            return cmd;
-        }
-
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            FieldInfo fld = frm.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            return (T)fld.GetValue(frm);
-        }
-
-        /// <summary>
-        /// Closes every modal box that opens while it lives and keeps its text (a message box's
-        /// text, or the message labels of a form).
-        /// </summary>
-        private sealed class ModalAnswers : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Timer tmrAnswer = new Timer();
-
-            public ModalAnswers()
-            {
-                tmrAnswer.Interval = 100;
-                tmrAnswer.Tick += (sender, e) =>
-                {
-                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!frm.Modal || frm.DialogResult != DialogResult.None) continue;
-                        FieldInfo fldText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (fldText != null)
-                            Texts.Add(Convert.ToString(fldText.GetValue(frm)));
-                        else
-                            Texts.AddRange(frm.Controls.OfType<Label>().Select(lbl => lbl.Text));
-                        frm.DialogResult = DialogResult.OK;
-                    }
-                };
-                tmrAnswer.Start();
-            }
-
-            public void Dispose()
-            {
-                tmrAnswer.Stop();
-                tmrAnswer.Dispose();
-            }
         }
 
         #endregion

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormSys;
 using eRestore;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 
 namespace ChequePrinting.Tests
 {
@@ -16,45 +16,33 @@ namespace ChequePrinting.Tests
     /// live database gets a name of its own there and is removed with the images copied there;
     /// the restart it ends with is pointed at a program that is not there, so nothing starts.
     /// </summary>
-    public class RestoreTests : IDisposable
+    public class RestoreTests : TestDatabase
     {
-        private readonly string strFolder = Path.Combine(Path.GetTempPath(), "Restore_" + Guid.NewGuid().ToString("N"));
-        private readonly string strDatabaseName = "Restore" + Guid.NewGuid().ToString("N") + ".mdb";
-        private readonly string strDatabase;
         private readonly string strSavedDatabaseName = J_Var.J_pMsAccessDatabaseName;
         private readonly string strSavedExeName = eRestore.Classes.J_Var.J_pEXEName;
         private readonly string strImageFolder = Path.Combine(Application.StartupPath, CP.T_pSCANNED_IMAGE_FOLDER);
         private readonly bool blnImageFolderExisted;
 
-        public RestoreTests()
+        public RestoreTests() : base("Restore_", Path.Combine(Application.StartupPath, "Restore" + Guid.NewGuid().ToString("N") + ".mdb"))
         {
-            Directory.CreateDirectory(strFolder);
             blnImageFolderExisted = Directory.Exists(strImageFolder);
-            J_Var.J_pMsAccessDatabaseName = strDatabaseName;
+            J_Var.J_pMsAccessDatabaseName = Path.GetFileName(strDatabase);
             J_Var.J_pDatabaseName = "";
             eRestore.Classes.J_Var.J_pEXEName = "NoSuchProgram.exe";
-            strDatabase = Path.Combine(Application.StartupPath, strDatabaseName);
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(File.ReadAllText(FindScript()), cnn))
-                    cmd.ExecuteNonQuery();
-            }
             Exec("INSERT INTO MST_PAYEE (PAYEE_ID, PAYEE_NAME) VALUES (1, 'JOHN SMITH')");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             J_Var.J_pMsAccessDatabaseName = strSavedDatabaseName;
             eRestore.Classes.J_Var.J_pEXEName = strSavedExeName;
-            SqliteConnection.ClearAllPools();
-            File.Delete(strDatabase);
             if (!blnImageFolderExisted && Directory.Exists(strImageFolder))
                 Directory.Delete(strImageFolder, true);
             else if (Directory.Exists(strImageFolder))
                 foreach (string strFile in Directory.GetFiles(strFolder))
                     File.Delete(Path.Combine(strImageFolder, Path.GetFileName(strFile)));
-            try { Directory.Delete(strFolder, true); } catch (IOException) { }
+            base.Dispose();
+            File.Delete(strDatabase);
         }
 
         [Fact]
@@ -62,12 +50,9 @@ namespace ChequePrinting.Tests
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
             {
-                using (Form frmMdi = new Form { IsMdiContainer = true })
+                using (MdiHost frmMdi = new MdiHost())
                 {
-                    frmMdi.Show();
-                    SysBackup frmBackup = new SysBackup();
-                    new CommonService().J_ShowChildForm(frmBackup, frmMdi, "Backup");
-                    Application.DoEvents();
+                    SysBackup frmBackup = frmMdi.Open(new SysBackup(), "Backup");
                     Find<TextBox>(frmBackup, "txtBackupPath").Text = strFolder;
                     frmBackup.BtnSave.PerformClick();
                     Assert.Contains(answers.Texts, s => s.StartsWith("Backup completed"));
@@ -161,46 +146,6 @@ namespace ChequePrinting.Tests
         private static void Invoke(Form frm, string strMethod, params object[] args)
         {
             frm.GetType().GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, args);
-        }
-
-        private static T Find<T>(Form frm, string strName) where T : Control
-        {
-            for (Type typ = frm.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fld != null) return (T)fld.GetValue(frm);
-            }
-            throw new ArgumentException(strName);
-        }
-
-        private static string FindScript()
-        {
-            for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string strScript = Path.Combine(Path.Combine(dir.FullName, "001_ChequePrinting"), "ChequePrinting.sql");
-                if (File.Exists(strScript)) return strScript;
-            }
-            throw new FileNotFoundException("ChequePrinting.sql");
-        }
-
-        private void Exec(string strSQL)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(strSQL, cnn))
-                    cmd.ExecuteNonQuery();
-            }
-        }
-
-        private object Scalar(string strSQL)
-        {
-            using (SqliteConnection cnn = new SqliteConnection("Data Source=" + strDatabase))
-            {
-                cnn.Open();
-                using (SqliteCommand cmd = new SqliteCommand(strSQL, cnn))
-                    return cmd.ExecuteScalar();
-            }
         }
 
         #endregion

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
 using Xunit;
@@ -7,62 +6,14 @@ using VB6 = Microsoft.VisualBasic.Compatibility.VB6;
 
 namespace ChequePrinting.Tests
 {
-    /// <summary>
-    /// A fresh database file for each test class: the ChequePrinting.mdb built beside the test
-    /// output when there is one, otherwise one made from the shipped script.
-    /// </summary>
-    public class ServicesDatabaseFixture : IDisposable
-    {
-        public readonly string Folder;
-
-        public ServicesDatabaseFixture()
-        {
-            Folder = Path.Combine(Path.GetTempPath(), "svc-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            string target = Path.Combine(Folder, "ChequePrinting.mdb");
-
-            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChequePrinting.mdb");
-            if (File.Exists(built))
-                File.Copy(built, target);
-            else
-                CreateFromScript(target);
-
-            J_Var.J_pDatabaseName = Folder;
-            J_Var.J_pMsAccessDatabaseName = "ChequePrinting.mdb";
-        }
-
-        private static void CreateFromScript(string target)
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "001_ChequePrinting", "ChequePrinting.sql")))
-                dir = dir.Parent;
-            string script = File.ReadAllText(Path.Combine(dir.FullName, "001_ChequePrinting", "ChequePrinting.sql"));
-
-            using (var cn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + target))
-            {
-                cn.Open();
-                using (var cmd = cn.CreateCommand())
-                {
-                    cmd.CommandText = script;
-                    cmd.ExecuteNonQuery();
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            try { Directory.Delete(Folder, true); } catch (IOException) { }
-        }
-    }
-
-    public class ServicesTests : IClassFixture<ServicesDatabaseFixture>
+    public class ServicesTests : IClassFixture<TestDatabase>
     {
         private readonly CommonService cmnService = new CommonService();
         private readonly DateService dtService = new DateService();
 
-        public ServicesTests(ServicesDatabaseFixture fixture)
+        public ServicesTests(TestDatabase fixture)
         {
-            J_Var.J_pDatabaseName = fixture.Folder;
+            J_Var.J_pDatabaseName = fixture.strFolder;
             J_Var.J_pMsAccessDatabaseName = "ChequePrinting.mdb";
         }
 

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using ChequePrinting.Classes;
 using ChequePrinting.FormSys;
 using ChequePrinting.FormTrn;
-using Mono.Data.Sqlite;
 using Xunit;
+using static ChequePrinting.Tests.TestSupport;
 using SysLogin = ChequePrinting.FormCmn.CmnLogin;
 
 namespace ChequePrinting.Tests
@@ -19,9 +19,8 @@ namespace ChequePrinting.Tests
     /// controls, under Xvfb on a fresh database; the connection file read at start-up points at
     /// that database. Message boxes are answered "Yes"; other modal windows are noted and closed.
     /// </summary>
-    public class StartupTests : IDisposable
+    public class StartupTests : TestDatabase
     {
-        private readonly ServicesDatabaseFixture database = new ServicesDatabaseFixture();
         private readonly string strConnectionFileName = J_Var.J_pXmlConnectionFileName;
         private readonly string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
 
@@ -32,25 +31,24 @@ namespace ChequePrinting.Tests
             DataTable dtConnection = dsConnection.Tables.Add("Table1");
             dtConnection.Columns.Add(cmnService.J_Encode("SERVERNAME"));
             dtConnection.Columns.Add(cmnService.J_Encode("DATABASENAME"));
-            dtConnection.Rows.Add(cmnService.J_Encode("localhost"), cmnService.J_Encode(database.Folder));
-            dsConnection.WriteXml(Path.Combine(database.Folder, "Connection.xml"));
+            dtConnection.Rows.Add(cmnService.J_Encode("localhost"), cmnService.J_Encode(strFolder));
+            dsConnection.WriteXml(Path.Combine(strFolder, "Connection.xml"));
 
             // The main window reads the file from its start-up folder.
             string strUp = string.Concat(Enumerable.Repeat("../", Application.StartupPath.Trim('/').Split('/').Length));
-            J_Var.J_pXmlConnectionFileName = strUp + database.Folder.TrimStart('/') + "/Connection.xml";
+            J_Var.J_pXmlConnectionFileName = strUp + strFolder.TrimStart('/') + "/Connection.xml";
             new CP().GET_TEMP_TABLES();
             CP.MDIExit = false;
             CP.T_pLoadDefaultModule = "";
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
                 frm.Dispose();
             CP.MDIExit = false;
             J_Var.J_pXmlConnectionFileName = strConnectionFileName;
-            SqliteConnection.ClearAllPools();
-            database.Dispose();
+            base.Dispose();
         }
 
         #region Login
@@ -220,61 +218,16 @@ namespace ChequePrinting.Tests
         /// </summary>
         private long SeedChequeBook()
         {
-            long lngBankId = Exec("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES ('STATE BANK', 'SB')");
-            long lngCompanyId = Exec("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES ('JAYA TRADING', 'JT')");
-            long lngAccountId = Exec("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, '0012345678', 'MAIN ROAD', 'MR', 0)", lngCompanyId, lngBankId);
-            long lngDesignId = Exec("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER, NOT_OVER_VISIBLE) VALUES (@p0, 'SB STANDARD', 1)", lngBankId);
-            long lngBookId = Exec("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 5, 5, 0)",
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES ('STATE BANK', 'SB')");
+            long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES ('JAYA TRADING', 'JT')");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, '0012345678', 'MAIN ROAD', 'MR', 0)", lngCompanyId, lngBankId);
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER, NOT_OVER_VISIBLE) VALUES (@p0, 'SB STANDARD', 1)", lngBankId);
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 5, 5, 0)",
                 lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
             for (int intLeaf = 1; intLeaf <= 5; intLeaf++)
                 Exec("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)",
                     lngBookId, intLeaf, 100000 + intLeaf);
             return lngBookId;
-        }
-
-        private SqliteConnection Open()
-        {
-            SqliteConnection cnn = new SqliteConnection("Data Source=" + Path.Combine(database.Folder, J_Var.J_pMsAccessDatabaseName));
-            cnn.Open();
-            return cnn;
-        }
-
-        private long Exec(string strSQL, params object[] args)
-        {
-            using (SqliteConnection cnn = Open())
-            using (SqliteCommand cmd = new SqliteCommand(strSQL, cnn))
-            {
-                for (int i = 0; i < args.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, args[i]);
-                cmd.ExecuteNonQuery();
-                cmd.CommandText = "SELECT last_insert_rowid()";
-                return Convert.ToInt64(cmd.ExecuteScalar());
-            }
-        }
-
-        private DataTable Table(string strSQL)
-        {
-            DataTable dtRows = new DataTable();
-            using (SqliteConnection cnn = Open())
-            using (SqliteDataAdapter adp = new SqliteDataAdapter(strSQL, cnn))
-                adp.Fill(dtRows);
-            return dtRows;
-        }
-
-        private static T Find<T>(object objOwner, string strName) where T : class
-        {
-            for (Type typ = objOwner.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo fld = typ.GetField(strName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fld != null) return (T)fld.GetValue(objOwner);
-            }
-            throw new ArgumentException(strName);
-        }
-
-        private static void SetCell(Control flxgrd, int intRow, int intCol, string strValue)
-        {
-            flxgrd.GetType().GetMethod("set_TextMatrix", new[] { typeof(int), typeof(int), typeof(string) })
-                .Invoke(flxgrd, new object[] { intRow, intCol, strValue });
         }
 
         /// <summary>
