@@ -126,6 +126,46 @@ namespace ChequePrinting.Tests
             }
         }
 
+        [Fact]
+        public void BatchChequeDateAndAcPayeeSetInTheGridEditorsReachTheirCells()
+        {
+            SeedBatch(1500, 2500);
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (1, @p0, @p1, @p2, @p3, 0)",
+                lngBankId, "0012345678", "MAIN ROAD", "MR");
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
+                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
+            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
+                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
+            using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
+            {
+                frmBatch.Show();
+                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
+                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
+                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
+                Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
+                Find<ComboBox>(frmBatch, "cmbAccount").SelectedIndex = 1;
+                ComboBox cmbBook = Find<ComboBox>(frmBatch, "cmbStartingChequeNo");
+                if (cmbBook.SelectedIndex < 1) cmbBook.SelectedIndex = 1;
+                Control flxgrdDetails = Find<Control>(frmBatch, "flxgrdDetails");
+                MethodInfo setTextBoxInGrid = typeof(TrnBatchPrinting).GetMethod("setTextBoxInGrid", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo getCell = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
+                flxgrdDetails.GetType().GetProperty("Row").SetValue(flxgrdDetails, 1);
+
+                flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 6);
+                setTextBoxInGrid.Invoke(frmBatch, null);
+                Find<MaskedTextBox>(frmBatch, "mskChequeDate").Text = "20/12/2030";
+                Assert.Equal("20/12/2030", getCell.Invoke(flxgrdDetails, new object[] { 1, 6 }));
+
+                flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 10);
+                setTextBoxInGrid.Invoke(frmBatch, null);
+                Find<CheckBox>(frmBatch, "chkAccountPayee").Checked = false;
+                Assert.Equal("", getCell.Invoke(flxgrdDetails, new object[] { 1, 10 }));
+            }
+        }
+
         private void SeedBatch(double dblFirst, double dblSecond)
         {
             long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
