@@ -33,6 +33,18 @@ namespace ChequePrinting.Classes
             J_SetButton(frmForm.BtnCancel, !blnView);
         }
 
+        /// <summary>
+        /// The print screens' "List of Previous Cheques" link: lists the last cheques issued from
+        /// the account chosen in the combo (nothing when no account is chosen).
+        /// </summary>
+        public void J_ShowPreviousCheques(ComboBox cmbAccount)
+        {
+            if (cmbAccount.SelectedIndex <= 0) return;
+
+            CP.T_pACCOUNT_ID = VB6.Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex);
+            new ChequePrinting.FormTrn.TrnViewPreviousCheques().ShowDialog();
+        }
+
         private void J_SetButton(Button btnButton, bool blnEnabled)
         {
             btnButton.Enabled = blnEnabled;

@@ -658,6 +658,7 @@ namespace ChequePrinting.FormTrn
             this.lnkPreviouslyPrintedCheques.TabIndex = 48;
             this.lnkPreviouslyPrintedCheques.Text = "List of Previous Cheques";
             this.lnkPreviouslyPrintedCheques.Visible = false;
+            this.lnkPreviouslyPrintedCheques.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPreviouslyPrintedCheques_LinkClicked);
             // 
             // lnkViewIssuedCheques
             // 

@@ -777,6 +777,7 @@ namespace ChequePrinting.FormTrn
             this.lnkPreviouslyPrintedCheques.TabIndex = 62;
             this.lnkPreviouslyPrintedCheques.Text = "List of Previous Cheques";
             this.lnkPreviouslyPrintedCheques.Visible = false;
+            this.lnkPreviouslyPrintedCheques.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPreviouslyPrintedCheques_LinkClicked);
             // 
             // lnkViewIssuedCheques
             // 

@@ -778,5 +778,13 @@ namespace ChequePrinting.FormTrn
         {
             cmbConfirm.Visible = false;
         }
+
+        /// <summary>
+        /// Lists the last cheques issued from the chosen account.
+        /// </summary>
+        private void lnkPreviouslyPrintedCheques_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            cmnService.J_ShowPreviousCheques(cmbAccount);
+        }
     }
 }

@@ -832,6 +832,7 @@ namespace ChequePrinting.FormTrn
             this.lnkPreviouslyPrintedCheques.TabIndex = 53;
             this.lnkPreviouslyPrintedCheques.Text = "List of Previous Cheques";
             this.lnkPreviouslyPrintedCheques.Visible = false;
+            this.lnkPreviouslyPrintedCheques.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkPreviouslyPrintedCheques_LinkClicked);
             // 
             // lnkViewIssuedCheques
             // 

@@ -113,11 +113,7 @@ namespace ChequePrinting.FormTrn
 		/// </summary>
 		private void lnkPreviouslyPrintedCheques_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if (cmbAccount.SelectedIndex <= 0) return;
-
-			global::ChequePrinting.Classes.CP.T_pACCOUNT_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex);
-			TrnViewPreviousCheques frmPreviousCheques = new TrnViewPreviousCheques();
-			frmPreviousCheques.ShowDialog();
+			cmnService.J_ShowPreviousCheques(cmbAccount);
 		}
 
 		#endregion

@@ -373,11 +373,7 @@ namespace ChequePrinting.FormTrn
 		/// </summary>
 		private void lnkPreviouslyPrintedCheques_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			if (cmbAccount.SelectedIndex <= 0) return;
-
-			global::ChequePrinting.Classes.CP.T_pACCOUNT_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbAccount, cmbAccount.SelectedIndex);
-			TrnViewPreviousCheques frmPreviousCheques = new TrnViewPreviousCheques();
-			frmPreviousCheques.ShowDialog();
+			cmnService.J_ShowPreviousCheques(cmbAccount);
 		}
 
 		/// <summary>
