@@ -949,17 +949,18 @@ namespace ChequePrinting.Classes
 
         #region "Grid"
 
-        public void PopulateGridView(DataGridView g, string sql, string[,] columns)
+        public bool PopulateGridView(DataGridView g, string sql, string[,] columns)
         {
-            PopulateGridView(g, null, sql, columns);
+            return PopulateGridView(g, null, sql, columns);
         }
 
         /// <summary>
         /// Fills the grid with a tick box column 0 and the query's columns (on cmd when given, so it
         /// sees the open transaction). Matrix row n lays out query column n: {header, width,
         /// format, alignment (blank/LEFT = left, else right), -, visible (blank/T), fill (blank/NONE = fixed)}.
+        /// False when the query fails.
         /// </summary>
-        public void PopulateGridView(DataGridView g, IDbCommand cmd, string sql, string[,] columns)
+        public bool PopulateGridView(DataGridView g, IDbCommand cmd, string sql, string[,] columns)
         {
             try
             {
@@ -969,7 +970,7 @@ namespace ChequePrinting.Classes
                     using (DMLService dmlService = new DMLService())
                     {
                         DataSet dsGrid = dmlService.J_ExecSqlReturnDataSet(sql);
-                        if (dsGrid == null) return;
+                        if (dsGrid == null) return false;
                         dtGrid = dsGrid.Tables[0];
                     }
                 }
@@ -989,20 +990,28 @@ namespace ChequePrinting.Classes
                 chkColumn.ThreeState = false;
                 g.Columns.Add(chkColumn);
 
-                // Binding adds one grid column per data column after the tick box column, so table
-                // column n is grid column n + 1.
+                // One grid column per data column after the tick box column, so table column n is
+                // grid column n + 1. They are made here rather than by the binding, which Mono
+                // does only once the grid is shown.
+                g.AutoGenerateColumns = false;
+                foreach (DataColumn dcColumn in dtGrid.Columns)
+                {
+                    DataGridViewTextBoxColumn grdText = new DataGridViewTextBoxColumn();
+                    grdText.DataPropertyName = dcColumn.ColumnName;
+                    grdText.HeaderText = dcColumn.ColumnName;
+                    g.Columns.Add(grdText);
+                }
                 g.DataSource = dtGrid;
                 g.Columns[0].Width = 25;
 
-                for (int intRow = 0; intRow <= columns.GetUpperBound(0); intRow++)
+                for (int intRow = 0; intRow <= columns.GetUpperBound(0) && intRow < dtGrid.Columns.Count; intRow++)
                 {
                     DataGridViewColumn grdColumn = g.Columns[intRow + 1];
-                    grdColumn.DataPropertyName = dtGrid.Columns[intRow].ColumnName;
                     grdColumn.HeaderText = columns[intRow, 0];
                     grdColumn.Width = Math.Max(int.Parse(columns[intRow, 1]), grdColumn.MinimumWidth);
                     grdColumn.ReadOnly = true;
 
-                    if (columns[intRow, 2].Trim() != "")
+                    if (columns[intRow, 2].Trim() != "" && columns[intRow, 2].Trim() != "S")
                         grdColumn.DefaultCellStyle.Format = columns[intRow, 2];
 
                     if (columns[intRow, 3].Trim() == "" || columns[intRow, 3].Trim().ToUpper() == "LEFT")
@@ -1024,10 +1033,12 @@ namespace ChequePrinting.Classes
                     else
                         grdColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 cmnService.J_UserMessage(ex.Message);
+                return false;
             }
         }
 

@@ -97,62 +97,21 @@ namespace ChequePrinting.Classes
         #region "Selection grid"
 
         /// <summary>
-        /// Loads the query into the grid behind a check-box column 0; the matrix rows
-        /// {header, width, format, alignment, -, visible "T"/"F", "fill"} lay out data columns
-        /// 1..n. The search combo lists the captions of the visible columns (only the first when
-        /// blnMultipleColumns is false), the first one selected. False when the query fails.
+        /// Loads the query into the grid as CP.PopulateGridView does (check-box column 0, the
+        /// matrix laying out data columns 1..n). The search combo lists the captions of the visible
+        /// columns (only the first when blnMultipleColumns is false), the first one selected.
+        /// False when the query fails.
         /// </summary>
         public bool J_PopulateGridView(DataGridView grdView, string strSQL, string[,] strColumns, ref ComboBox cmbSearch, bool blnMultipleColumns)
         {
-            try
-            {
-                DataSet dsGrid = dmlService.J_ExecSqlReturnDataSet(strSQL);
-                if (dsGrid == null) return false;
+            if (!new CP().PopulateGridView(grdView, strSQL, strColumns)) return false;
 
-                grdView.DataSource = null;
-                grdView.Columns.Clear();
-                grdView.AutoGenerateColumns = true;
-
-                DataGridViewCheckBoxColumn colCheck = new DataGridViewCheckBoxColumn();
-                colCheck.ThreeState = false;
-                colCheck.Width = 25;
-                grdView.Columns.Add(colCheck);
-                grdView.DataSource = dsGrid.Tables[0];
-
-                cmbSearch.Items.Clear();
-                for (int intCol = 0; intCol < strColumns.GetLength(0) && intCol + 1 < grdView.Columns.Count; intCol++)
-                {
-                    DataGridViewColumn colData = grdView.Columns[intCol + 1];
-                    colData.HeaderText = strColumns[intCol, 0];
-                    colData.Width = Math.Max(cmnService.J_ReturnInt32Value(strColumns[intCol, 1]), colData.MinimumWidth);
-                    colData.ReadOnly = true;
-
-                    if (strColumns[intCol, 2].Trim() != "" && strColumns[intCol, 2].Trim() != "S")
-                        colData.DefaultCellStyle.Format = strColumns[intCol, 2];
-
-                    if (strColumns[intCol, 3].Trim() == "" || strColumns[intCol, 3].Trim().ToUpper() == "LEFT")
-                        colData.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    else
-                        colData.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
-                    colData.Visible = strColumns[intCol, 5].Trim() == "" || strColumns[intCol, 5].Trim().ToUpper() == "T";
-
-                    if (strColumns[intCol, 6].Trim() == "" || strColumns[intCol, 6].Trim().ToUpper() == "NONE")
-                        colData.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    else
-                        colData.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-
-                    if (colData.Visible && (blnMultipleColumns || cmbSearch.Items.Count == 0))
-                        cmbSearch.Items.Add(strColumns[intCol, 0]);
-                }
-                if (cmbSearch.Items.Count > 0) cmbSearch.SelectedIndex = 0;
-                return true;
-            }
-            catch (Exception ex)
-            {
-                cmnService.J_UserMessage(ex.Message, MessageBoxIcon.Error);
-                return false;
-            }
+            cmbSearch.Items.Clear();
+            for (int intCol = 0; intCol < strColumns.GetLength(0) && intCol + 1 < grdView.Columns.Count; intCol++)
+                if (grdView.Columns[intCol + 1].Visible && (blnMultipleColumns || cmbSearch.Items.Count == 0))
+                    cmbSearch.Items.Add(strColumns[intCol, 0]);
+            if (cmbSearch.Items.Count > 0) cmbSearch.SelectedIndex = 0;
+            return true;
         }
 
         #endregion
