@@ -45,6 +45,81 @@ namespace ChequePrinting.Classes
             new ChequePrinting.FormTrn.TrnViewPreviousCheques().ShowDialog();
         }
 
+        /// <summary>
+        /// The print screens' Preview button: puts the cheques entered in the flex grid into the
+        /// preview table, ids 1, 2, ... in grid order, and shows them on the cheque design of the
+        /// book chosen in the combo. The payee is the display-name column's text, else the payee
+        /// column's. A cheque needs a date, a payee and a positive amount, as Print Mode lists them
+        /// for printing; an incomplete cheque (blnIncomplete) needs any one of them or a Not Above
+        /// amount (intNotAboveCol, 0 for none), as Print Mode stages them. The Not Above amount,
+        /// when none is given, is the amount rounded up.
+        /// </summary>
+        public void J_ShowChequePrintPreview(AxMSHierarchicalFlexGridLib.AxMSHFlexGrid flxGrid, ComboBox cmbChequeBook, int intChequeNoCol, int intPayeeCol, int intPayeeDisplayCol, int intAmountCol, int intNotAboveCol, int intDateCol, int intAcPayeeCol, bool blnIncomplete)
+        {
+            try
+            {
+                if (cmbChequeBook.SelectedIndex <= 0)
+                {
+                    J_UserMessage("Cheque Book ID - cannot be blank");
+                    return;
+                }
+                CP.T_pCHEQUE_HEADER_ID = VB6.Support.GetItemData(cmbChequeBook, cmbChequeBook.SelectedIndex);
+                CP.T_pFromIncompleteChequesModule = blnIncomplete;
+
+                using (DMLService dmlService = new DMLService())
+                {
+                    if (dmlService.J_pCommand == null) return;
+
+                    CP.T_pCHEQUE_DESIGN_ID = J_ReturnInt64Value(Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", CP.T_pCHEQUE_HEADER_ID)));
+
+                    if (!dmlService.J_ExecSql("DELETE FROM " + CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
+
+                    DateService dtService = new DateService();
+                    CP objChequePrinting = new CP();
+                    int intPreviewId = 0;
+                    for (int i = 1; i <= flxGrid.Rows - 1; i++)
+                    {
+                        string strPayee = flxGrid.get_TextMatrix(i, intPayeeDisplayCol).Trim() == "" ? flxGrid.get_TextMatrix(i, intPayeeCol).Trim() : flxGrid.get_TextMatrix(i, intPayeeDisplayCol).Trim();
+                        double dblAmount = J_ReturnDoubleValue(flxGrid.get_TextMatrix(i, intAmountCol));
+                        double dblNotAboveAmount = intNotAboveCol > 0 ? J_ReturnDoubleValue(flxGrid.get_TextMatrix(i, intNotAboveCol)) : 0;
+                        bool blnDate = dtService.J_IsDateValid(flxGrid.get_TextMatrix(i, intDateCol));
+                        if (blnIncomplete ? (!blnDate && strPayee == "" && dblAmount <= 0 && dblNotAboveAmount <= 0) : (!blnDate || strPayee == "" || dblAmount <= 0))
+                            continue;
+
+                        string strAmountWords = "";
+                        if (dblAmount > 0)
+                        {
+                            if (CP.T_pCountryVersionType == 1)
+                                strAmountWords = objChequePrinting.J_Inwords(dblAmount, J_Display_Paisa.DISP_PAISA_BEFORE).ToUpper();
+                            else if (CP.T_pCountryVersionType == 2)
+                                strAmountWords = objChequePrinting.AmountInwordsInternational(dblAmount, CP.T_pCurrencyBeforeAfter).ToUpper();
+                        }
+                        if (dblNotAboveAmount == 0 && dblAmount > 0)
+                            dblNotAboveAmount = Math.Ceiling(dblAmount);
+
+                        intPreviewId = intPreviewId + 1;
+                        if (!dmlService.J_ExecSqlParameters("INSERT INTO " + CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
+                            intPreviewId, J_ReturnInt32Value(flxGrid.get_TextMatrix(i, intChequeNoCol)), blnDate ? (object)dtService.J_ConvertddMMyyyy(flxGrid.get_TextMatrix(i, intDateCol)) : DBNull.Value, strPayee,
+                            dblAmount, strAmountWords, flxGrid.get_TextMatrix(i, intAcPayeeCol) == "" ? 0 : 1, dblNotAboveAmount))
+                            return;
+                    }
+
+                    if (intPreviewId == 0)
+                    {
+                        J_UserMessage("No cheque has been entered to preview");
+                        return;
+                    }
+                }
+
+                ChequePrinting.FormTrn.TrnChequePrintPreview frmPreview = new ChequePrinting.FormTrn.TrnChequePrintPreview();
+                frmPreview.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                J_UserMessage(ex.Message);
+            }
+        }
+
         private void J_SetButton(Button btnButton, bool blnEnabled)
         {
             btnButton.Enabled = blnEnabled;

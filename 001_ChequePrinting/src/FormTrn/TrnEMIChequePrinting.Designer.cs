@@ -1076,6 +1076,7 @@ namespace ChequePrinting.FormTrn
             this.btnPrintPreview.TabIndex = 94;
             this.btnPrintPreview.Text = "Pre&view";
             this.btnPrintPreview.UseVisualStyleBackColor = true;
+            this.btnPrintPreview.Click += new System.EventHandler(this.btnPrintPreview_Click);
             // 
             // btnViewChequeDesign
             // 

@@ -786,5 +786,15 @@ namespace ChequePrinting.FormTrn
         {
             cmnService.J_ShowPreviousCheques(cmbAccount);
         }
+
+        /// <summary>
+        /// Puts the cheques entered in the grid (date, payee and a positive amount, as Print Mode
+        /// lists them for printing) into the preview table and shows them on the cheque design of
+        /// the chosen book.
+        /// </summary>
+        private void btnPrintPreview_Click(object sender, EventArgs e)
+        {
+            cmnService.J_ShowChequePrintPreview(flxgrdDetails, cmbStartingChequeNo, 1, 4, 4, 5, 0, 6, 10, false);
+        }
     }
 }

@@ -1162,6 +1162,7 @@ namespace ChequePrinting.FormTrn
             this.btnPrintPreview.TabIndex = 88;
             this.btnPrintPreview.Text = "Pre&view";
             this.btnPrintPreview.UseVisualStyleBackColor = true;
+            this.btnPrintPreview.Click += new System.EventHandler(this.btnPrintPreview_Click);
             // 
             // btnViewChequeDesign
             // 

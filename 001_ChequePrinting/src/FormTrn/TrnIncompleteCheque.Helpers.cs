@@ -44,68 +44,12 @@ namespace ChequePrinting.FormTrn
 
 		/// <summary>
 		/// Puts the leaves filled in the grid (any of date, payee, amount or Not Above amount, as
-		/// Print Mode stages them) into the preview table, ids 1, 2, ... in grid order, and shows
-		/// them on the cheque design of the chosen book.
+		/// Print Mode stages them) into the preview table and shows them on the cheque design of the
+		/// chosen book.
 		/// </summary>
 		private void btnPrintPreview_Click(object sender, System.EventArgs e)
 		{
-			try
-			{
-				if (cmbStartingChequeNo.SelectedIndex <= 0)
-				{
-					cmnService.J_UserMessage("Cheque Book ID - cannot be blank");
-					return;
-				}
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex);
-				global::ChequePrinting.Classes.CP.T_pFromIncompleteChequesModule = true;
-
-				if (dmlService.J_pCommand == null) return;
-
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID)));
-
-				if (!dmlService.J_ExecSql("DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
-
-				int intPreviewId = 0;
-				for (int i = 1; i <= flxgrdDetails.Rows - 1; i++)
-				{
-					string strPayee = flxgrdDetails.get_TextMatrix(i, 4).Trim() == "" ? flxgrdDetails.get_TextMatrix(i, 3).Trim() : flxgrdDetails.get_TextMatrix(i, 4).Trim();
-					double dblAmount = cmnService.J_ReturnDoubleValue(flxgrdDetails.get_TextMatrix(i, 5));
-					double dblNotAboveAmount = cmnService.J_ReturnDoubleValue(flxgrdDetails.get_TextMatrix(i, 6));
-					bool blnDate = dtService.J_IsDateValid(flxgrdDetails.get_TextMatrix(i, 7));
-					if (!blnDate && strPayee == "" && dblAmount <= 0 && dblNotAboveAmount <= 0)
-						continue;
-
-					string strAmountWords = "";
-					if (dblAmount > 0)
-					{
-						if (global::ChequePrinting.Classes.CP.T_pCountryVersionType == 1)
-							strAmountWords = this.ChequePrinting.J_Inwords(dblAmount, global::ChequePrinting.Classes.J_Display_Paisa.DISP_PAISA_BEFORE).ToUpper();
-						else if (global::ChequePrinting.Classes.CP.T_pCountryVersionType == 2)
-							strAmountWords = this.ChequePrinting.AmountInwordsInternational(dblAmount, global::ChequePrinting.Classes.CP.T_pCurrencyBeforeAfter).ToUpper();
-					}
-					if (dblNotAboveAmount == 0 && dblAmount > 0)
-						dblNotAboveAmount = System.Math.Ceiling(dblAmount);
-
-					intPreviewId = intPreviewId + 1;
-					if (!dmlService.J_ExecSqlParameters("INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
-						intPreviewId, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)), blnDate ? (object)dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)) : System.DBNull.Value, strPayee,
-						dblAmount, strAmountWords, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1, dblNotAboveAmount))
-						return;
-				}
-
-				if (intPreviewId == 0)
-				{
-					cmnService.J_UserMessage("No cheque has been entered to preview");
-					return;
-				}
-
-				TrnChequePrintPreview frmPreview = new TrnChequePrintPreview();
-				frmPreview.ShowDialog();
-			}
-			catch (System.Exception ex)
-			{
-				cmnService.J_UserMessage(ex.Message);
-			}
+			cmnService.J_ShowChequePrintPreview(flxgrdDetails, cmbStartingChequeNo, 1, 3, 4, 5, 6, 7, 11, true);
 		}
 
 		/// <summary>

@@ -317,55 +317,12 @@ namespace ChequePrinting.FormTrn
 
 		/// <summary>
 		/// Puts the cheques entered in the grid (date, payee and a positive amount, as Print Mode
-		/// lists them for printing) into the preview table, ids 1, 2, ... in grid order, and shows
-		/// them on the cheque design of the chosen book.
+		/// lists them for printing) into the preview table and shows them on the cheque design of
+		/// the chosen book.
 		/// </summary>
 		private void btnPrintPreview_Click(object sender, EventArgs e)
 		{
-			try {
-				if (cmbStartingChequeNo.SelectedIndex <= 0) {
-					cmnService.J_UserMessage("Cheque Book ID - cannot be blank");
-					return;
-				}
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID = Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex);
-				global::ChequePrinting.Classes.CP.T_pFromIncompleteChequesModule = false;
-
-				if (dmlService.J_pCommand == null) return;
-
-				global::ChequePrinting.Classes.CP.T_pCHEQUE_DESIGN_ID = cmnService.J_ReturnInt64Value(Convert.ToString(dmlService.J_ExecSqlReturnScalarParameters("SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = ?", global::ChequePrinting.Classes.CP.T_pCHEQUE_HEADER_ID)));
-
-				if (!dmlService.J_ExecSql("DELETE FROM " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW)) return;
-
-				int intPreviewId = 0;
-				for (int i = 1; i <= flxgrdDetails.Rows - 1; i++) {
-					string strPayee = flxgrdDetails.get_TextMatrix(i, 4).Trim() == "" ? flxgrdDetails.get_TextMatrix(i, 3).Trim() : flxgrdDetails.get_TextMatrix(i, 4).Trim();
-					double dblAmount = cmnService.J_ReturnDoubleValue(flxgrdDetails.get_TextMatrix(i, 5));
-					if (!dtService.J_IsDateValid(flxgrdDetails.get_TextMatrix(i, 7)) || strPayee == "" || dblAmount <= 0)
-						continue;
-
-					string strAmountWords = "";
-					if (global::ChequePrinting.Classes.CP.T_pCountryVersionType == 1)
-						strAmountWords = this.ChequePrinting.J_Inwords(dblAmount, global::ChequePrinting.Classes.J_Display_Paisa.DISP_PAISA_BEFORE).ToUpper();
-					else if (global::ChequePrinting.Classes.CP.T_pCountryVersionType == 2)
-						strAmountWords = this.ChequePrinting.AmountInwordsInternational(dblAmount, global::ChequePrinting.Classes.CP.T_pCurrencyBeforeAfter).ToUpper();
-
-					intPreviewId = intPreviewId + 1;
-					if (!dmlService.J_ExecSqlParameters("INSERT INTO " + global::ChequePrinting.Classes.CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + " (CHEQUE_PRINT_PREVIEW_ID, CHEQUE_NO, CHEQUE_DATE, PAYEE, CHEQUE_AMOUNT, CHEQUE_AMOUNT_INWORDS, AC_PAYEE, NOT_OVER_AMOUNT) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
-						intPreviewId, cmnService.J_ReturnInt32Value(flxgrdDetails.get_TextMatrix(i, 1)), dtService.J_ConvertddMMyyyy(flxgrdDetails.get_TextMatrix(i, 7)), strPayee,
-						dblAmount, strAmountWords, flxgrdDetails.get_TextMatrix(i, 11) == "" ? 0 : 1, Math.Ceiling(dblAmount)))
-						return;
-				}
-
-				if (intPreviewId == 0) {
-					cmnService.J_UserMessage("No cheque has been entered to preview");
-					return;
-				}
-
-				TrnChequePrintPreview frmPreview = new TrnChequePrintPreview();
-				frmPreview.ShowDialog();
-			} catch (Exception ex) {
-				cmnService.J_UserMessage(ex.Message);
-			}
+			cmnService.J_ShowChequePrintPreview(flxgrdDetails, cmbStartingChequeNo, 1, 3, 4, 5, 0, 7, 11, false);
 		}
 
 		/// <summary>
