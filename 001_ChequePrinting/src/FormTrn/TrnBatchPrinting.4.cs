@@ -10,6 +10,7 @@ using System.Linq;
 using Chequ = ChequePrinting.Classes;
 using ChequePrinting.FormRpt;
 using ChequePrinting.FormMst;
+using ChequePrinting.FormUty;
 using ChequePrinting.FormTrn;
 using ChequePrinting.Classes;
 

@@ -1,5 +1,9 @@
 using System.Windows.Forms;
 using System.Web;
+using JAYA.Variables;
+using JAYA.DataProviders;
+using JAYA.Structures;
+using JAYA.Modules;
 using ADODB;
 
 

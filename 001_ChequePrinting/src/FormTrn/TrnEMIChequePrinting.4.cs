@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ChequePrinting.FormRpt;
 using ChequePrinting.Classes;
+using ChequePrinting.Master;
 using DGControl;
 using System.Runtime.InteropServices;
 
