@@ -1,7 +1,9 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader: passes the SQLite (or Excel) rows on; a date
-// column gives DateTime as Jet does, read from its ISO text (or the d/M/yyyy text Jet also accepts).
+// column gives DateTime as Jet does, read from its ISO text (or the d/M/yyyy text Jet also accepts),
+// and an expression column has one type for all its rows, as in Jet.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
 
@@ -9,7 +11,7 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbDataReader : DbDataReader
     {
-        private readonly DbDataReader inner;
+        private DbDataReader inner;
         private readonly CommandBehavior behavior;
         private readonly OleDbConnection connection;
 
@@ -18,6 +20,46 @@ namespace System.Data.OleDb
             this.inner = inner;
             this.behavior = behavior;
             this.connection = connection;
+            if (!(inner is DataTableReader)) OneTypePerExpressionColumn();
+        }
+
+        /// <summary>
+        /// SQLite types an expression column (a CASE, a literal, a sum; it has no declared type) by
+        /// each row's value. Where there is one, the rows are read here and such a column takes the
+        /// type that holds all its values: whole numbers, else numbers, else text.
+        /// </summary>
+        private void OneTypePerExpressionColumn()
+        {
+            List<int> expressions = new List<int>();
+            for (int i = 0; i < inner.FieldCount; i++)
+                if (inner.GetDataTypeName(i) == "") expressions.Add(i);
+            if (expressions.Count == 0) return;
+
+            Type[] types = new Type[inner.FieldCount];
+            for (int i = 0; i < types.Length; i++) types[i] = inner.GetFieldType(i);
+            List<object[]> rows = new List<object[]>();
+            while (inner.Read())
+            {
+                object[] values = new object[inner.FieldCount];
+                GetValues(values);
+                rows.Add(values);
+            }
+            DataTable table = new DataTable { Locale = CultureInfo.InvariantCulture };
+            for (int i = 0; i < inner.FieldCount; i++)
+            {
+                Type type = types[i];
+                if (expressions.Contains(i) && rows.Exists(row => row[i] != DBNull.Value))
+                    type = rows.TrueForAll(row => row[i] is long || row[i] == DBNull.Value) ? typeof(long)
+                         : rows.TrueForAll(row => row[i] is long || row[i] is double || row[i] == DBNull.Value) ? typeof(double)
+                         : typeof(string);
+                string name = inner.GetName(i);
+                while (table.Columns.Contains(name)) name += "1";
+                table.Columns.Add(name, type);
+            }
+            foreach (object[] values in rows)
+                table.Rows.Add(values);
+            inner.Close();
+            inner = table.CreateDataReader();
         }
 
         public override object GetValue(int ordinal)

@@ -101,6 +101,28 @@ namespace ChequePrinting.Tests
             Assert.Equal(0L, Number("SELECT COUNT(*) FROM TRN_CHEQUE_LOG_HEADER"));
         }
 
+        [Fact]
+        public void MultipleCancellationListsTheBookWhateverStateItsFirstLeafIsIn()
+        {
+            // A cancelled leaf after a printed one: its amount column is blank, the other's a number.
+            Exec("UPDATE TRN_CHEQUE_BOOK_DETAIL SET CHEQUE_FLAG = 2 WHERE CHEQUE_NO = 101");
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = frmMdi.Open(new TrnCancellationOfCheques(), "Cheque Cancel / Restore");
+                LinkLabel lnkMultiple = Find<LinkLabel>(frm, "lnkMultipleChequeCancellation");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(lnkMultiple, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+
+                // Columns 5 and 7: the amount (blank for a cancelled leaf) and the status.
+                Control flxgrdDetails = Find<Control>(frm, "flxgrdDetails");
+                MethodInfo getCell = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
+                Assert.Empty(answers.Texts);
+                Assert.Equal("1000.00", getCell.Invoke(flxgrdDetails, new object[] { 1, 5 }));
+                Assert.Equal("0.00", getCell.Invoke(flxgrdDetails, new object[] { 2, 5 }));
+                Assert.Equal("Cancel", getCell.Invoke(flxgrdDetails, new object[] { 2, 7 }));
+            }
+        }
+
         #endregion
 
         #region Modify cheque no.

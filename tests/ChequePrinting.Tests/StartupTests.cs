@@ -141,6 +141,48 @@ namespace ChequePrinting.Tests
 
         #endregion
 
+        #region Restore and optimise
+
+        [Fact]
+        public void ProgramsTheMainWindowStartsAreBuiltBesideIt()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "ChequePrinting.sln")))
+                dir = dir.Parent;
+            foreach (string strProgram in new[] { CP.T_pRestoreApplication, CP.T_pCompressDatabase, CP.T_pLoadBeforeUpdaterApplication })
+                Assert.True(File.Exists(Path.Combine(dir.FullName, "bin", strProgram)), strProgram);
+        }
+
+        [Fact]
+        public void RestoreAnsweredNoAtTheExitQuestionLeavesTheMainWindowRunning()
+        {
+            // The menu goes on only when the restore program stands in the start-up folder (the
+            // test host's): an empty file is put there for the run.
+            string strRestore = Path.Combine(Application.StartupPath, CP.T_pRestoreApplication);
+            bool blnPlaced = !File.Exists(strRestore);
+            if (blnPlaced) File.WriteAllText(strRestore, "");
+            mdiChequePrinting frmMain;
+            using (new Dialogs())
+                frmMain = OpenMainWindow();
+            try
+            {
+                using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "exit from application"))
+                {
+                    Find<ToolStripMenuItem>(frmMain, "mnuRestore").PerformClick();
+
+                    Assert.Contains(answers.Texts, s => s.Contains("exit from application"));
+                }
+            }
+            finally
+            {
+                if (blnPlaced) File.Delete(strRestore);
+            }
+            Assert.False(frmMain.IsDisposed);
+            Assert.True(frmMain.Visible);
+        }
+
+        #endregion
+
         #region Preview and previous cheques
 
         [Fact]

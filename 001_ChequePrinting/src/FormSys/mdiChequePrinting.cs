@@ -1059,9 +1059,10 @@ namespace ChequePrinting.FormSys
                         if (bgWorker.IsBusy)
                             bgWorker.CancelAsync();
 
-                        // Close runs the FormClosing handler, which can still prompt the user and
-                        // clear CP.MDIExit before Process.Start runs.
+                        // Close runs the FormClosing handler, which asks the user; a close answered
+                        // No leaves CP.MDIExit clear, this window running and nothing started.
                         this.Close();
+                        if (!CP.MDIExit) return;
                         this.Dispose();
 
                         Process.Start(Application.StartupPath + "/" + CP.T_pRestoreApplication);
@@ -1083,6 +1084,7 @@ namespace ChequePrinting.FormSys
                             bgWorker.CancelAsync();
 
                         this.Close();
+                        if (!CP.MDIExit) return;
                         this.Dispose();
 
                         Process.Start(Application.StartupPath + "/" + CP.T_pCompressDatabase);
