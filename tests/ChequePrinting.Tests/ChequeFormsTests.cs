@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
@@ -169,6 +170,45 @@ namespace ChequePrinting.Tests
                 Find<CheckBox>(frmPrint, "chkAccountPayee").Checked = false;
                 Assert.Equal("", getCell.Invoke(flxgrdDetails, new object[] { 1, 11 }));
             }
+        }
+
+        /// <summary>
+        /// In both grids, typing part of a payee name in the payee cell lists the matching payees
+        /// under the cell; Down-arrow and Enter put the first into the row.
+        /// </summary>
+        [Fact]
+        public void PayeeTypedInTheGridIsListedAndChosen()
+        {
+            SeedChequeBook();
+            long lngPayeeId = Insert("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME) VALUES (@p0, @p1)", "ACME TRADERS", "M/S ACME TRADERS");
+            Insert("INSERT INTO MST_PAYEE (PAYEE_NAME, PAYEE_DISPLAY_NAME) VALUES (@p0, @p0), (@p1, @p1)", "ACORN LTD", "BETA STORES");
+            using (MdiHost frmMdi = new MdiHost())
+            using (new MessageAnswers())
+                foreach (Form frm in new Form[] { new TrnPrintCheque(), new TrnIncompleteCheque() })
+                {
+                    frmMdi.Open(frm);
+                    Control flxgrdDetails = Find<Control>(frm, "flxgrdDetails");
+                    TextBox txtSetGridText = Find<TextBox>(frm, "txtSetGridText");
+                    ListBox lstHelp = Find<ListBox>(frm, "lstHelp");
+                    flxgrdDetails.GetType().GetProperty("Row").SetValue(flxgrdDetails, 1);
+                    flxgrdDetails.GetType().GetProperty("Col").SetValue(flxgrdDetails, 3);
+                    frm.GetType().GetMethod("setTextBoxInGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                    txtSetGridText.Text = "ac";
+
+                    Assert.True(lstHelp.Visible);
+                    Assert.Equal(new[] { "ACME TRADERS", "ACORN LTD" }, lstHelp.Items.Cast<object>().Select(objItem => objItem.ToString()));
+                    Assert.Equal(new System.Drawing.Point(txtSetGridText.Left, txtSetGridText.Bottom), lstHelp.Location);
+
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txtSetGridText, new object[] { new KeyEventArgs(Keys.Down) });
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lstHelp, new object[] { new KeyPressEventArgs('\r') });
+
+                    MethodInfo getCell = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
+                    Assert.Equal(lngPayeeId.ToString(), getCell.Invoke(flxgrdDetails, new object[] { 1, 2 }));
+                    Assert.Equal("ACME TRADERS", getCell.Invoke(flxgrdDetails, new object[] { 1, 3 }));
+                    Assert.Equal("M/S ACME TRADERS", getCell.Invoke(flxgrdDetails, new object[] { 1, 4 }));
+                    Assert.False(lstHelp.Visible);
+                    frm.Close();
+                }
         }
 
         #endregion

@@ -67,13 +67,38 @@ namespace ChequePrinting.FormTrn
 		/// <summary>
 		/// The grid editors write back to their cell as they change, as TrnPrintCheque's do; the
 		/// flags are raised while setTextBoxInGrid loads them. The payee is written on Enter
-		/// instead, and a partial number shows as 0.00.
+		/// instead; as it is typed, the matching payees are listed under the cell, as
+		/// TrnPrintCheque lists them. A partial number shows as 0.00.
 		/// </summary>
 		private void txtSetGridText_TextChanged(object sender, System.EventArgs e)
 		{
-			if (blnTextBox || flxgrdDetails.Col == (int)TrnCheque.iNDColumn.PayeeDisplayName)
+			if (blnTextBox)
 				return;
-			if (flxgrdDetails.Col == (int)TrnCheque.iNDColumn.CheckRemarks)
+			if (flxgrdDetails.Col == (int)TrnCheque.iNDColumn.PayeeDisplayName)
+			{
+				strCursorPosition = "PAYEE_NAME";
+				if (txtSetGridText.Text.Trim() == "") {
+					lstHelp.Visible = false;
+					return;
+				}
+				strSQL = "SELECT MST_PAYEE.PAYEE_ID,       MST_PAYEE.PAYEE_NAME FROM   MST_PAYEE WHERE  MST_PAYEE.PAYEE_NAME LIKE ? AND    MST_PAYEE.HIDE = 0 UNION SELECT 0,       TEMP_PAYEE_NAME FROM   TEMP_PAYEE WHERE  TEMP_PAYEE_NAME LIKE ? ORDER BY PAYEE_NAME";
+				System.Data.DataSet dsPayee = dmlService.J_ExecSqlReturnDataSetParameters(strSQL, txtSetGridText.Text.Trim() + "%", txtSetGridText.Text.Trim() + "%");
+				if (dsPayee == null) {
+					lstHelp.Visible = false;
+					return;
+				}
+				lstHelp.Items.Clear();
+				lstHelp.Height = 19;
+				lstHelp.Visible = true;
+				foreach (System.Data.DataRow drPayee in dsPayee.Tables[0].Rows) {
+					lstHelp.Items.Add(new Microsoft.VisualBasic.Compatibility.VB6.ListBoxItem(drPayee["PAYEE_NAME"].ToString(), System.Convert.ToInt32(drPayee["PAYEE_ID"])));
+					if (lstHelp.Height <= 300) lstHelp.Height += 19;
+					lstHelp.Width = txtSetGridText.Width;
+					lstHelp.Location = new System.Drawing.Point(txtSetGridText.Left, txtSetGridText.Bottom);
+				}
+				if (lstHelp.Items.Count <= 0) lstHelp.Visible = false;
+			}
+			else if (flxgrdDetails.Col == (int)TrnCheque.iNDColumn.CheckRemarks)
 				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, txtSetGridText.Text);
 			else
 			{

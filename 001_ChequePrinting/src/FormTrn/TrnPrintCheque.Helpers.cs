@@ -335,13 +335,40 @@ namespace ChequePrinting.FormTrn
 
 		/// <summary>
 		/// Writes the grid editor's text back to its cell as it is typed, as the sister forms do.
-		/// The payee is written on Enter instead. A partial number shows as 0.00.
+		/// The payee is written on Enter instead; as it is typed, the matching payees (and the
+		/// temp payees, item data 0, that lstHelp_Click looks up by name) are listed under the
+		/// cell, as TrnEMIChequePrinting's txtPayeeName_TextChanged lists them. A partial number
+		/// shows as 0.00.
 		/// </summary>
 		private void txtSetGridText_TextChanged(object sender, EventArgs e)
 		{
-			if (blnTextBox || flxgrdDetails.Col == (int)enmChequeBookEntry.PAYEE_NAME)
+			if (blnTextBox)
 				return;
-			if (flxgrdDetails.Col == (int)enmChequeBookEntry.CHEQUE_REMARKS)
+			if (flxgrdDetails.Col == (int)enmChequeBookEntry.PAYEE_NAME)
+			{
+				strCursorPosition = "PAYEE_NAME";
+				if (txtSetGridText.Text.Trim() == "") {
+					lstHelp.Visible = false;
+					return;
+				}
+				strSQL = "SELECT MST_PAYEE.PAYEE_ID,       MST_PAYEE.PAYEE_NAME FROM   MST_PAYEE WHERE  MST_PAYEE.PAYEE_NAME LIKE ? AND    MST_PAYEE.HIDE = 0 UNION SELECT 0,       TEMP_PAYEE_NAME FROM   " + global::ChequePrinting.Classes.CP.T_ptblTEMP_PAYEE + " WHERE  TEMP_PAYEE_NAME LIKE ? ORDER BY PAYEE_NAME";
+				DataSet dsPayee = dmlService.J_ExecSqlReturnDataSetParameters(strSQL, txtSetGridText.Text.Trim() + "%", txtSetGridText.Text.Trim() + "%");
+				if (dsPayee == null) {
+					lstHelp.Visible = false;
+					return;
+				}
+				lstHelp.Items.Clear();
+				lstHelp.Height = 19;
+				lstHelp.Visible = true;
+				foreach (DataRow drPayee in dsPayee.Tables[0].Rows) {
+					lstHelp.Items.Add(new Microsoft.VisualBasic.Compatibility.VB6.ListBoxItem(drPayee["PAYEE_NAME"].ToString(), Convert.ToInt32(drPayee["PAYEE_ID"])));
+					if (lstHelp.Height <= 300) lstHelp.Height += 19;
+					lstHelp.Width = txtSetGridText.Width;
+					lstHelp.Location = new Point(txtSetGridText.Left, txtSetGridText.Bottom);
+				}
+				if (lstHelp.Items.Count <= 0) lstHelp.Visible = false;
+			}
+			else if (flxgrdDetails.Col == (int)enmChequeBookEntry.CHEQUE_REMARKS)
 				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, txtSetGridText.Text);
 			else
 			{
