@@ -61,6 +61,38 @@ namespace ChequePrinting.Tests
         }
 
         [Fact]
+        public void ChequeDesignImagePlacedIsShownSavedWithItsSizeAndOpensForEdit()
+        {
+            Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            string strImage = System.IO.Path.Combine(strFolder, "leaf.jpg");
+            using (System.Drawing.Bitmap bmpLeaf = new System.Drawing.Bitmap(80, 30))
+                bmpLeaf.Save(strImage, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, null, strImage))
+            using (MstChequeDesign frmDesign = new MstChequeDesign())
+            {
+                frmDesign.Show();
+                Find<Button>(frmDesign, "BtnAdd").PerformClick();
+                ComboBox cmbBank = Find<ComboBox>(frmDesign, "cmbBank");
+                cmbBank.SelectedIndex = cmbBank.FindStringExact("STATE BANK");
+                Find<TextBox>(frmDesign, "txtChequeDesignIdentifier").Text = "SB IMAGED";
+                Find<Button>(frmDesign, "btnPlaceImage").PerformClick();
+                Panel pnlDesigner = Find<Panel>(frmDesign, "pnlDesigner");
+                Assert.NotNull(pnlDesigner.BackgroundImage);
+                Find<Button>(frmDesign, "BtnSave").PerformClick();
+
+                Find<Button>(frmDesign, "BtnCancel").PerformClick();
+                pnlDesigner.BackgroundImage = null;
+                frmDesign.ViewGrid.CurrentRowIndex = 0;
+                Find<Button>(frmDesign, "BtnEdit").PerformClick();
+                Assert.NotNull(pnlDesigner.BackgroundImage);
+                Assert.DoesNotContain(answers.Texts, s => s.Contains("GDI+"));
+            }
+            DataRow drDesign = Row("SELECT IMAGE_WIDTH, IMAGE_HEIGHT, IMAGE_PATH FROM MST_CHEQUE_DESIGN");
+            Assert.True(Convert.ToDouble(drDesign["IMAGE_WIDTH"]) > 0 && Convert.ToDouble(drDesign["IMAGE_HEIGHT"]) > 0);
+            Assert.Equal("leaf.jpg", drDesign["IMAGE_PATH"]);
+        }
+
+        [Fact]
         public void ChequeDesignWithoutIdentifierIsRefused()
         {
             Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");

@@ -168,6 +168,19 @@ namespace ChequePrinting.Tests
             Assert.Equal(1L, cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM MST_BANK WHERE BANK_NAME = 'USED BANK'")));
         }
 
+        [Fact]
+        public void SearchAllFindsWhatIsTypedAfterEnteringTheBox()
+        {
+            dmlService.J_ExecSql("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES ('NORTHERN BANK', 'NB')");
+            GenForm frmBank = frmMdi.Open(new MstBank(), "Bank Master");
+            frmBank.txtSearchAll.Focus();
+            frmBank.txtSearchAll.AppendText("NORTHERN");
+
+            System.Data.DataTable dtRows = (System.Data.DataTable)frmBank.ViewGrid.DataSource;
+            Assert.Equal(new[] { "NORTHERN BANK" }, dtRows.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[1])));
+            frmBank.Close();
+        }
+
         #region Helpers
 
         private string PayeeValue(string strColumn, string strPayee)

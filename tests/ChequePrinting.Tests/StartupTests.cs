@@ -144,12 +144,12 @@ namespace ChequePrinting.Tests
         #region Restore and optimise
 
         [Fact]
-        public void ProgramsTheMainWindowStartsAreBuiltBesideIt()
+        public void ProgramsAndTestSheetTheMainWindowStartsAreBuiltBesideIt()
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "ChequePrinting.sln")))
                 dir = dir.Parent;
-            foreach (string strProgram in new[] { CP.T_pRestoreApplication, CP.T_pCompressDatabase, CP.T_pLoadBeforeUpdaterApplication })
+            foreach (string strProgram in new[] { CP.T_pRestoreApplication, CP.T_pCompressDatabase, CP.T_pLoadBeforeUpdaterApplication, "Cheque.doc" })
                 Assert.True(File.Exists(Path.Combine(dir.FullName, "bin", strProgram)), strProgram);
         }
 

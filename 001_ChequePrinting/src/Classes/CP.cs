@@ -182,8 +182,9 @@ namespace ChequePrinting.Classes
         public static long T_pCHEQUE_DESIGN_ID;
         public static long T_pACCOUNT_ID;
 
-        public static double T_pImageWidth;
-        public static double T_pImageHeight;
+        // A placed cheque image's size in mm, by default the design panel's (770 x 300 pixels).
+        public static double T_pImageWidth = 204;
+        public static double T_pImageHeight = 79;
         public static string T_pImagePath = "";
         public static Image T_pImageReview;
 

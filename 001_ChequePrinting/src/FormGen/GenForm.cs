@@ -191,6 +191,7 @@ namespace ChequePrinting.FormGen
             this.txtSearchAll.Name = "txtSearchAll";
             this.txtSearchAll.Size = new Size(895, 20);
             this.txtSearchAll.TabIndex = 0;
+            this.txtSearchAll.Enter += new EventHandler(this.txtSearchAll_Enter);
             // 
             // ViewGrid
             // 
@@ -307,5 +308,16 @@ namespace ChequePrinting.FormGen
         }
 
         #endregion
+
+        /// <summary>
+        /// Entering the search box takes away the placeholder text that ClearControls puts there,
+        /// so what the user types is searched alone.
+        /// </summary>
+        private void txtSearchAll_Enter(object sender, EventArgs e)
+        {
+            if (txtSearchAll.Text != ChequePrinting.Classes.CP.T_pSearchAllText) return;
+            txtSearchAll.Text = "";
+            txtSearchAll.ForeColor = Color.Blue;
+        }
     }
 }
