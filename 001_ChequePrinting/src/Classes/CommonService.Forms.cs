@@ -138,6 +138,32 @@ namespace ChequePrinting.Classes
             frmReport.Show();
         }
 
+        /// <summary>
+        /// The print screens' payee list under the grid's payee editor: the payees whose names
+        /// begin with its text (item data their MST_PAYEE id) and the names of strTempPayeeTable
+        /// (item data 0), sorted by name; hidden when the text is blank or nothing matches.
+        /// </summary>
+        public void J_ShowPayeeHelp(ListBox lstHelp, TextBox txtEditor, string strTempPayeeTable)
+        {
+            lstHelp.Items.Clear();
+            lstHelp.Visible = false;
+            if (txtEditor.Text.Trim() == "") return;
+
+            using (DMLService dmlService = new DMLService())
+            {
+                System.Data.DataSet dsPayee = dmlService.J_ExecSqlReturnDataSetParameters("SELECT MST_PAYEE.PAYEE_ID,       MST_PAYEE.PAYEE_NAME FROM   MST_PAYEE WHERE  MST_PAYEE.PAYEE_NAME LIKE ? AND    MST_PAYEE.HIDE = 0 UNION SELECT 0,       TEMP_PAYEE_NAME FROM   " + strTempPayeeTable + " WHERE  TEMP_PAYEE_NAME LIKE ? ORDER BY PAYEE_NAME",
+                    txtEditor.Text.Trim() + "%", txtEditor.Text.Trim() + "%");
+                if (dsPayee == null) return;
+                foreach (System.Data.DataRow drPayee in dsPayee.Tables[0].Rows)
+                    lstHelp.Items.Add(new VB6.ListBoxItem(drPayee["PAYEE_NAME"].ToString(), Convert.ToInt32(drPayee["PAYEE_ID"])));
+            }
+            // Rows of 19 pixels, as the EMI screen's list, up to about 300 pixels.
+            lstHelp.Height = 19 * Math.Min(lstHelp.Items.Count + 1, 17);
+            lstHelp.Width = txtEditor.Width;
+            lstHelp.Location = new Point(txtEditor.Left, txtEditor.Bottom);
+            lstHelp.Visible = lstHelp.Items.Count > 0;
+        }
+
         #endregion
 
         #region "Grid"

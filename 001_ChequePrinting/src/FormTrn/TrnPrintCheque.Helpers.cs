@@ -347,26 +347,7 @@ namespace ChequePrinting.FormTrn
 			if (flxgrdDetails.Col == (int)enmChequeBookEntry.PAYEE_NAME)
 			{
 				strCursorPosition = "PAYEE_NAME";
-				if (txtSetGridText.Text.Trim() == "") {
-					lstHelp.Visible = false;
-					return;
-				}
-				strSQL = "SELECT MST_PAYEE.PAYEE_ID,       MST_PAYEE.PAYEE_NAME FROM   MST_PAYEE WHERE  MST_PAYEE.PAYEE_NAME LIKE ? AND    MST_PAYEE.HIDE = 0 UNION SELECT 0,       TEMP_PAYEE_NAME FROM   " + global::ChequePrinting.Classes.CP.T_ptblTEMP_PAYEE + " WHERE  TEMP_PAYEE_NAME LIKE ? ORDER BY PAYEE_NAME";
-				DataSet dsPayee = dmlService.J_ExecSqlReturnDataSetParameters(strSQL, txtSetGridText.Text.Trim() + "%", txtSetGridText.Text.Trim() + "%");
-				if (dsPayee == null) {
-					lstHelp.Visible = false;
-					return;
-				}
-				lstHelp.Items.Clear();
-				lstHelp.Height = 19;
-				lstHelp.Visible = true;
-				foreach (DataRow drPayee in dsPayee.Tables[0].Rows) {
-					lstHelp.Items.Add(new Microsoft.VisualBasic.Compatibility.VB6.ListBoxItem(drPayee["PAYEE_NAME"].ToString(), Convert.ToInt32(drPayee["PAYEE_ID"])));
-					if (lstHelp.Height <= 300) lstHelp.Height += 19;
-					lstHelp.Width = txtSetGridText.Width;
-					lstHelp.Location = new Point(txtSetGridText.Left, txtSetGridText.Bottom);
-				}
-				if (lstHelp.Items.Count <= 0) lstHelp.Visible = false;
+				cmnService.J_ShowPayeeHelp(lstHelp, txtSetGridText, global::ChequePrinting.Classes.CP.T_ptblTEMP_PAYEE);
 			}
 			else if (flxgrdDetails.Col == (int)enmChequeBookEntry.CHEQUE_REMARKS)
 				flxgrdDetails.set_TextMatrix(intTempGridPosition, flxgrdDetails.Col, txtSetGridText.Text);
