@@ -93,6 +93,37 @@ namespace ChequePrinting.Tests
         }
 
         [Fact]
+        public void ChequeDesignImportedFromADesignFileIsShownAndAFileThatIsNotADesignChangesNothing()
+        {
+            string strDesignFile = System.IO.Path.Combine(strFolder, "design.xml");
+            string strOtherFile = System.IO.Path.Combine(strFolder, "other.xml");
+            ChequePrinting.WbSrvcVeldaRa.VeldaraDesign xdataDesign = new ChequePrinting.WbSrvcVeldaRa.VeldaraDesign();
+            xdataDesign.DATE_LEFT = 300; xdataDesign.DATE_TOP = 50; xdataDesign.DATE_WIDTH = 120; xdataDesign.AMOUNT_LEFT = 500;
+            using (System.IO.FileStream fsDesign = System.IO.File.Create(strDesignFile))
+                new System.Xml.Serialization.XmlSerializer(xdataDesign.GetType()).Serialize(fsDesign, xdataDesign);
+            System.IO.File.WriteAllText(strOtherFile, "<Payees><Payee>ACME</Payee></Payees>");
+            using (MessageAnswers answers = new MessageAnswers())
+            using (MstChequeDesign frmDesign = new MstChequeDesign())
+            {
+                frmDesign.Show();
+                Find<Button>(frmDesign, "BtnRefresh").PerformClick();
+                TextBox txtPayeeDate = Find<TextBox>(frmDesign, "txtPayeeDate");
+                Find<TextBox>(frmDesign, "txtChequeDesignCode").Text = strOtherFile;
+                Find<Button>(frmDesign, "btnImport").PerformClick();
+                Assert.Contains(answers.Texts, s => s.Contains("error in XML document"));
+                Assert.Equal(new System.Drawing.Point(612, 37), txtPayeeDate.Location);
+                Assert.True(Find<GroupBox>(frmDesign, "grpImportTemplate").Visible);
+
+                Find<TextBox>(frmDesign, "txtChequeDesignCode").Text = strDesignFile;
+                Find<Button>(frmDesign, "btnImport").PerformClick();
+                Assert.Equal(new System.Drawing.Point(300, 50), txtPayeeDate.Location);
+                Assert.Equal(120, txtPayeeDate.Width);
+                Assert.Equal(500, Find<TextBox>(frmDesign, "txtChequeAmount").Left);
+                Assert.False(Find<GroupBox>(frmDesign, "grpImportTemplate").Visible);
+            }
+        }
+
+        [Fact]
         public void ChequeDesignWithoutIdentifierIsRefused()
         {
             Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");

@@ -70,179 +70,7 @@ namespace ChequePrinting.FormMst
                     return;
                 }
                 
-                // Each field follows the same pattern. Tag keeps the visibility value as text, and
-                // "1" paints the box white while any other value paints it silver.
-                txtAcPayeeOnly.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_PAYEE_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_PAYEE_TOP)));
-                txtAcPayeeOnly.Tag = Convert.ToString(xdataDesign.ACCOUNT_PAYEE_VISIBILE);
-                if (Convert.ToString(xdataDesign.ACCOUNT_PAYEE_VISIBILE) == "1")
-                    txtAcPayeeOnly.BackColor = Color.White;
-                else
-                    txtAcPayeeOnly.BackColor = Color.Silver;
-                txtAcPayeeOnly.Invalidate();
-
-                txtPayeeDate.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_TOP)));
-                txtPayeeDate.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_WIDTH));
-                txtPayeeDate.Tag = Convert.ToString(xdataDesign.DATE_VISIBILE);
-                if (Convert.ToString(xdataDesign.DATE_VISIBILE) == "1")
-                    txtPayeeDate.BackColor = Color.White;
-                else
-                    txtPayeeDate.BackColor = Color.Silver;
-                txtPayeeDate.Invalidate();
-
-                txtPayeeName1stLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_TOP)));
-                txtPayeeName1stLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_WIDTH));
-                txtPayeeName1stLine.Tag = Convert.ToString(xdataDesign.PAYEE_LINE1_VISIBILE);
-                if (Convert.ToString(xdataDesign.PAYEE_LINE1_VISIBILE) == "1")
-                    txtPayeeName1stLine.BackColor = Color.White;
-                else
-                    txtPayeeName1stLine.BackColor = Color.Silver;
-                txtPayeeName1stLine.Invalidate();
-
-                txtPayeeName2ndLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_TOP)));
-                txtPayeeName2ndLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_WIDTH));
-                txtPayeeName2ndLine.Tag = Convert.ToString(xdataDesign.PAYEE_LINE2_VISIBILE);
-                if (Convert.ToString(xdataDesign.PAYEE_LINE2_VISIBILE) == "1")
-                    txtPayeeName2ndLine.BackColor = Color.White;
-                else
-                    txtPayeeName2ndLine.BackColor = Color.Silver;
-                txtPayeeName2ndLine.Invalidate();
-
-                txtAmountInWords1stLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_TOP)));
-                txtAmountInWords1stLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_WIDTH));
-                txtAmountInWords1stLine.Tag = Convert.ToString(xdataDesign.INWORDS1_VISIBILE);
-                if (Convert.ToString(xdataDesign.INWORDS1_VISIBILE) == "1")
-                    txtAmountInWords1stLine.BackColor = Color.White;
-                else
-                    txtAmountInWords1stLine.BackColor = Color.Silver;
-                txtAmountInWords1stLine.Invalidate();
-
-                txtAmountInWords2ndLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_TOP)));
-                txtAmountInWords2ndLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_WIDTH));
-                txtAmountInWords2ndLine.Tag = Convert.ToString(xdataDesign.INWORDS2_VISIBILE);
-                if (Convert.ToString(xdataDesign.INWORDS2_VISIBILE) == "1")
-                    txtAmountInWords2ndLine.BackColor = Color.White;
-                else
-                    txtAmountInWords2ndLine.BackColor = Color.Silver;
-                txtAmountInWords2ndLine.Invalidate();
-
-                txtChequeAmount.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_TOP)));
-                txtChequeAmount.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_WIDTH));
-                txtChequeAmount.Tag = Convert.ToString(xdataDesign.AMOUNT_VISIBILE);
-                if (Convert.ToString(xdataDesign.AMOUNT_VISIBILE) == "1")
-                    txtChequeAmount.BackColor = Color.White;
-                else
-                    txtChequeAmount.BackColor = Color.Silver;
-                txtChequeAmount.Invalidate();
-
-                txtCompanyName.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_TOP)));
-                txtCompanyName.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_WIDTH));
-                txtCompanyName.Tag = Convert.ToString(xdataDesign.COMPANY_NAME_VISIBILE);
-                // The company name, account number and payer name only get their Tag set here;
-                // their back colour is not changed by the download.
-                txtCompanyName.Invalidate();
-
-                txtNotOver.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_TOP)));
-                txtNotOver.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_WIDTH));
-                txtNotOver.Tag = Convert.ToString(xdataDesign.NOT_OVER_VISIBILE);
-                if (Convert.ToString(xdataDesign.NOT_OVER_VISIBILE) == "1")
-                    txtNotOver.BackColor = Color.White;
-                else
-                    txtNotOver.BackColor = Color.Silver;
-                txtNotOver.Invalidate();
-                
-                txtAccountNo.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_TOP)));
-                txtAccountNo.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_WIDTH));
-                txtAccountNo.Tag = Convert.ToString(xdataDesign.ACCOUNT_NO_VISIBILE);
-                txtAccountNo.Invalidate();
-
-                txtPayerName.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_LEFT)),
-                    cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_TOP)));
-                txtPayerName.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_WIDTH));
-                txtPayerName.Tag = Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_VISIBILE);
-                txtPayerName.Invalidate();
-
-                //Show Fixed Font of 'DD-MM-YYYY'
-                if (Convert.ToString(xdataDesign.BLOCK_PATTERN) == "1")
-                {
-                    txtPayeeDate.Text = strDDMMYYYY;
-                    chkBlockPattern.Checked = true;
-                }
-                else
-                {
-                    txtPayeeDate.Text = strDD_MM_YYYY;
-                    chkBlockPattern.Checked = false;
-                }
-
-                if (Convert.ToString(xdataDesign.FORMAT_OBSOLETE) == "1")
-                    chkFormatObsolete.Checked = true;
-                else
-                    chkFormatObsolete.Checked = false;
-
-                // The image path is cleared first, so a design with no picture leaves it empty
-                // rather than keeping an earlier download's file.
-                CP.T_pImagePath = "";
-                
-                string strImageName = Convert.ToString(xdataDesign.IMAGE_PATH);
-                txtImageHeight.Text = Convert.ToString(xdataDesign.IMAGE_HEIGHT);
-                txtImageWidth.Text  = Convert.ToString(xdataDesign.IMAGE_WIDTH);
-
-                //Set the Image Size for generating Cheque report
-                CP.T_pImageHeight = cmnService.J_ReturnDoubleValue(txtImageHeight.Text);
-                CP.T_pImageWidth = cmnService.J_ReturnDoubleValue(txtImageWidth.Text);
-            	
-                // When PICTURE is null, the designer background, the temp folder and
-                // strRestorePath are all left unchanged.
-                if (xdataDesign.PICTURE != null)
-                {
-                    MemoryStream ImageStream = new MemoryStream(xdataDesign.PICTURE);
-                    pnlDesigner.BackgroundImage = ResizeImage(System.Drawing.Image.FromStream(ImageStream),
-                        CP.T_pImageWidth, CP.T_pImageHeight);
-
-                    string strTempFolder = System.IO.Path.Combine(Application.StartupPath, CP.T_pTMP_FOLDER);
-                    // The root gets exactly one trailing separator, so the prefix test cannot
-                    // match a sibling folder whose name merely starts with the same text. For
-                    // example, a root ending in "TMP" would otherwise accept a path under "TMP2".
-                    string strTempRoot = System.IO.Path.GetFullPath(strTempFolder).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar)
-                        + System.IO.Path.DirectorySeparatorChar;
-                    // The image name comes from the service response. The combined full path must
-                    // resolve inside the temp root, otherwise the download stops before any file
-                    // or folder is touched.
-                    string strImageFile = System.IO.Path.GetFullPath(System.IO.Path.Combine(strTempFolder, strImageName));
-                    // This check runs before the folder is deleted, so a rejected name leaves the
-                    // existing temp folder as it was.
-                    if (!strImageFile.StartsWith(strTempRoot, StringComparison.OrdinalIgnoreCase))
-                        throw new InvalidDataException("Invalid image name");
-
-                    // The temp folder is wiped and recreated on every download that carries a
-                    // picture, so it only ever holds the latest downloaded image.
-                    if (System.IO.Directory.Exists(strTempFolder))
-                        System.IO.Directory.Delete(strTempFolder, true);
-                    System.IO.Directory.CreateDirectory(strTempFolder);
-
-                    System.Drawing.Image dstImage = System.Drawing.Image.FromStream(ImageStream);
-                    
-                    dstImage.Save(strImageFile, System.Drawing.Imaging.ImageFormat.Jpeg);  //Other type not is accepted by Crystal Report - So converted to JPG
-                    // The saved file path becomes the image path for the report and the restore
-                    // path, and both point inside the temp folder.
-                    CP.T_pImagePath = strImageFile;
-
-                    strRestorePath = CP.T_pImagePath;
-                }
-
-                // The close handler runs once all fields are loaded, and the cursor is reset only
-                // after it returns.
-                btnClose_Click(sender, e);
-
+                ShowDesign(xdataDesign);
 
                 this.Cursor = Cursors.Default;
 
@@ -256,6 +84,183 @@ namespace ChequePrinting.FormMst
                 this.Refresh();
                 cmnService.J_UserMessage(Ex.Message);
             }
+        }
+
+        // Shows a design, received from the web or read from a design file, on the panel field by
+        // field, then closes the import group.
+        private void ShowDesign(WbSrvcVeldaRa.VeldaraDesign xdataDesign)
+        {
+            // Each field follows the same pattern. Tag keeps the visibility value as text, and
+            // "1" paints the box white while any other value paints it silver.
+            txtAcPayeeOnly.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_PAYEE_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_PAYEE_TOP)));
+            txtAcPayeeOnly.Tag = Convert.ToString(xdataDesign.ACCOUNT_PAYEE_VISIBILE);
+            if (Convert.ToString(xdataDesign.ACCOUNT_PAYEE_VISIBILE) == "1")
+                txtAcPayeeOnly.BackColor = Color.White;
+            else
+                txtAcPayeeOnly.BackColor = Color.Silver;
+            txtAcPayeeOnly.Invalidate();
+
+            txtPayeeDate.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_TOP)));
+            txtPayeeDate.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.DATE_WIDTH));
+            txtPayeeDate.Tag = Convert.ToString(xdataDesign.DATE_VISIBILE);
+            if (Convert.ToString(xdataDesign.DATE_VISIBILE) == "1")
+                txtPayeeDate.BackColor = Color.White;
+            else
+                txtPayeeDate.BackColor = Color.Silver;
+            txtPayeeDate.Invalidate();
+
+            txtPayeeName1stLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_TOP)));
+            txtPayeeName1stLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE1_WIDTH));
+            txtPayeeName1stLine.Tag = Convert.ToString(xdataDesign.PAYEE_LINE1_VISIBILE);
+            if (Convert.ToString(xdataDesign.PAYEE_LINE1_VISIBILE) == "1")
+                txtPayeeName1stLine.BackColor = Color.White;
+            else
+                txtPayeeName1stLine.BackColor = Color.Silver;
+            txtPayeeName1stLine.Invalidate();
+
+            txtPayeeName2ndLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_TOP)));
+            txtPayeeName2ndLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.PAYEE_LINE2_WIDTH));
+            txtPayeeName2ndLine.Tag = Convert.ToString(xdataDesign.PAYEE_LINE2_VISIBILE);
+            if (Convert.ToString(xdataDesign.PAYEE_LINE2_VISIBILE) == "1")
+                txtPayeeName2ndLine.BackColor = Color.White;
+            else
+                txtPayeeName2ndLine.BackColor = Color.Silver;
+            txtPayeeName2ndLine.Invalidate();
+
+            txtAmountInWords1stLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_TOP)));
+            txtAmountInWords1stLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS1_WIDTH));
+            txtAmountInWords1stLine.Tag = Convert.ToString(xdataDesign.INWORDS1_VISIBILE);
+            if (Convert.ToString(xdataDesign.INWORDS1_VISIBILE) == "1")
+                txtAmountInWords1stLine.BackColor = Color.White;
+            else
+                txtAmountInWords1stLine.BackColor = Color.Silver;
+            txtAmountInWords1stLine.Invalidate();
+
+            txtAmountInWords2ndLine.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_TOP)));
+            txtAmountInWords2ndLine.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.INWORDS2_WIDTH));
+            txtAmountInWords2ndLine.Tag = Convert.ToString(xdataDesign.INWORDS2_VISIBILE);
+            if (Convert.ToString(xdataDesign.INWORDS2_VISIBILE) == "1")
+                txtAmountInWords2ndLine.BackColor = Color.White;
+            else
+                txtAmountInWords2ndLine.BackColor = Color.Silver;
+            txtAmountInWords2ndLine.Invalidate();
+
+            txtChequeAmount.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_TOP)));
+            txtChequeAmount.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.AMOUNT_WIDTH));
+            txtChequeAmount.Tag = Convert.ToString(xdataDesign.AMOUNT_VISIBILE);
+            if (Convert.ToString(xdataDesign.AMOUNT_VISIBILE) == "1")
+                txtChequeAmount.BackColor = Color.White;
+            else
+                txtChequeAmount.BackColor = Color.Silver;
+            txtChequeAmount.Invalidate();
+
+            txtCompanyName.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_TOP)));
+            txtCompanyName.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.COMPANY_NAME_WIDTH));
+            txtCompanyName.Tag = Convert.ToString(xdataDesign.COMPANY_NAME_VISIBILE);
+            // The company name, account number and payer name only get their Tag set here;
+            // their back colour is not changed by the download.
+            txtCompanyName.Invalidate();
+
+            txtNotOver.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_TOP)));
+            txtNotOver.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.NOT_OVER_WIDTH));
+            txtNotOver.Tag = Convert.ToString(xdataDesign.NOT_OVER_VISIBILE);
+            if (Convert.ToString(xdataDesign.NOT_OVER_VISIBILE) == "1")
+                txtNotOver.BackColor = Color.White;
+            else
+                txtNotOver.BackColor = Color.Silver;
+            txtNotOver.Invalidate();
+            
+            txtAccountNo.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_TOP)));
+            txtAccountNo.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.ACCOUNT_NO_WIDTH));
+            txtAccountNo.Tag = Convert.ToString(xdataDesign.ACCOUNT_NO_VISIBILE);
+            txtAccountNo.Invalidate();
+
+            txtPayerName.Location = new Point(cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_LEFT)),
+                cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_TOP)));
+            txtPayerName.Width = cmnService.J_ReturnInt32Value(Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_WIDTH));
+            txtPayerName.Tag = Convert.ToString(xdataDesign.RESPONSIBLE_PERSON_VISIBILE);
+            txtPayerName.Invalidate();
+
+            //Show Fixed Font of 'DD-MM-YYYY'
+            if (Convert.ToString(xdataDesign.BLOCK_PATTERN) == "1")
+            {
+                txtPayeeDate.Text = strDDMMYYYY;
+                chkBlockPattern.Checked = true;
+            }
+            else
+            {
+                txtPayeeDate.Text = strDD_MM_YYYY;
+                chkBlockPattern.Checked = false;
+            }
+
+            if (Convert.ToString(xdataDesign.FORMAT_OBSOLETE) == "1")
+                chkFormatObsolete.Checked = true;
+            else
+                chkFormatObsolete.Checked = false;
+
+            // The image path is cleared first, so a design with no picture leaves it empty
+            // rather than keeping an earlier download's file.
+            CP.T_pImagePath = "";
+            
+            string strImageName = Convert.ToString(xdataDesign.IMAGE_PATH);
+            txtImageHeight.Text = Convert.ToString(xdataDesign.IMAGE_HEIGHT);
+            txtImageWidth.Text  = Convert.ToString(xdataDesign.IMAGE_WIDTH);
+
+            //Set the Image Size for generating Cheque report
+            CP.T_pImageHeight = cmnService.J_ReturnDoubleValue(txtImageHeight.Text);
+            CP.T_pImageWidth = cmnService.J_ReturnDoubleValue(txtImageWidth.Text);
+        	
+            // When PICTURE is null, the designer background, the temp folder and
+            // strRestorePath are all left unchanged.
+            if (xdataDesign.PICTURE != null)
+            {
+                MemoryStream ImageStream = new MemoryStream(xdataDesign.PICTURE);
+                pnlDesigner.BackgroundImage = ResizeImage(System.Drawing.Image.FromStream(ImageStream),
+                    CP.T_pImageWidth, CP.T_pImageHeight);
+
+                string strTempFolder = System.IO.Path.Combine(Application.StartupPath, CP.T_pTMP_FOLDER);
+                // The root gets exactly one trailing separator, so the prefix test cannot
+                // match a sibling folder whose name merely starts with the same text. For
+                // example, a root ending in "TMP" would otherwise accept a path under "TMP2".
+                string strTempRoot = System.IO.Path.GetFullPath(strTempFolder).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar)
+                    + System.IO.Path.DirectorySeparatorChar;
+                // The image name comes from the design received. The combined full path must
+                // resolve inside the temp root, otherwise the import stops before any file
+                // or folder is touched.
+                string strImageFile = System.IO.Path.GetFullPath(System.IO.Path.Combine(strTempFolder, strImageName));
+                // This check runs before the folder is deleted, so a rejected name leaves the
+                // existing temp folder as it was.
+                if (!strImageFile.StartsWith(strTempRoot, StringComparison.OrdinalIgnoreCase))
+                    throw new InvalidDataException("Invalid image name");
+
+                // The temp folder is wiped and recreated on every download that carries a
+                // picture, so it only ever holds the latest downloaded image.
+                if (System.IO.Directory.Exists(strTempFolder))
+                    System.IO.Directory.Delete(strTempFolder, true);
+                System.IO.Directory.CreateDirectory(strTempFolder);
+
+                System.Drawing.Image dstImage = System.Drawing.Image.FromStream(ImageStream);
+                
+                dstImage.Save(strImageFile, System.Drawing.Imaging.ImageFormat.Jpeg);  //Other type not is accepted by Crystal Report - So converted to JPG
+                // The saved file path becomes the image path for the report and the restore
+                // path, and both point inside the temp folder.
+                CP.T_pImagePath = strImageFile;
+
+                strRestorePath = CP.T_pImagePath;
+            }
+
+            // The close handler runs once all fields are loaded.
+            btnClose_Click(this, EventArgs.Empty);
         }
 
         private void btnDownload_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -284,6 +289,23 @@ namespace ChequePrinting.FormMst
             {
                 cmnService.J_UserMessage("Selected file is open");
                 btnDownload.Select();
+            }
+            else
+            {
+                // A design file is a VeldaraDesign record saved as XML; one that is not is
+                // reported and changes nothing.
+                try
+                {
+                    WbSrvcVeldaRa.VeldaraDesign xdataDesign;
+                    using (FileStream fsDesign = File.OpenRead(txtChequeDesignCode.Text))
+                        xdataDesign = (WbSrvcVeldaRa.VeldaraDesign)new System.Xml.Serialization.XmlSerializer(
+                            typeof(WbSrvcVeldaRa.VeldaraDesign)).Deserialize(fsDesign);
+                    ShowDesign(xdataDesign);
+                }
+                catch (Exception Ex)
+                {
+                    cmnService.J_UserMessage(Ex.Message);
+                }
             }
         }
 
