@@ -190,6 +190,7 @@ namespace ChequePrinting.FormMst
 							// the bank list.
 							if(!(dmlService.J_ExecSql(strSQL)))
 							{
+								dmlService.J_Rollback();
 								cmbBank.Select();
 								break;
 							}
@@ -301,6 +302,7 @@ namespace ChequePrinting.FormMst
 									// the bank list.
 									if(!(dmlService.J_ExecSql(strSQL)))
 									{
+										dmlService.J_Rollback();
 										cmbBank.Select();
 										break;
 									}
