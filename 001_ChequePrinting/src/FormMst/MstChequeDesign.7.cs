@@ -365,20 +365,19 @@ namespace ChequePrinting.FormMst {
             // below is not entered from here.
             bool bolHorizontalMovement = false;
 
-            // Once the stamp's Top, Left or Width is negative, every key is ignored for it. Unlike
-            // the text fields, the moves below check no panel bounds, so an Up press at Top 0
-            // takes it to -1.
+            // Once the stamp's Top, Left or Width is negative, every key is ignored for it. The
+            // moves below keep Top and Left at 0 or more, so an Up press at Top 0 does nothing.
             if (txtRubberStamp.Top < 0) return;
             if (txtRubberStamp.Left < 0) return;
             if (txtRubberStamp.Width < 0) return;
 
             // Up, Down, Left and Right move the stamp one pixel each. Ctrl with Left or Right does
             // not move it.
-            if (Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Up)
+            if (txtRubberStamp.Top > 0 && Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Up)
                 txtRubberStamp.Top = txtRubberStamp.Top - 1;
             if (Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Down)
                 txtRubberStamp.Top = txtRubberStamp.Top + 1;
-            if (e.Control == false && Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Left)
+            if (txtRubberStamp.Left > 0 && e.Control == false && Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Left)
                 txtRubberStamp.Left = txtRubberStamp.Left - 1;
             if (e.Control == false && Convert.ToInt16(e.KeyCode) == (short)System.Windows.Forms.Keys.Right)
                 txtRubberStamp.Left = txtRubberStamp.Left + 1;
