@@ -324,6 +324,24 @@ namespace ChequePrinting.Tests
         }
 
         [Fact]
+        public void PayeeGroupRenamedAfterFocusReturnsToItsName()
+        {
+            long lngGroupId = Insert("INSERT INTO MST_PAYEE_GROUP (PAYEE_GROUP_NAME) VALUES (@p0)", "SUPPLIERS");
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = frmMdi.Open(new MstPayeeGroups(), "Payee Groups");
+                SelectItemData(Find<ComboBox>(frm, "cmbPayeeGroups"), (int)lngGroupId);
+                Find<Button>(frm, "btnEditGroup").PerformClick();
+                TextBox txtGroup = Find<TextBox>(frm, "txtNewPayeeGroup");
+                Raise(txtGroup, "OnEnter");
+                txtGroup.Text = "VENDORS";
+                Find<Button>(frm, "btnSaveGroup").PerformClick();
+            }
+            Assert.Equal("VENDORS", Scalar("SELECT PAYEE_GROUP_NAME FROM MST_PAYEE_GROUP WHERE PAYEE_GROUP_ID = @p0", lngGroupId));
+            Assert.Equal(0L, Number("SELECT COUNT(*) FROM MST_PAYEE_GROUP WHERE PAYEE_GROUP_NAME = 'SUPPLIERS'"));
+        }
+
+        [Fact]
         public void PayeeGroupWithoutNameIsRefused()
         {
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))

@@ -96,9 +96,9 @@ namespace ChequePrinting.FormMst
 
         private void txtNewPayeeGroup_Enter(object sender, System.EventArgs e)
         {
-            // Runs only when blnExitBlank is true. It clears the placeholder text and turns the
-            // label to Add Mode.
-            if (blnExitBlank == false) return;
+            // Runs only when blnExitBlank is true and the screen is not in Edit Mode. It clears
+            // the placeholder text and turns the label to Add Mode.
+            if (blnExitBlank == false || lblMode.Text == "Edit Mode") return;
             lblMode.Text = "Add Mode";
             txtNewPayeeGroup.ForeColor = System.Drawing.Color.Black;
             txtNewPayeeGroup.Font = new Font("Arial", 9, FontStyle.Bold);
