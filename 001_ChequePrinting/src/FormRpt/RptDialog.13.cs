@@ -132,8 +132,8 @@ namespace ChequePrinting.FormRpt
 					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + 2 + "", "F", "SUM(TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT)", "F"}
 				};
 
-			// Unlike the detail report, this query has no filter on batch TYPE, so it counts every
-			// cheque linked to a batch through EXCEL_PRINT.
+			// As in the detail report, only cheques linked to a batch through EXCEL_PRINT whose
+			// batch TYPE is 'X' are counted.
 			this.strSQL = "SELECT MST_COMPANY.COMPANY_NAME  AS COMPANY_NAME, " +
 				"        " + cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_DETAIL.CREATE_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS CREATE_DATE, " +
 				"       COUNT(TRN_CHEQUE_BOOK_DETAIL.CHEQUE_DETAIL_ID) AS COUNT_CHEQUE_DETAIL_ID, " +
@@ -150,7 +150,8 @@ namespace ChequePrinting.FormRpt
 				"        ON MST_ACCOUNT.COMPANY_ID                  = MST_COMPANY.COMPANY_ID) " +
 				" INNER JOIN TRN_BATCH_HEADER " +
 				"        ON TRN_BATCH_HEADER.BATCH_HEADER_ID        = TRN_CHEQUE_BOOK_DETAIL.EXCEL_PRINT) " +
-				"WHERE   TRN_CHEQUE_BOOK_DETAIL.CREATE_DATE >= " + cmnService.J_DateOperator() + "" + this.dtservice.J_ConvertMMddyyyy(this.mskFromDate) + "" + cmnService.J_DateOperator() + " AND " +
+				"WHERE   TRN_BATCH_HEADER.TYPE = 'X' AND " +
+				"     TRN_CHEQUE_BOOK_DETAIL.CREATE_DATE >= " + cmnService.J_DateOperator() + "" + this.dtservice.J_ConvertMMddyyyy(this.mskFromDate) + "" + cmnService.J_DateOperator() + " AND " +
 				"     TRN_CHEQUE_BOOK_DETAIL.CREATE_DATE <= " + cmnService.J_DateOperator() + "" + this.dtservice.J_ConvertMMddyyyy(this.mskToDate) + "" + cmnService.J_DateOperator() + " " + " ";
 
 			if (this.cmbCombo1.SelectedIndex > 0) {
