@@ -218,8 +218,16 @@ namespace ChequePrinting.FormRpt
                     // Every placed object uses this formula: (stored pixel position + page offset
                     // in mm * T_pMmToPixel) * 15. For example, a stored top of 100 px with a top
                     // offset of 10 mm and a factor of 3.78 gives (100 + 37.8) * 15 = 2067 twips.
-                    txtAccountPayee.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                    txtAccountPayee.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                    if (Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_VISIBILE"]) == "1")
+                    {
+                        txtAccountPayee.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        txtAccountPayee.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        txtAccountPayee.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_WIDTH"])) * 15.0));
+                    }
+                    else
+                    {
+                        txtAccountPayee.ObjectFormat.EnableSuppress = true;
+                    }
                     if (Convert.ToString(rstSampleCheque["DATE_VISIBILE"]) == "1")
                     {
                         // In block pattern mode the date is split into eight boxes (DD MM YYYY),
