@@ -298,9 +298,10 @@ namespace ChequePrinting.FormRpt {
           for ( ;i <= recSet.GetUpperBound(0);i++) {
             System.Drawing.SizeF sizF ;
             sizF=gfx.MeasureString(recSet[i,1],mfont);
-            if (sizF.Width>lngTemp) {
+            if (lngTemp > 0 && sizF.Width>lngTemp) {
                 strTemp= recSet[i,1];
                 do                       {
+                    if (strTemp.LastIndexOf(" ") < 0) break;
                     strTemp=strTemp.Substring(0,strTemp.LastIndexOf(" "));
                   sizF=gfx.MeasureString(strTemp,mfont);
                 }while(sizF.Width>lngTemp) ;
@@ -311,9 +312,10 @@ namespace ChequePrinting.FormRpt {
 
             sizF=gfx.MeasureString(recSet[i,2],mfont);
             strTemp= recSet[i,2];
-            if (sizF.Width>lngTemp1) {
+            if (lngTemp1 > 0 && sizF.Width>lngTemp1) {
                 strTemp= recSet[i,2];
                 do                       {
+                    if (strTemp.LastIndexOf(" ") < 0) break;
                     strTemp=strTemp.Substring(0,strTemp.LastIndexOf(" "));
                   sizF=gfx.MeasureString(strTemp,mfont);
                 }while(sizF.Width>lngTemp1) ;
