@@ -20,6 +20,7 @@ namespace ChequePrinting.Tests
     public class ChequeFormsTests : TestDatabase
     {
         private readonly string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
+        private readonly string strDisplayNotOver = CP.T_pDisplayNotOver;
 
         public ChequeFormsTests() : base("ChequeForms_")
         {
@@ -30,6 +31,7 @@ namespace ChequePrinting.Tests
 
         public override void Dispose()
         {
+            CP.T_pDisplayNotOver = strDisplayNotOver;
             base.Dispose();
         }
 
@@ -148,6 +150,8 @@ namespace ChequePrinting.Tests
         [Fact]
         public void PrintChequeQueuesThePayeeAndAmount()
         {
+            // The print that follows the save keeps the not-over amount only where it is shown.
+            Exec("UPDATE MST_SETUP SET DISPLAY_NOT_OVER = 1");
             long lngBookId = SeedChequeBook();
             using (MessageAnswers answers = new MessageAnswers())
             using (TrnPrintCheque frmPrint = new TrnPrintCheque())
@@ -164,6 +168,8 @@ namespace ChequePrinting.Tests
             DataRow drQueued = Row("SELECT * FROM TEMP_CHEQUE_PRINT WHERE CHEQUE_BOOK_HEADER_ID = @p0 AND PAYEE_ID > 0", lngBookId);
             Assert.Equal(1500.50, Convert.ToDouble(drQueued["CHEQUE_AMOUNT"]), 2);
             Assert.Equal(1501.0, Convert.ToDouble(drQueued["NOT_OVER_AMOUNT"]), 2);
+            // The print splits the payee over the two lines even where no word fits the width.
+            Assert.Equal("ACME TRADERS", Convert.ToString(drQueued["PAYEE_LINE_1"]) + Convert.ToString(drQueued["PAYEE_LINE_2"]));
             Assert.Equal(100001L, Convert.ToInt64(drQueued["CHEQUE_NO"]));
             Assert.Equal("ACME TRADERS", Convert.ToString(Scalar("SELECT PAYEE_NAME FROM MST_PAYEE WHERE PAYEE_ID = @p0", drQueued["PAYEE_ID"])));
         }
@@ -281,6 +287,7 @@ namespace ChequePrinting.Tests
         [Fact]
         public void IncompleteChequeIsPreparedWithItsNotOverAmount()
         {
+            Exec("UPDATE MST_SETUP SET DISPLAY_NOT_OVER = 1");
             long lngBookId = SeedChequeBook();
             using (MessageAnswers answers = new MessageAnswers())
             using (TrnIncompleteCheque frmIncomplete = new TrnIncompleteCheque())

@@ -706,6 +706,7 @@ namespace ChequePrinting.FormRpt
                         strTemp = arr_ChequeDetail[intRowCntr, 1];
                         do
                         {
+                            if (strTemp.LastIndexOf(" ") < 0) break;
                             strTemp = strTemp.Substring(0, strTemp.LastIndexOf(" "));
                             sf = GraphicsObject.MeasureString(strTemp, fntNew);
 
@@ -728,6 +729,7 @@ namespace ChequePrinting.FormRpt
                         strTemp = arr_ChequeDetail[intRowCntr, 2];
                         do
                         {
+                            if (strTemp.LastIndexOf(" ") < 0) break;
                             strTemp = strTemp.Substring(0, strTemp.LastIndexOf(" "));
                             sf = GraphicsObject.MeasureString(strTemp, fntNew);
 
@@ -760,7 +762,8 @@ namespace ChequePrinting.FormRpt
                         if (cmnService.J_ReturnDoubleValue(cmnService.J_Right(strCAmt, 2)) == 0)
                             strCAmt = strCAmt.Substring(0, strCAmt.Length - 3) + "/-";
 
-                        strCNAmt = strCNAmt.Substring(0, strCNAmt.Length - 3) + "/-";
+                        if (cmnService.J_ReturnDoubleValue(cmnService.J_Right(strCNAmt, 2)) == 0)
+                            strCNAmt = strCNAmt.Substring(0, strCNAmt.Length - 3) + "/-";
                     }
 
                     // Updating ChequePrinting Table for Amount, Payee Name and Words
