@@ -27,7 +27,7 @@ public void PrintChequeIssueRegister()
 		// unblocked cheque book. The count is the baseline for deciding whether the account grid
 		// narrows the report.
 		strSQL=
-			"SELECT DISTINCT " + "\r\n" +
+			"SELECT COUNT(*) AS COUNT_ROWS FROM (SELECT DISTINCT " + "\r\n" +
 			"       MST_ACCOUNT.ACCOUNT_ID AS ACCOUNT_ID " + "\r\n" +
 			"FROM   MST_ACCOUNT," + "\r\n" +
 			"       MST_COMPANY," + "\r\n" +
@@ -37,7 +37,7 @@ public void PrintChequeIssueRegister()
 			"    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID AND " + "\r\n" +
 			"    MST_ACCOUNT.ACCOUNT_ID = TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID AND " + "\r\n" +
 			"    TRN_CHEQUE_BOOK_HEADER.BLOCK_CHEQUE_BOOK = " + J_FieldValue.ChequeBookUnblocked + " AND " + "\r\n" +
-			"    MST_COMPANY.COMPANY_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
+			"    MST_COMPANY.COMPANY_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex) + ") AS DISTINCT_ACCOUNTS";
 		
 		// The report is marked as filtered only when fewer accounts are ticked in the grid than
 		// this query counts for the chosen company. Ticking every account leaves FILTERED_REPORT
@@ -313,7 +313,7 @@ public void PrintChequeIssueRegisterSummary()
 	if(cmbCombo1.SelectedIndex > 0)
 	{
 		strSQL=
-			"SELECT COUNT(*) AS COUNT_ROWS " + "\r\n" +
+			"SELECT COUNT(*) AS COUNT_ROWS FROM (SELECT DISTINCT MST_ACCOUNT.ACCOUNT_ID " + "\r\n" +
 			"FROM   MST_ACCOUNT," + "\r\n" +
 			"       MST_COMPANY," + "\r\n" +
 			"       MST_BANK," + "\r\n" +
@@ -322,10 +322,10 @@ public void PrintChequeIssueRegisterSummary()
 			"    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID AND " + "\r\n" +
 			"    MST_ACCOUNT.ACCOUNT_ID = TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID AND " + "\r\n" +
 			"    TRN_CHEQUE_BOOK_HEADER.BLOCK_CHEQUE_BOOK = " + J_FieldValue.ChequeBookUnblocked + " AND " + "\r\n" +
-			"    MST_COMPANY.COMPANY_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
+			"    MST_COMPANY.COMPANY_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex) + ") AS DISTINCT_ACCOUNTS";
 		
-		// This has the same test as the detailed register, but it reads COUNT(*) as a scalar
-		// rather than counting rows. A null or empty result is first turned into a string and then
+		// This has the same test as the detailed register, on the same count of distinct
+		// accounts. A null or empty result is first turned into a string and then
 		// into an integer.
 		if(ChequePrinting.T_GenerateDataGridViewSelectedCount(grdvDescription,0) 
 				<
