@@ -96,7 +96,7 @@ namespace ChequePrinting.FormRpt
 						// The payee-group filter is added only inside the company branch. A group
 						// choice on its own never narrows the account list.
 						if (cmbCombo1.SelectedIndex > 0)
-							strSQL = strSQL +  "AND MST_PAYEE.PAYEE_GROUP_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
+							strSQL = strSQL +  " AND MST_PAYEE.PAYEE_GROUP_ID = " + Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex);
 					}	
 					else
 						strSQL = strSQL + "AND 1=2";
