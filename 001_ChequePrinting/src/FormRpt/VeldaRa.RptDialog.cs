@@ -28,8 +28,8 @@ namespace ChequePrinting.FormRpt
 		#region "Private Methods"
 
 		/// <summary>
-		/// Runs on the UI thread through Invoke, so the form stops responding for about nine
-		/// seconds while the bar moves from 0 to 89.
+		/// Runs on the calling thread and sets each value on the UI thread through Invoke, so
+		/// the bar moves from 0 to 89 over about nine seconds.
 		/// </summary>
 		private void SetProgressBar()
 		{
@@ -37,18 +37,18 @@ namespace ChequePrinting.FormRpt
 			for (int i = 0; i < 100; i++) {
 				if (i == 90)
 					break;
-				(global::ChequePrinting.Classes.J_Var.frmMain.stbMessage.Items[7] as ToolStripProgressBar).Value = i;
+				this.Invoke((MethodInvoker)delegate { (global::ChequePrinting.Classes.J_Var.frmMain.stbMessage.Items[7] as ToolStripProgressBar).Value = i; });
 				System.Threading.Thread.Sleep(100);
 			}
 
 		}
 
 		/// <summary>
-		/// Invoke blocks the calling thread until SetProgressBar finishes on the UI thread.
+		/// Runs SetProgressBar on the calling thread; only the value updates go to the UI thread.
 		/// </summary>
 		private void ThreadTask()
 		{
-			this.Invoke(new MyDelegate(SetProgressBar));
+			SetProgressBar();
 		}
 
 
