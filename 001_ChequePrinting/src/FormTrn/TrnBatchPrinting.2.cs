@@ -131,7 +131,7 @@ namespace ChequePrinting.FormTrn
                 if (flxgrdBatchDetails.Col == 5)
                 {
                     flxgrdBatchDetails.Col = 5;
-                    flxgrdBatchDetails.Row = Convert.ToInt32(flxgrdBatchDetails.Row + 1);
+                    if (flxgrdBatchDetails.Row < flxgrdBatchDetails.Rows - 1) flxgrdBatchDetails.Row = Convert.ToInt32(flxgrdBatchDetails.Row + 1);
                     flxgrdBatchDetails.Select();
                     setTextBoxInGridView();
                 }
@@ -557,7 +557,7 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 6;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -570,7 +570,7 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 6;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -579,7 +579,7 @@ namespace ChequePrinting.FormTrn
                     if (lblSearchMode.Text == "Confirm Mode")
                     {
                         flxgrdDetails.Col = 1;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     else
                     {
