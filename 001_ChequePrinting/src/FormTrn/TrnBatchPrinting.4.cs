@@ -308,7 +308,10 @@ namespace ChequePrinting.FormTrn
                         // The final character of strReportPrintWhere is the trailing comma added
                         // above, so Substring drops it before the list is passed as the print
                         // filter.
-                        rptDialogPrint.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strReportPrintWhere.Substring(0, strReportPrintWhere.Length - 1), blnNEW_CHECK);
+                        if (strReportPrintWhere.Length > 0)
+                        {
+                            rptDialogPrint.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strReportPrintWhere.Substring(0, strReportPrintWhere.Length - 1), blnNEW_CHECK);
+                        }
 
                         break;
 
