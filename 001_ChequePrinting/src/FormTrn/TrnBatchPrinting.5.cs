@@ -19,8 +19,8 @@ namespace ChequePrinting.FormTrn
 			try 
 			{
 				// The counts are read inside one transaction so all of them come from the same
-				// point in time; if any query throws, the empty catch leaves the boxes holding
-				// whatever they showed before.
+				// point in time; if any query throws, the catch ends the transaction and leaves
+				// the boxes holding whatever they showed before.
 				dmlService.J_BeginTransaction();
 			
 				txtTotalRecords.Text = Convert.ToString(dmlService.J_ReturnNoOfRows("SELECT COUNT(*) AS COUNT_ROWS FROM TRN_STACK_PRINT WHERE BATCH_HEADER_ID = " + lngBATCH_HEADER_ID ,global::ChequePrinting.Classes.J_QueryType.DirectQuery));
@@ -47,6 +47,7 @@ namespace ChequePrinting.FormTrn
 			}
 			catch
 			{
+				dmlService.J_Commit();
 			}
 	
 		}
@@ -61,7 +62,7 @@ namespace ChequePrinting.FormTrn
 				// TRN_STACK_PRINT that is not deleted, across all batches, and the same query runs
 				// twice.
 				strSQL =	"SELECT SUM(CHEQUE_AMOUNT) FROM TRN_STACK_PRINT WHERE DELETE_ROW = 0" ;
-				if (Convert.ToDouble(Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL))) > 0) 
+				if (Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)) != "" && Convert.ToDouble(Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL))) > 0) 
 				{
 					lblBatchTotalValue.Visible = true ; 
 					lblBatchTotalValue.Text   = "Total Value : " + ChequePrinting.T_CommaSeparatorAmount ((Convert.ToDouble(dmlService.J_ExecSqlReturnScalar(strSQL))));
