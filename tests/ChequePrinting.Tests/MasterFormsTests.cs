@@ -119,6 +119,7 @@ namespace ChequePrinting.Tests
                 Assert.Empty(answers.Texts);
                 Assert.Equal("1000.00", getCell.Invoke(flxgrdDetails, new object[] { 1, 5 }));
                 Assert.Equal("0.00", getCell.Invoke(flxgrdDetails, new object[] { 2, 5 }));
+                Assert.Equal("Print", getCell.Invoke(flxgrdDetails, new object[] { 1, 7 }));
                 Assert.Equal("Cancel", getCell.Invoke(flxgrdDetails, new object[] { 2, 7 }));
             }
         }

@@ -1053,6 +1053,7 @@ namespace ChequePrinting.FormTrn
             txtChequeNo.Select();
             ControlVisible(true);
             ClearControls();
+            tmrLoginRefresh.Enabled = true;
             lblTitle.Text = "Cheque Cancel / Restore";
         }
 
@@ -1882,6 +1883,8 @@ namespace ChequePrinting.FormTrn
                     var lngChequeBookDetailId = 0L;
                     string strStatus = "";
 
+                    dmlService.J_BeginTransaction();
+
                     intCounter = 1;
                     for (; intCounter <= flxgrdDetails.Rows - 1; intCounter++)
                     {
@@ -1902,6 +1905,7 @@ namespace ChequePrinting.FormTrn
                             if ((dmlService.J_ExecSql(strSQL) == false))
                             {
                                 txtChequeNo.Select();
+                                dmlService.J_Rollback();
                                 return;
                             }
 
@@ -1936,6 +1940,7 @@ namespace ChequePrinting.FormTrn
                                 if ((dmlService.J_ExecSql(strSQL) == false))
                                 {
                                     txtChequeNo.Select();
+                                    dmlService.J_Rollback();
                                     return;
                                 }
 
@@ -1957,7 +1962,10 @@ namespace ChequePrinting.FormTrn
                                         + "      WHERE  CHEQUE_NO             = " + cmnService.J_ReturnInt64Value(strChequeNoGrid) + "" +
                                         "      AND    CHEQUE_HEADER_ID = " + System.Convert.ToInt32((Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(this.cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex)));
                                 if ((dmlService.J_ExecSql(strSQL) == false))
+                                {
+                                    dmlService.J_Rollback();
                                     return;
+                                }
 
                                 // A bulk restore adds the leaf back to the book's unused count, as
                                 // the single restore does.
@@ -1965,10 +1973,15 @@ namespace ChequePrinting.FormTrn
                                         + "      SET    EMPTY_LEAVES     = (EMPTY_LEAVES + 1) "
                                         + "      WHERE  CHEQUE_HEADER_ID = " + lngChequeBookHeaderId + " ";
                                 if ((dmlService.J_ExecSql(strSQL) == false))
+                                {
+                                    dmlService.J_Rollback();
                                     return;
+                                }
                             }
                             else if ((Value == "CANCEL"))
                             {
+                                // The stored flag is read before the update below sets it to 2.
+                                var lngPreviousFlag = dmlService.J_ReturnId("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = " + lngChequeBookDetailId + "");
                                 strSQL = "INSERT INTO TRN_CHEQUE_LOG_DETAIL("
                                         + "              LOG_HEADER_ID,"
                                         + "             CHEQUE_HEADER_ID,"
@@ -1987,6 +2000,7 @@ namespace ChequePrinting.FormTrn
                                 if ((dmlService.J_ExecSql(strSQL) == false))
                                 {
                                     txtChequeNo.Select();
+                                    dmlService.J_Rollback();
                                     return;
                                 }
 
@@ -1999,29 +2013,37 @@ namespace ChequePrinting.FormTrn
                                           "      AND CHEQUE_HEADER_ID = " + System.Convert.ToInt32((Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(this.cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex)));
 
                                 if ((dmlService.J_ExecSql(strSQL) == false))
+                                {
+                                    dmlService.J_Rollback();
                                     return;
+                                }
 
-                                // In the grid, field4 maps flag 0 to an empty STATUS. A blank
-                                // status is therefore treated as an unused leaf, and only then is
-                                // EMPTY_LEAVES decremented.
-                                if ((strStatus == ""))
+                                // Only a leaf whose stored flag was 0 is an unused leaf, and only
+                                // then is EMPTY_LEAVES decremented.
+                                if ((lngPreviousFlag == 0))
                                 {
                                     strSQL = "UPDATE TRN_CHEQUE_BOOK_HEADER "
                                             + "      SET    EMPTY_LEAVES     = (EMPTY_LEAVES - 1) "
                                             + "      WHERE  CHEQUE_HEADER_ID = " + lngChequeBookHeaderId + " ";
                                     if ((dmlService.J_ExecSql(strSQL) == false))
+                                    {
+                                        dmlService.J_Rollback();
                                         return;
+                                    }
                                 }
                             }
 
                         }
                     }
 
+                    dmlService.J_Commit();
+
                     ClearControls();
                     cmbAccount.Select();
                 }
                 catch (Exception ex)
                 {
+                    dmlService.J_Rollback();
                     cmnService.J_UserMessage(ex.Message);
                 }
             }
@@ -2394,7 +2416,7 @@ namespace ChequePrinting.FormTrn
 				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =7","F","Incomplete","T"},
 				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =8","F","Incomplete","T"},
 				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =0","F","","T"},
-				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =100","F","Print","T"}
+				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =1","F","Print","T"}
 			};
                     string[,] field5 = new string[3, 4]{
 				{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG =2","F",cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_DETAIL.CANCELLATION_DATE",J_SQLColFormat.DateFormatDDMMYYYY),"F"},
@@ -2545,19 +2567,22 @@ namespace ChequePrinting.FormTrn
                 intCounter = 1;
                 for (; intCounter <= flxgrdDetails.Rows - 1; intCounter++)
                 {
-                    // Every row's reason is reset to the default bulk text for its action on each
-                    // action change. Reasons typed on other rows are overwritten.
-                    flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, "");
+                    // Only the changed row's reason is reset to the default bulk text for its
+                    // action. Reasons typed on other rows are kept.
+                    if (intCounter == intTempGridPosition)
+                        flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, "");
 
                     if (System.Convert.ToString(flxgrdDetails.get_TextMatrix(intCounter, (int)enmBulkChequeCancel.ACTION)) == "RESTORE")
                     {
-                        flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, strRestoreRemarks);
+                        if (intCounter == intTempGridPosition)
+                            flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, strRestoreRemarks);
                         intRestore = intRestore + 1;
                     }
 
                     if (System.Convert.ToString(flxgrdDetails.get_TextMatrix(intCounter, (int)enmBulkChequeCancel.ACTION)) == "CANCEL")
                     {
-                        flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, strCancelRemarks);
+                        if (intCounter == intTempGridPosition)
+                            flxgrdDetails.set_TextMatrix(intCounter, (int)enmBulkChequeCancel.REMARKS, strCancelRemarks);
                         intCancel = intCancel + 1;
                     }
                 }
