@@ -527,9 +527,10 @@ namespace ChequePrinting.FormTrn
                         strText = X[CP_intRowI, 1];
                         do
                         {
-                            // LastIndexOf returns -1 when no space is left, and Substring then
-                            // throws. In that case the catch in Load reports the error and the
-                            // loop for the remaining rows stops.
+                            // LastIndexOf returns -1 when no space is left. In that case the
+                            // remaining text is kept whole on the first line.
+                            if (strText.LastIndexOf(" ") < 0)
+                                break;
                             strText = strText.Substring(0, strText.LastIndexOf(" "));
                             CP_SZ_PrevfWidth = obj.MeasureString(strText, CP_CP_fntFonts);
                         }
@@ -554,6 +555,8 @@ namespace ChequePrinting.FormTrn
                         strText = X[CP_intRowI, 2];
                         do
                         {
+                            if (strText.LastIndexOf(" ") < 0)
+                                break;
                             strText = strText.Substring(0, strText.LastIndexOf(" "));
                             CP_SZ_PrevfWidth = obj.MeasureString(strText, CP_CP_fntFonts);
                         }
