@@ -325,7 +325,7 @@ namespace ChequePrinting.FormTrn
 				if (dtService.J_IsDateValid(mskStartDate) == false) {
 					ErrProvider.SetError((Control) mskStartDate, "Start Date - Incorrect Format");
 					mskStartDate.Focus();
-				} else {
+				} else if (cmbStartingChequeNo.SelectedIndex > 0) {
 					// The check reads the entry date of the cheque book currently chosen in
 					// cmbStartingChequeNo.
 					strSQL = "SELECT " + cmnService.J_SQLDBFormat( "ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY)+" AS ENTRY_DATE FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = " + Convert.ToInt32(VB6.Support.GetItemData((Control) cmbStartingChequeNo, cmbStartingChequeNo.SelectedIndex));
