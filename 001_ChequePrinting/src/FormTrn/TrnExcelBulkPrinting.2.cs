@@ -76,7 +76,7 @@ namespace ChequePrinting.FormTrn
 			if (Convert.ToInt32(eventArgs.KeyChar) == 13) {
 				if (flxgrdBatchDetails.Col == 6) {
 					flxgrdBatchDetails.Col = 6;
-					flxgrdBatchDetails.Row = Convert.ToInt32(flxgrdBatchDetails.Row + 1);
+					if (flxgrdBatchDetails.Row < flxgrdBatchDetails.Rows - 1) flxgrdBatchDetails.Row = Convert.ToInt32(flxgrdBatchDetails.Row + 1);
 					((Control) flxgrdBatchDetails).Select();
 					setTextBoxInGridView();
 				}
@@ -242,6 +242,8 @@ namespace ChequePrinting.FormTrn
         {
 
             IDataReader dataReader = null;
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Workbook workbook = null;
             
             try
             {
@@ -301,12 +303,12 @@ namespace ChequePrinting.FormTrn
                         if (global::ChequePrinting.Classes.CP.T_sExcelPath != "")
                         {
                         blnExcelSheetWithDate  = false;
-                        Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+                        excelApp = new Microsoft.Office.Interop.Excel.Application();
 
                         excelApp.DisplayAlerts = false;
                         string workbookPath = global::ChequePrinting.Classes.CP.T_sExcelPath;
 
-                        Workbook workbook = excelApp.Workbooks.Open(workbookPath,
+                        workbook = excelApp.Workbooks.Open(workbookPath,
                             0, false, 5, "", "", false, XlPlatform.xlWindows, "",
                             true, false, 0, true, false, false);
                         
@@ -327,6 +329,10 @@ namespace ChequePrinting.FormTrn
                                     if (!DateTime.TryParse(worksheet.get_Range("C" + cntRow).Text.ToString(), out chequeDate))
                                     {
                                         cmnService.J_UserMessage("Error: Exists empty cheque date value in worksheet at position row " + cntRow + " with column C (Cheque Date)\nCannot proceed further steps." + Microsoft.VisualBasic.Constants.vbCrLf + "Please check and retry once again", MessageBoxIcon.Exclamation);
+                                        workbook.Close(0, Type.Missing, Type.Missing);
+                                        workbook = null;
+                                        excelApp.Quit();
+                                        excelApp = null;
                                         cmbStartingChequeNo.SelectedIndex = -1;
                                         btnViewChequeDesign.Visible = false;
                                         lblChequeLeavesAvailable.Visible = false;
@@ -397,6 +403,7 @@ namespace ChequePrinting.FormTrn
     							if(dataReader.Read())
     							{
     								payeeId = ((string) Convert.ToString(dataReader["PAYEE_ID"])).ToString();
+    								dataReader.Close();
     							}
     							else
     							{
@@ -404,7 +411,7 @@ namespace ChequePrinting.FormTrn
     							}
     						}
     						
-    						if((double.Parse(txnAmt)>0) && !string.IsNullOrEmpty(payeeName)) 
+    						if(!string.IsNullOrEmpty(txnAmt) && (double.Parse(txnAmt)>0) && !string.IsNullOrEmpty(payeeName)) 
     						{
     							
 								if (blnExcelSheetWithDate)
@@ -497,13 +504,18 @@ namespace ChequePrinting.FormTrn
                         btnViewChequeDesign.Visible = false;
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 if (dataReader != null)
                 {
                     dataReader.Close();
                     dataReader.Dispose();
                 }
+                if (workbook != null)
+                    workbook.Close(0, Type.Missing, Type.Missing);
+                if (excelApp != null)
+                    excelApp.Quit();
+                cmnService.J_UserMessage(ex.Message, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -597,7 +609,7 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 6;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -610,7 +622,7 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 6;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -619,7 +631,7 @@ namespace ChequePrinting.FormTrn
                     if (lblSearchMode.Text == "Confirm Mode")
                     {
                         flxgrdDetails.Col = 1;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1) flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     else
                     {
