@@ -18,6 +18,8 @@ namespace ChequePrinting.FormTrn
 
         private bool WRITE_READ_ME_WORKSHEET(string ExcelFilePath, string SheetName)
         {
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook wbk = null;
             try
             {
                 // A false result stops here, before Excel starts or the file is opened.
@@ -26,7 +28,7 @@ namespace ChequePrinting.FormTrn
                 string strExcelFilePath = ExcelFilePath;
 
                 object objMissing = System.Reflection.Missing.Value;
-                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                excelApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 if(excelApp == null) return false;
                 // Turning off alerts keeps Save, Close and Quit from stopping on a dialog that no
                 // one will see.
@@ -35,7 +37,7 @@ namespace ChequePrinting.FormTrn
                 Microsoft.Office.Interop.Excel.Workbooks wbks = excelApp.Workbooks;
                 // Only the path and Origin (the eighth argument) are given. Missing.Value lets
                 // Excel use its defaults for the others.
-                Microsoft.Office.Interop.Excel.Workbook wbk = wbks.Open(strExcelFilePath, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing);
+                wbk = wbks.Open(strExcelFilePath, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing);
 
                 Microsoft.Office.Interop.Excel.Sheets shts = wbk.Worksheets;
                 // The sheet renamed and formatted is whichever one was active when the file was
@@ -216,6 +218,8 @@ namespace ChequePrinting.FormTrn
                 // path.
                 this.Cursor = Cursors.Default;                
                 cmnService.J_UserMessage("Writing Read Me worksheet failed");
+                if (wbk != null) { try { wbk.Close(false, Type.Missing, Type.Missing); } catch { } }
+                if (excelApp != null) { try { excelApp.Quit(); } catch { } }
                 return false;
             }
         }
