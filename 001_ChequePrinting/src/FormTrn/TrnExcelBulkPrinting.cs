@@ -547,6 +547,8 @@ namespace ChequePrinting.FormTrn
                 if (!dmlService.J_ExecSql(strSQL))
                 {
                     //*** ERROR 
+                    dmlService.J_Rollback();
+                    Cursor = Cursors.Default;
                     txtListDescription.Select();
                     return;
                 }
@@ -575,14 +577,14 @@ namespace ChequePrinting.FormTrn
                     "            " + lngBATCH_HEADER_ID +
                     "      FROM   TEMP_EXCEL_PAYEE_LIST" +
                     " ";
-                if (!dmlService.J_ExecSql(strSQL)) return;
+                if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); Cursor = Cursors.Default; return; }
 
                 //* Assign Payee ID if exists 
                 strSQL = "UPDATE TRN_EXCEL_STACK_PRINT " +
                     "        INNER JOIN MST_PAYEE " +
                     "        ON TRN_EXCEL_STACK_PRINT.PAYEE_NAME = MST_PAYEE.PAYEE_NAME" +
                     " SET     TRN_EXCEL_STACK_PRINT.PAYEE_ID      = MST_PAYEE.PAYEE_ID";
-                if (!dmlService.J_ExecSql(strSQL)) return;
+                if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); Cursor = Cursors.Default; return; }
 
                 //* Update A/C Payee if Payee exists 
                 strSQL = "UPDATE TRN_EXCEL_STACK_PRINT " +
@@ -590,11 +592,11 @@ namespace ChequePrinting.FormTrn
                     "        ON TRN_EXCEL_STACK_PRINT.PAYEE_ID = MST_PAYEE.PAYEE_ID" +
                     " SET     TRN_EXCEL_STACK_PRINT.AC_PAYEE_DEFAULT_FLAG      = MST_PAYEE.AC_PAYEE_DEFAULT_FLAG" +
                     " WHERE   TRN_EXCEL_STACK_PRINT.PAYEE_ID > 0";
-                if (!dmlService.J_ExecSql(strSQL)) return;
+                if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); Cursor = Cursors.Default; return; }
 
                 //* Delete all records frm Excel Loading Table 
                 strSQL = "DELETE FROM TEMP_EXCEL_PAYEE_LIST";
-                if (!dmlService.J_ExecSql(strSQL)) return;
+                if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); Cursor = Cursors.Default; return; }
 
                 dmlService.J_Commit();
 
@@ -770,7 +772,7 @@ namespace ChequePrinting.FormTrn
                 if (flxgrdBatchDetails.Col == 3)
                 {
                     flxgrdBatchDetails.Col = 5;
-                    flxgrdBatchDetails.Row = flxgrdBatchDetails.Row + 1;
+                    if (flxgrdBatchDetails.Row < flxgrdBatchDetails.Rows - 1) flxgrdBatchDetails.Row = flxgrdBatchDetails.Row + 1;
                     setTextBoxInGrid();
                 }
             }
