@@ -252,7 +252,7 @@ namespace ChequePrinting.FormTrn
                                 else
                                     blnLoopExit = false;
                             }
-                            strSQL = "INSERT INTO TEMP_CANCEL_CHEQUE_PRINT(                 PAYEE_NAME,                 CHEQUE_AMOUNT,                 NOT_OVER_AMOUNT,                 CHEQUE_DATE,                 REMARKS,                 NEW_PAYEE,                 AC_PAYEE_DEFAULT_FLAG)      VALUES(    '" + cmnService.J_ReplaceQuote(strPAYEE_NAME) + "',                 " +
+                            strSQL = "INSERT INTO TEMP_CANCEL_CHEQUE_PRINT(                 PAYEE_NAME,                 CHEQUE_AMOUNT,                 CHEQUE_AMOUNT_RE,                 CHEQUE_DATE,                 REMARKS,                 NEW_PAYEE,                 AC_PAYEE_DEFAULT_FLAG)      VALUES(    '" + cmnService.J_ReplaceQuote(strPAYEE_NAME) + "',                 " +
                             dblCHEQUE_AMOUNT + ",                 " + dblCHEQUE_AMOUNT_RE + ",                 " + strCHEQUE_DATE + ",                '" + cmnService.J_ReplaceQuote(strREMARKS) + "',                '" + cmnService.J_ReplaceQuote(strNEW_PAYEE) + "',                 " + intNEW_PAYEE + ")";
 
                             if (!dmlService.J_ExecSql(strSQL))
@@ -558,7 +558,8 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 7;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+                            flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -571,7 +572,8 @@ namespace ChequePrinting.FormTrn
                     else
                     {
                         flxgrdDetails.Col = 7;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+                            flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     setTextBoxInGrid();
                 }
@@ -592,7 +594,8 @@ namespace ChequePrinting.FormTrn
                     if (lblSearchMode.Text == "Confirm Mode")
                     {
                         flxgrdDetails.Col = 1;
-                        flxgrdDetails.Row = flxgrdDetails.Row + 1;
+                        if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+                            flxgrdDetails.Row = flxgrdDetails.Row + 1;
                     }
                     else
                         flxgrdDetails.Col = 3;
