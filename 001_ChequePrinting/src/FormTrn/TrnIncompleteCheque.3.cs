@@ -80,9 +80,8 @@ namespace ChequePrinting.FormTrn
 
 			FormRpt.RptDialog objRptDialog = new FormRpt.RptDialog();
 			// strChequeNos ends with a trailing comma, so Substring drops it; with no "Not
-			// Printed" row the string is empty and Substring(0, -1) throws
-			// ArgumentOutOfRangeException.
-			if (!objRptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strChequeNos.Substring(0, strChequeNos.Length - 1) , blnRePrint))
+			// Printed" row the string is empty and nothing is printed.
+			if (strChequeNos == "" || !objRptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strChequeNos.Substring(0, strChequeNos.Length - 1) , blnRePrint))
 				return;
 		}
 
@@ -353,7 +352,7 @@ namespace ChequePrinting.FormTrn
 				setDetailsGridColumns(flxgrdDetails);
 
 				//Fill Detail
-				string[,] strPrintFlagArray = new string[,] { { "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE = NULL", "F", "", "T" }, { "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE NOT NULL", "F", "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE", "F" } };
+				string[,] strPrintFlagArray = new string[,] { { "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE IS NULL", "F", "", "T" }, { "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE IS NOT NULL", "F", "TRN_CHEQUE_BOOK_DETAIL.PRINT_DATE", "F" } };
 				string[,] strCancelArray = new string[,] { { "TRN_CHEQUE_BOOK_DETAIL.CANCELLATION_FLAG = 0", "F", "", "T" }, { "TRN_CHEQUE_BOOK_DETAIL.CANCELLATION_FLAG = 1", "F", "Cancel", "T" } };
 				
 				strGridOrderBy = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO";
