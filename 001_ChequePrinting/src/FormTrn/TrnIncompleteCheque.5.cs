@@ -215,7 +215,8 @@ namespace ChequePrinting.FormTrn
                                 // Flag 8 marks a leaf that was saved manually without printing.
                                 strSQL = strSQL + "           CHEQUE_FLAG           = " + 8 + ", ";
                                 strSQL = strSQL + "           REMARKS               ='" + cmnService.J_ReplaceQuote(strRemarks) + "', ";
-                                strSQL = strSQL + "           CREATE_DATE           = " + cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator() + " ";
+                                strSQL = strSQL + "           CREATE_DATE           = " + cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator() + ", ";
+                                strSQL = strSQL + "           NOT_OVER_AMOUNT       = " + dblExceedChequeAmount + " ";
                                 strSQL = strSQL + "    WHERE  CHEQUE_HEADER_ID      = " + lngSearchId + "";
                                 strSQL = strSQL + "    AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChequeNo) + "";
                                 if (dmlService.J_ExecSql(strSQL) == false)
@@ -437,10 +438,10 @@ namespace ChequePrinting.FormTrn
                         // The narration is built by prepending each cheque number plus a comma, so
                         // it holds the numbers in reverse grid order with a trailing comma that
                         // Substring removes; for cheques 101 and 102 it goes "102,101," and then
-                        // "102,101". If no row qualified, the narration is empty and Substring(0,
-                        // -1) throws, which lands in the catch block after the commit has already
-                        // happened.
-                        objRpt.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strNarr.Substring(0, strNarr.Length - 1), blnConfirmTemplateNotExists);
+                        // "102,101". If no row qualified, the narration is empty and nothing is
+                        // printed.
+                        if (strNarr != "")
+                            objRpt.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strNarr.Substring(0, strNarr.Length - 1), blnConfirmTemplateNotExists);
                         break;
                     case "Confirm Mode":
                         if (ValidateFields() == false)
