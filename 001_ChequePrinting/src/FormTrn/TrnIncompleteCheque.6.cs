@@ -280,6 +280,8 @@ namespace ChequePrinting.FormTrn
                         strSQL += " FROM  (" + CP.T_ptblTEMP_CHEQUE_PRINT + " AS TEMP_CHEQUE_PRINT LEFT JOIN MST_PAYEE ";
                         strSQL += " ON TEMP_CHEQUE_PRINT.PAYEE_ID = MST_PAYEE.PAYEE_ID)";
                         strSQL += " WHERE  TEMP_CHEQUE_PRINT.CHEQUE_BOOK_HEADER_ID = " + ChequeBookHeaderId ;
+                        strSQL += "      AND    TEMP_CHEQUE_PRINT.EMI_ID = 0 ";
+                        strSQL += "      AND    TEMP_CHEQUE_PRINT.STACK_ID = 0 ";
                         strSQL += "      AND    TEMP_CHEQUE_PRINT.INCOMPLETE_FLAG = " + (int)TrnCheque.J_IncompleteFlag.Yes ;
                         strSQL += "      ORDER BY TEMP_CHEQUE_PRINT.CHEQUE_NO";
 
@@ -443,7 +445,7 @@ namespace ChequePrinting.FormTrn
             }
             catch (Exception ex)
             {
-                objRsData.Close(); objRsData.Dispose() ;
+                if (objRsData != null) { objRsData.Close(); objRsData.Dispose(); }
                 cmnService.J_UserMessage(ex.Message);
                 return false;
             }
