@@ -247,6 +247,8 @@ namespace ChequePrinting.FormTrn {
                             BtnSave.Focus();
                             return;
                         }
+                        dtrIncomplete.Close();
+                        dtrIncomplete.Dispose();
                     }
                 }
 
@@ -265,11 +267,12 @@ namespace ChequePrinting.FormTrn {
                         @"AND    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID " +
                         @"AND    MST_ACCOUNT.ACCOUNT_ID = TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID " +
                         @"AND    MST_ACCOUNT.BLOCK_ACCOUNT = " + (int)J_TriState.False + " " +
+                        @"AND    TRN_CHEQUE_BOOK_HEADER.EMPTY_LEAVES > " + (int)J_SQLOperators.Zero + " " +
                         @"ORDER BY MST_COMPANY.COMPANY_NAME, " +
                         @"       MST_ACCOUNT.ACCOUNT_NUMBER, " +
                         @"       MST_BANK.BANK_NAME";
-                    // This query is not limited to the single open book, so the first account row
-                    // read is the one that gets selected.
+                    // This query is limited to the account of the single open book, and the first
+                    // account row read is the one that gets selected.
                     dtrIncomplete = dmlService.J_ExecSqlReturnReader(strSQL);
                     if (dtrIncomplete == null) {
                         return;
