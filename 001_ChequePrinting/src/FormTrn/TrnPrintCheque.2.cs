@@ -189,17 +189,16 @@ namespace ChequePrinting.FormTrn
                         }
                     }
                 }
-                // The reader is closed only if it is still open from the resume path and reports
-                // no affected rows.
+                // The reader is closed only if it is still open from the resume path.
                 if(dtrTemp != null)
-                    if(dtrTemp.RecordsAffected == 0)
+                    if(!dtrTemp.IsClosed)
                     {
                         dtrTemp.Close();
                         dtrTemp.Dispose();
                     }
                 // Account and book are picked automatically only when exactly one cheque book in
-                // the whole table has empty leaves. The account query below does not filter on
-                // that book, so the first row in company, account and bank order is used.
+                // the whole table has empty leaves. The account query below is limited to the
+                // account of that book.
                 if(dmlService.J_ReturnNoOfRows("TRN_CHEQUE_BOOK_HEADER", "EMPTY_LEAVES > 0") == 1)
                 {
                     strSQL = "SELECT MST_ACCOUNT.ACCOUNT_ID,       " + CP.T_pACCOUNT_STRING     +
@@ -211,6 +210,7 @@ namespace ChequePrinting.FormTrn
                              "AND    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID " +
                              "AND    MST_ACCOUNT.ACCOUNT_ID = TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID " +
                              "AND    MST_ACCOUNT.BLOCK_ACCOUNT = 0 "            +
+                             "AND    TRN_CHEQUE_BOOK_HEADER.EMPTY_LEAVES > 0 " +
                              "ORDER BY MST_COMPANY.COMPANY_NAME,       " +
                              "MST_ACCOUNT.ACCOUNT_NUMBER,       " +
                              "MST_BANK.BANK_NAME";
