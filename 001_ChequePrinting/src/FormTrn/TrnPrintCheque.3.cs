@@ -493,7 +493,8 @@ namespace ChequePrinting.FormTrn
 					else
 					{
 						flxgrdDetails.Col = 7;
-						flxgrdDetails.Row = flxgrdDetails.Row + 1;
+						if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+							flxgrdDetails.Row = flxgrdDetails.Row + 1;
 					}
 					
 					setTextBoxInGrid();
@@ -508,7 +509,8 @@ namespace ChequePrinting.FormTrn
 					else
 					{
 						flxgrdDetails.Col = 7;
-						flxgrdDetails.Row = flxgrdDetails.Row + 1;
+						if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+							flxgrdDetails.Row = flxgrdDetails.Row + 1;
 					}
 					
 					setTextBoxInGrid();
@@ -533,7 +535,8 @@ namespace ChequePrinting.FormTrn
 					if (lblSearchMode.Text == "Confirm Mode")
 					{
 						flxgrdDetails.Col = 1;
-						flxgrdDetails.Row = flxgrdDetails.Row + 1;
+						if (flxgrdDetails.Row < flxgrdDetails.Rows - 1)
+							flxgrdDetails.Row = flxgrdDetails.Row + 1;
 					}
 					else
 					{
