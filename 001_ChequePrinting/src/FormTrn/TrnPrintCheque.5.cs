@@ -106,6 +106,7 @@ namespace ChequePrinting.FormTrn
 											strSQL = "INSERT INTO MST_PAYEE " + " (PAYEE_NAME, " + " PAYEE_DISPLAY_NAME, " + " USER_ID, " + " AC_PAYEE_DEFAULT_FLAG) " + "     VALUES " + "     ('" + cmnService.J_ReplaceQuote(strPayeeName.Trim()) + "', " + "       '" + cmnService.J_ReplaceQuote(strPayeeName.Trim()) + "',  " + "        " + J_Var.J_pUserId + ", " + "       " + cmnService.J_ReturnInt16Value(strAcPayeeFlag) + ")";
 											if (! dmlService.J_ExecSql(strSQL))
 											{
+												RollbackAndEnableSave();
 												return;
 											}
 											// The new id is taken as the table's max PAYEE_ID,
@@ -124,6 +125,7 @@ namespace ChequePrinting.FormTrn
 											strSQL = "UPDATE MST_PAYEE " + "     SET    AC_PAYEE_DEFAULT_FLAG = " + cmnService.J_ReturnInt16Value(strAcPayeeFlag) + "     WHERE  PAYEE_ID              = " + lngPayeeId;
 											if (! dmlService.J_ExecSql(strSQL))
 											{
+												RollbackAndEnableSave();
 												return;
 											}
 											strNewPayee = "";
@@ -184,13 +186,19 @@ namespace ChequePrinting.FormTrn
 										strDate1 = "null";
 									}
 									strSQL = "INSERT INTO " + CP.T_ptblTEMP_CHEQUE_PRINT + " ( " + "                 CHEQUE_BOOK_HEADER_ID, " + "                 CHEQUE_DATE, " + "                 PAYEE_ID, " + "                 CHEQUE_NO, " + "                 CHEQUE_AMOUNT, " + "                 CHEQUE_AMOUNT_INWORDS, " + "                 PRINT_DATE, " + "                 REMARKS, " + "                 NEW_PAYEE, " + "                 NOT_OVER_AMOUNT)" + "      VALUES" + "     ( " + "                 " + lngSearchId + ", " + "                 " + strDate + ", " + "                 " + lngPayeeId + ", " + "                '" + cmnService.J_ReplaceQuote(strChequeNo) + "', " + "                 " + dblAmount + ", " + "                '" + cmnService.J_ReplaceQuote(strAmountWords) + "', " + "                 " + strDate1 + ", " + "                '" + cmnService.J_ReplaceQuote(strRemarks) + "', " + "                '" + strNewPayee + "', " + "                 " + dblNotOverAmount + ")";
-									// A failed insert returns while the transaction is still open;
-									// neither commit nor rollback runs on this path.
+									// A failed insert rolls back the transaction and returns.
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
+								}
+								if (strChequeBooksPrinted == "")
+								{
+									RollbackAndEnableSave();
+									cmnService.J_UserMessage("No cheque to print.");
+									return;
 								}
 								//---- Move to Temp table
 								dmlService.J_Commit();
@@ -263,8 +271,8 @@ namespace ChequePrinting.FormTrn
 								this.BtnSave.Select();
 								this.blncmbConfirmVisible = true;
 								// Substring drops the trailing comma of the collected cheque list.
-								// If no row qualified, the list is empty and Length - 1 is -1,
-								// which throws and lands in the catch block.
+								// The list is never empty here, since an empty list stops
+								// before the commit.
 								if (! objForm.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strChequeBooksPrinted.Substring(0, strChequeBooksPrinted.Length - 1), blnChequeTemp))
 								{
 									return;
@@ -313,6 +321,7 @@ namespace ChequePrinting.FormTrn
 							strSQL = "INSERT INTO TRN_CHEQUE_LOG_HEADER ( " + "           MODULE_AFFECTED, " + "           CREATE_DATE, " + "           USER_ID) " + " VALUES    ('CHEQUE PRINT', " + "            " + cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator() + ", " + "            " + J_Var.J_pUserId + ")";
 							if (! dmlService.J_ExecSql(strSQL))
 							{
+								RollbackAndEnableSave();
 								this.cmbAccount.Select();
 								return;
 							}
@@ -355,6 +364,7 @@ namespace ChequePrinting.FormTrn
 									strSQL = strSQL + "'" + cmnService.J_ReplaceQuote(strPayeeName) + "'," + cmnService.J_ReturnDoubleValue(strAmount) + ")";
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
@@ -400,6 +410,7 @@ namespace ChequePrinting.FormTrn
 										strSQL = "INSERT INTO MST_PAYEE " + " (PAYEE_NAME, " + " PAYEE_DISPLAY_NAME, " + " USER_ID, " + " AC_PAYEE_DEFAULT_FLAG) " + "     VALUES " + "     ('" + cmnService.J_ReplaceQuote(strPayeeName.Trim()) + "', " + "       '" + cmnService.J_ReplaceQuote(strPayeeName.Trim()) + "',  " + "        " + J_Var.J_pUserId + ", " + "       1)";
 										if (! dmlService.J_ExecSql(strSQL))
 										{
+											RollbackAndEnableSave();
 											return;
 										}
 										lngPayeeId = dmlService.J_ReturnMaxValue("MST_PAYEE", "PAYEE_ID");
@@ -438,6 +449,7 @@ namespace ChequePrinting.FormTrn
 									strSQL = "UPDATE TRN_CHEQUE_BOOK_DETAIL " + "      SET    PAYEE_ID              = " + lngPayeeId + "," + "            CHEQUE_DATE           = " + strDate + "," + "            CHEQUE_AMOUNT         = " + dblAmount + "," + "            CHEQUE_AMOUNT_INWORDS ='" + cmnService.J_ReplaceQuote(strAmountWords) + "'," + "            CHEQUE_FLAG           = " + 1 + "," + "            PRINT_DATE            = " + strDate1 + "," + "            REMARKS               ='" + cmnService.J_ReplaceQuote(strRemarks.Trim()) + "'," + "            CREATE_DATE           = " + cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator() + "      WHERE  CHEQUE_HEADER_ID      = " + lngSearchId + "      AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChequeNo);
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
@@ -445,6 +457,7 @@ namespace ChequePrinting.FormTrn
 									strSQL = "UPDATE TRN_CHEQUE_BOOK_HEADER" + "      SET    EMPTY_LEAVES     = (EMPTY_LEAVES - 1) " + "      WHERE  CHEQUE_HEADER_ID = " + lngSearchId + " ";
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
@@ -456,6 +469,7 @@ namespace ChequePrinting.FormTrn
 									strSQL = "UPDATE TRN_CHEQUE_BOOK_DETAIL " + "      SET    PAYEE_ID              = " + lngPayeeId + "," + "            CHEQUE_DATE           = " + strDate + "," + "            CHEQUE_AMOUNT         = " + dblAmount + "," + "            CHEQUE_AMOUNT_INWORDS ='" + cmnService.J_ReplaceQuote(strAmountWords) + "'," + "            CHEQUE_FLAG           = " + 2 + "," + "            PRINT_DATE            = " + strDate1 + "," + "            CANCELLATION_DATE     = " + strDate1 + "," + "            REMARKS               ='" + cmnService.J_ReplaceQuote(strRemarks.Trim()) + "'," + "            CREATE_DATE           = " + cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator() + "      WHERE  CHEQUE_HEADER_ID      = " + lngSearchId + "      AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChequeNo);
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
@@ -463,6 +477,7 @@ namespace ChequePrinting.FormTrn
 									strSQL = "UPDATE TRN_CHEQUE_BOOK_HEADER" + "      SET    EMPTY_LEAVES     = (EMPTY_LEAVES - 1) " + "      WHERE  CHEQUE_HEADER_ID = " + lngSearchId + " ";
 									if (! dmlService.J_ExecSql(strSQL))
 									{
+										RollbackAndEnableSave();
 										this.cmbAccount.Select();
 										return;
 									}
@@ -474,6 +489,7 @@ namespace ChequePrinting.FormTrn
 							strSQL = "DELETE FROM " + CP.T_ptblTEMP_CHEQUE_PRINT + " WHERE CHEQUE_BOOK_HEADER_ID = " + lngSearchId + " AND  EMI_ID = 0 AND STACK_ID = 0";
 							if (! dmlService.J_ExecSql(strSQL))
 							{
+								RollbackAndEnableSave();
 								this.cmbAccount.Select();
 								return;
 							}
@@ -482,6 +498,7 @@ namespace ChequePrinting.FormTrn
 							strSQL = "DELETE FROM TEMP_STACK_CHEQUEBOOK WHERE PRINT_USER_SERIAL = '" + cmnService.J_ReplaceQuote(CP.T_pProductSerial) + "'";
 							if (! dmlService.J_ExecSql(strSQL))
 							{
+								RollbackAndEnableSave();
 								return;
 							}
 							dmlService.J_Commit();
@@ -561,6 +578,13 @@ namespace ChequePrinting.FormTrn
 				this.BtnSave.BackColor = System.Drawing.Color.AliceBlue;
 				cmnService.J_UserMessage(excep.Message);
 			}
+		}
+
+		private void RollbackAndEnableSave()
+		{
+			dmlService.J_Rollback();
+			this.BtnSave.Enabled = true;
+			this.BtnSave.BackColor = System.Drawing.Color.AliceBlue;
 		}
 	}
 }
