@@ -435,8 +435,11 @@ namespace ChequePrinting.FormTrn
 			{
 				
 				// If the query call itself throws, rstReader is still null at this point.
-				rstReader.Close();
-				rstReader.Dispose();
+				if (rstReader != null)
+				{
+					rstReader.Close();
+					rstReader.Dispose();
+				}
 				cmnService.J_UserMessage(exc.Message);
 				return false;
 			}
