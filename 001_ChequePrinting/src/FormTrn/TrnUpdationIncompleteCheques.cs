@@ -643,7 +643,8 @@ namespace ChequePrinting.FormTrn
 
         private void ViewGrid_CurrentCellChanged(Object sender, System.EventArgs e)
         {
-            // This has no guard for an empty grid, unlike the Click and KeyDown handlers.
+            // An empty grid returns here, before the id is read from row -1.
+            if (ViewGrid.CurrentRowIndex < 0) return;
             lngSearchId = Convert.ToInt64(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
         }
 
@@ -1277,7 +1278,10 @@ namespace ChequePrinting.FormTrn
                                          "                   " + intChkAcPayeeDefault + ")";
 
                                 if ((dmlService.J_ExecSql( strSQL)) == false)
+                                {
+                                    dmlService.J_Rollback();
                                     return;
+                                }
 
                                 // The new payee's id is taken as the highest PAYEE_ID after the
                                 // insert. This relies on the insert and this read running inside
@@ -1314,10 +1318,11 @@ namespace ChequePrinting.FormTrn
                                                                           cmnService.J_DateOperator() + "" +
                                  "      WHERE  CHEQUE_DETAIL_ID      = " + lngSearchId + " ";
 
-                        // When the update fails, the method returns without calling J_Commit, so
-                        // the transaction stays open.
+                        // When the update fails, the transaction is rolled back and the method
+                        // returns.
                         if ((dmlService.J_ExecSql( strSQL)) == false)
                         {
+                            dmlService.J_Rollback();
                             txtPayeeName.Select();
                             return;
                         }
