@@ -609,6 +609,8 @@ namespace eRestore
 
             // The wait cursor covers the file copy, which can be long for a large image folder.
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             // The same extension test as the confirmation above, so the copy done always matches
             // the warning the user accepted. It relies on ValidateFields having run in this click.
             if (cmnService.J_Right(strBackUpFilePath, 4).ToUpper() == ".MDB")
@@ -641,6 +643,13 @@ namespace eRestore
                         System.IO.File.Copy(s, destFile, true);
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage(ex.Message, J_pProjectName);
+                return;
             }
             this.Cursor = Cursors.Default;
 
