@@ -646,7 +646,7 @@ namespace ChequePrinting.FormTrn
                 if (flxgrdBatchDetails.Col == 3)
                 {
                     flxgrdBatchDetails.Col = 5;
-                    flxgrdBatchDetails.Row = flxgrdBatchDetails.Row + 1;
+                    if (flxgrdBatchDetails.Row < flxgrdBatchDetails.Rows - 1) flxgrdBatchDetails.Row = flxgrdBatchDetails.Row + 1;
                     setTextBoxInGrid();
                 }
                 else if (flxgrdBatchDetails.Col == 5)

@@ -504,12 +504,12 @@ namespace ChequePrinting.FormTrn
                 lblInformationMessage.Text = "Select the range of Cheque Nos you want to change.";
 
                 // This shortcut runs only when exactly one book in the system still has empty
-                // leaves: the first active account is preselected and focus moves to the range.
+                // leaves: the account of that book is preselected and focus moves to the range.
                 // The reader is closed inside the loop, before further queries, because only the
                 // first row is used.
                 if (dmlService.J_ReturnNoOfRows("TRN_CHEQUE_BOOK_HEADER", "EMPTY_LEAVES > 0") == 1)
                 {
-                    strSQL = "SELECT MST_ACCOUNT.ACCOUNT_ID,       " + Classes.CP.T_pACCOUNT_STRING + " FROM   MST_ACCOUNT,       MST_COMPANY,       MST_BANK WHERE  MST_COMPANY.COMPANY_ID = MST_ACCOUNT.COMPANY_ID AND    MST_ACCOUNT.BLOCK_ACCOUNT = 0 AND    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID";
+                    strSQL = "SELECT MST_ACCOUNT.ACCOUNT_ID,       " + Classes.CP.T_pACCOUNT_STRING + " FROM   MST_ACCOUNT,       MST_COMPANY,       MST_BANK,       TRN_CHEQUE_BOOK_HEADER WHERE  MST_COMPANY.COMPANY_ID = MST_ACCOUNT.COMPANY_ID AND    MST_ACCOUNT.BLOCK_ACCOUNT = 0 AND    MST_ACCOUNT.BANK_ID    = MST_BANK.BANK_ID AND    MST_ACCOUNT.ACCOUNT_ID = TRN_CHEQUE_BOOK_HEADER.ACCOUNT_ID AND    TRN_CHEQUE_BOOK_HEADER.EMPTY_LEAVES > 0";
                     dr = dmlService.J_ExecSqlReturnReader(strSQL);
                     if (dr == null) return;
                     while (dr.Read())

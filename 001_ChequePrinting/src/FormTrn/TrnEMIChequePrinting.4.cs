@@ -221,7 +221,8 @@ namespace ChequePrinting.FormTrn
                         setTextBoxInGrid();
                         BtnSave.Select();
                         blncmbConfirmVisible = true;
-                        rptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strFileName.Substring(0, strFileName.Length - 1), IsTemplate);
+                        if (strFileName != "")
+                            rptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strFileName.Substring(0, strFileName.Length - 1), IsTemplate);
                         break;
 
                     // ******************************************************************************* In CONFIRM MODE ******************************************************************************* //

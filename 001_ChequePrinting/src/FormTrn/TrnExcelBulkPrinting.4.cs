@@ -212,7 +212,7 @@ namespace ChequePrinting.FormTrn
                             BtnSave.Select();
                             blncmbConfirmVisible = true;
 
-                            if (rptDiag.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strAmountInWords.Substring(0, strAmountInWords.Length - 1), blnFlag) == false) return;
+                            if (strAmountInWords != "" && rptDiag.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strAmountInWords.Substring(0, strAmountInWords.Length - 1), blnFlag) == false) return;
                             break;
                         }
                         #endregion
