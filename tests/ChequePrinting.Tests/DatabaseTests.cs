@@ -27,7 +27,7 @@ namespace ChequePrinting.Tests
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 
-        // TrnExcelBulkPrinting.5.cs:315 (the connection string) and :325-349 (the checks).
+        // TrnExcelBulkPrinting.ExcelWorksheets.cs:315 (the connection string) and :325-349 (the checks).
         [Fact]
         public void ExcelPayeeListCheckFindsTheSheetAndReportsAMissingColumn()
         {

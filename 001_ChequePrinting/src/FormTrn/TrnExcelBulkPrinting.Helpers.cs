@@ -8,7 +8,7 @@ using ChequePrinting.Classes;
 namespace ChequePrinting.FormTrn
 {
     // Helpers that no other piece of this form holds, written after the same-named helpers of
-    // TrnBatchPrinting (TrnBatchPrinting.3.cs) and adapted to this form's controls and tables.
+    // TrnBatchPrinting (TrnBatchPrinting.Grids.cs) and adapted to this form's controls and tables.
     public partial class TrnExcelBulkPrinting : System.Windows.Forms.Form
     {
         private void BtnSave_Click(System.Object sender, System.EventArgs e)
