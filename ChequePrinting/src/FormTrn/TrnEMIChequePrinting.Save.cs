@@ -23,10 +23,10 @@ namespace ChequePrinting.FormTrn
                 string strRemarks = "";
                 string strPrintDate = "";
                 string strPayeeName = "";
-                string strFileName = "";
+                string strChequeNos = "";
                 double dblAmount = 0.00;
                 double dblOrgAmount = 0.00;
-                string strChqAmount = "";
+                string strChequeNo = "";
                 string strAmount = "";
                 string strNewPayee = "";
                 string strAmtInWords = "";
@@ -125,7 +125,7 @@ namespace ChequePrinting.FormTrn
                                 lngPayeeId = 0;
                             }
                             strRemarks = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 7) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 7));
-                            strChqAmount = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
+                            strChequeNo = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
                             dblOrgAmount = Convert.ToDouble(flxgrdDetails.get_TextMatrix(I, 5) == "" ? "0" : flxgrdDetails.get_TextMatrix(I, 5));
                             if (dblOrgAmount > 0)
                             {
@@ -147,7 +147,7 @@ namespace ChequePrinting.FormTrn
                             if (strChkDate != "" && lngPayeeId > 0 && dblOrgAmount > 0)
                             {
                                 strPrintDate = (cmnService.J_DateOperator()) + (System.DateTime.Now.ToString("MM'/'dd'/'yyyy")) + (cmnService.J_DateOperator());
-								strFileName = (strChqAmount) + "," + strFileName;
+								strChequeNos = strChequeNo + "," + strChequeNos;
                             }
                             else
                             {
@@ -169,7 +169,7 @@ namespace ChequePrinting.FormTrn
                                 "    " + lngSearchId + ", " +
                                 "                " + strChkDate + ", " +
                                 "                " + lngPayeeId + ", " +
-                                "               '" + cmnService.J_ReplaceQuote(strChqAmount) + "', " +
+                                "               '" + cmnService.J_ReplaceQuote(strChequeNo) + "', " +
                                 "                " + dblOrgAmount + ", " +
                                 "               '" + cmnService.J_ReplaceQuote(strAmtInWords) + "', " +
                                 "                " + strPrintDate + ", " +
@@ -221,8 +221,8 @@ namespace ChequePrinting.FormTrn
                         setTextBoxInGrid();
                         BtnSave.Select();
                         blncmbConfirmVisible = true;
-                        if (strFileName != "")
-                            rptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strFileName.Substring(0, strFileName.Length - 1), IsTemplate);
+                        if (strChequeNos != "")
+                            rptDialog.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strChequeNos.Substring(0, strChequeNos.Length - 1), IsTemplate);
                         break;
 
                     // ******************************************************************************* In CONFIRM MODE ******************************************************************************* //
@@ -277,16 +277,16 @@ namespace ChequePrinting.FormTrn
 
                         for (int I = 1; I <= flxgrdDetails.Rows - 1; I++)
                         { 
-                            strChqAmount = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
+                            strChequeNo = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
                             strChkDate = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 6) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 6));
                             strPayeeName = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 4) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 4));
                             strAmtInWords = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 5) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 5));
 
-                            long lngChequeDetailId = dmlService.J_ReturnId("SELECT CHEQUE_DETAIL_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = " + cmnService.J_ReturnInt64Value(strChqAmount) + " AND CHEQUE_HEADER_ID = " + lngSearchId);
+                            long lngChequeDetailId = dmlService.J_ReturnId("SELECT CHEQUE_DETAIL_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = " + cmnService.J_ReturnInt64Value(strChequeNo) + " AND CHEQUE_HEADER_ID = " + lngSearchId);
 
                             if (strChkDate != "" && strPayeeName != "" && cmnService.J_ReturnDoubleValue(strAmtInWords) > 0)
                             {
-                                strSQL = strSQLFile + "" + lngChequeDetailId + "," + cmnService.J_ReturnInt64Value(strChqAmount) + ",";
+                                strSQL = strSQLFile + "" + lngChequeDetailId + "," + cmnService.J_ReturnInt64Value(strChequeNo) + ",";
 
                                 if (Convert.ToString(flxgrdDetails.get_TextMatrix(I, 8)) == "Printed")
                                     strSQL = strSQL + 1 + ",'CONFIRM',";
@@ -357,7 +357,7 @@ namespace ChequePrinting.FormTrn
                                 lngPayeeId = 0;
                             }
 
-                            strChqAmount = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
+                            strChequeNo = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 1) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 1));
                             strRemarks = Convert.ToString(flxgrdDetails.get_TextMatrix(I, 7) == "" ? "" : flxgrdDetails.get_TextMatrix(I, 7));
                             dblOrgAmount = Convert.ToDouble(flxgrdDetails.get_TextMatrix(I, 5) == "" ? "0" : flxgrdDetails.get_TextMatrix(I, 5));
                             if (dblOrgAmount > 0)
@@ -388,7 +388,7 @@ namespace ChequePrinting.FormTrn
                                      "           CREATE_DATE           = " + (cmnService.J_DateOperator()) + (System.DateTime.Now.ToString("MM'/'dd'/'yyyy")) + (cmnService.J_DateOperator()) + ", " +
                                      "           EMI_PRINT             = " + lngBATCH_HEADER_ID + " " +
                                      "     WHERE  CHEQUE_HEADER_ID      = " + lngSearchId + " " +
-                                     "     AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChqAmount) + "";
+                                     "     AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChequeNo) + "";
 
                                 if (dmlService.J_ExecSql(strSQL) == false)
                                 {
@@ -425,7 +425,7 @@ namespace ChequePrinting.FormTrn
                                      "           REMARKS               ='" + cmnService.J_ReplaceQuote(strRemarks) + "', " +
                                      "           CREATE_DATE           = " + (cmnService.J_DateOperator()) + (System.DateTime.Now.ToString("MM'/'dd'/'yyyy")) + (cmnService.J_DateOperator()) + " " +
                                      "     WHERE  CHEQUE_HEADER_ID      = " + lngSearchId + " " +
-                                     "     AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChqAmount) + "";
+                                     "     AND    CHEQUE_NO             = " + cmnService.J_ReturnInt32Value(strChequeNo) + "";
 
                                 if (dmlService.J_ExecSql(strSQL) == false)
                                 {
