@@ -27,7 +27,7 @@ namespace ChequePrinting.FormTrn
                 Double dblAmount = 0;
                 string strAmountInWords = "";
                 string strNarration = "";
-                string strNarr = "";
+                string strChequeNos = "";
                 Double dblExceedChequeAmount = 0;
                 string strNewPayee = "";
                 string strAcPayeeFlag = "";
@@ -344,7 +344,7 @@ namespace ChequePrinting.FormTrn
                             if (strChequeDate != "null" || lngPayeeId > 0 || dblAmount > 0 || dblExceedChequeAmount > 0)
                             {
                                 strPrintDate = cmnService.J_DateOperator() + System.DateTime.Now.ToString("MM'/'dd'/'yyyy") + cmnService.J_DateOperator();
-                                strNarr = strChequeNo + "," + strNarr;
+                                strChequeNos = strChequeNo + "," + strChequeNos;
                             }
                             else
                                 strPrintDate = "null";
@@ -435,13 +435,13 @@ namespace ChequePrinting.FormTrn
                         setTextBoxInGrid();
                         BtnSave.Select();
                         blncmbConfirmVisible = true;
-                        // The narration is built by prepending each cheque number plus a comma, so
+                        // The cheque list is built by prepending each cheque number plus a comma, so
                         // it holds the numbers in reverse grid order with a trailing comma that
                         // Substring removes; for cheques 101 and 102 it goes "102,101," and then
-                        // "102,101". If no row qualified, the narration is empty and nothing is
+                        // "102,101". If no row qualified, the list is empty and nothing is
                         // printed.
-                        if (strNarr != "")
-                            objRpt.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strNarr.Substring(0, strNarr.Length - 1), blnConfirmTemplateNotExists);
+                        if (strChequeNos != "")
+                            objRpt.PrintChequeNewLogic(lngChequeDesignId, lngSearchId, strChequeNos.Substring(0, strChequeNos.Length - 1), blnConfirmTemplateNotExists);
                         break;
                     case "Confirm Mode":
                         if (ValidateFields() == false)
