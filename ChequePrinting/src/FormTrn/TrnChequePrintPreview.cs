@@ -68,25 +68,25 @@ namespace ChequePrinting.FormTrn
 
                 DateSep = CP.GetDateSeparator();
 
-                long CP_lngPayeeWidth1 = 0;
-                long CP_lngInWordsWidth1 = 0;
-                string CP_strTableName = "";
-                string CP_strChequeDetId = "";
-                string CP_strChequeDetIdDesign = "";
+                long lngPayeeWidth1 = 0;
+                long lngInWordsWidth1 = 0;
+                string strTableName = "";
+                string strDesignIdColumn = "";
+                string strDesignTable = "";
 
-                FontFamily CP_CP_fniFonts = new System.Drawing.FontFamily(CP.T_pFontName);
-                Font CP_CP_fntFonts = new System.Drawing.Font(CP_CP_fniFonts, (float)(cmnService.J_ReturnInt64Value(CP.T_pFontSize)));
+                FontFamily fniCheque = new System.Drawing.FontFamily(CP.T_pFontName);
+                Font fntCheque = new System.Drawing.Font(fniCheque, (float)(cmnService.J_ReturnInt64Value(CP.T_pFontSize)));
 
                 // The base font is used as created when the style is anything other than these
                 // three values.
                 if (CP.T_pFontStyle == "Bold")
-                    CP_CP_fntFonts = new Font(CP_CP_fniFonts, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Bold);
+                    fntCheque = new Font(fniCheque, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Bold);
                 else if (CP.T_pFontStyle == "Italic")
-                    CP_CP_fntFonts = new Font(CP_CP_fniFonts, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Italic);
+                    fntCheque = new Font(fniCheque, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Italic);
                 else if (CP.T_pFontStyle == "Regular")
-                    CP_CP_fntFonts = new Font(CP_CP_fniFonts, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Regular);
+                    fntCheque = new Font(fniCheque, cmnService.J_ReturnInt64Value(CP.T_pFontSize), FontStyle.Regular);
 
-                long CP_lngChequeDesignId = 0;
+                long lngChequeDesignId = 0;
 
                 //Check the Temp Cheque Design Fine Tune
                 if (dmlService.J_IsDatabaseObjectExist("TEMP_CHEQUE_DESIGN_FINE_TUNE"))
@@ -107,23 +107,23 @@ namespace ChequePrinting.FormTrn
                         if (CP.T_pMACHINE_ID > 0)
                             strSQL = strSQL + "AND MACHINE_ID = " + CP.T_pMACHINE_ID + "";
                     }
-                    CP_lngChequeDesignId = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_pCommand, strSQL)));
+                    lngChequeDesignId = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_pCommand, strSQL)));
 
                 }
 
                 // With no fine-tuned temporary design, the master design attached to the cheque
                 // book is used, and the column names below are read from MST_CHEQUE_DESIGN.
-                if (CP_lngChequeDesignId == 0)
+                if (lngChequeDesignId == 0)
                 {
-                    CP_lngChequeDesignId = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_pCommand, "SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = " + CP.T_pCHEQUE_HEADER_ID)));
-                    CP_strChequeDetIdDesign = "MST_CHEQUE_DESIGN";
-                    CP_strChequeDetId = "CHEQUE_DESIGN_ID";
+                    lngChequeDesignId = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(dmlService.J_pCommand, "SELECT CHEQUE_DESIGN_ID FROM TRN_CHEQUE_BOOK_HEADER WHERE CHEQUE_HEADER_ID = " + CP.T_pCHEQUE_HEADER_ID)));
+                    strDesignTable = "MST_CHEQUE_DESIGN";
+                    strDesignIdColumn = "CHEQUE_DESIGN_ID";
                     blnTempDesign = false;
                 }
                 else
                 {
-                    CP_strChequeDetIdDesign = "TEMP_CHEQUE_DESIGN_FINE_TUNE";
-                    CP_strChequeDetId = "CHEQUE_DESIGN_FINE_TUNE_ID";
+                    strDesignTable = "TEMP_CHEQUE_DESIGN_FINE_TUNE";
+                    strDesignIdColumn = "CHEQUE_DESIGN_FINE_TUNE_ID";
                     blnTempDesign = true;
                 } 
 
@@ -242,8 +242,8 @@ namespace ChequePrinting.FormTrn
                     " BLOCK_PATTERN, " +
                     " RUBBER_STAMP_TOP, " +
                     " RUBBER_STAMP_LEFT " +
-                    "FROM " + CP_strChequeDetIdDesign + " " +
-                    "WHERE " + CP_strChequeDetId + " = " + CP_lngChequeDesignId + "";
+                    "FROM " + strDesignTable + " " +
+                    "WHERE " + strDesignIdColumn + " = " + lngChequeDesignId + "";
 
                 objsqlcom = dmlService.J_ExecSqlReturnReader(strSQL);
 
@@ -275,28 +275,28 @@ namespace ChequePrinting.FormTrn
                                 lngDateWidth = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8);
                                 txtD1.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtD1.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8);
-                                txtD1.Font= CP_CP_fntFonts;
+                                txtD1.Font= fntCheque;
                                 txtD2.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtD2.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtD2.Font = CP_CP_fntFonts;
+                                txtD2.Font = fntCheque;
                                 txtM1.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 2)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtM1.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtM1.Font = CP_CP_fntFonts;
+                                txtM1.Font = fntCheque;
                                 txtM2.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 3)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtM2.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtM2.Font = CP_CP_fntFonts;
+                                txtM2.Font = fntCheque;
                                 txtY1.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 4)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtY1.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtY1.Font = CP_CP_fntFonts;
+                                txtY1.Font = fntCheque;
                                 txtY2.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 5)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtY2.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtY2.Font = CP_CP_fntFonts;
+                                txtY2.Font = fntCheque;
                                 txtY3.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 6)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtY3.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtY3.Font = CP_CP_fntFonts;
+                                txtY3.Font = fntCheque;
                                 txtY4.Location = new System.Drawing.Point((int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))) + (lngDateWidth * 7)), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtY4.Width = (int)((cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])) / 8));
-                                txtY4.Font = CP_CP_fntFonts;
+                                txtY4.Font = fntCheque;
                             }
                             else
                             {
@@ -311,7 +311,7 @@ namespace ChequePrinting.FormTrn
                                 txtDate.Visible = true;
                                 txtDate.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_TOP"]))));
                                 txtDate.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["DATE_WIDTH"])));
-                                txtDate.Font = CP_CP_fntFonts;
+                                txtDate.Font = fntCheque;
                             }
                         }
                         else
@@ -332,8 +332,8 @@ namespace ChequePrinting.FormTrn
                             txtPayee1.Visible = true;
                             txtPayee1.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE1_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE1_TOP"]))));
                             txtPayee1.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE1_WIDTH"])));
-                            CP_lngPayeeWidth1 = (long)(Math.Round(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE1_WIDTH"]))));
-                            txtPayee1.Font = CP_CP_fntFonts;
+                            lngPayeeWidth1 = (long)(Math.Round(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE1_WIDTH"]))));
+                            txtPayee1.Font = fntCheque;
                         }
                         else
                             txtPayee1.Visible = false;
@@ -343,7 +343,7 @@ namespace ChequePrinting.FormTrn
                             txtPayee2.Visible = true;
                             txtPayee2.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE2_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE2_TOP"]))));
                             txtPayee2.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["PAYEE_LINE2_WIDTH"])));
-                            txtPayee2.Font = CP_CP_fntFonts;
+                            txtPayee2.Font = fntCheque;
                         }
                         else
                             txtPayee2.Visible = false;
@@ -353,8 +353,8 @@ namespace ChequePrinting.FormTrn
                             txtInWords1.Visible = true;
                             txtInWords1.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS1_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS1_TOP"]))));
                             txtInWords1.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS1_WIDTH"])));
-                            CP_lngInWordsWidth1 = (long)(Math.Round(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS1_WIDTH"]))));
-                            txtInWords1.Font = CP_CP_fntFonts;
+                            lngInWordsWidth1 = (long)(Math.Round(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS1_WIDTH"]))));
+                            txtInWords1.Font = fntCheque;
                         }
                         else
                             txtInWords1.Visible = false;
@@ -364,7 +364,7 @@ namespace ChequePrinting.FormTrn
                             txtInWords2.Visible = true;
                             txtInWords2.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS2_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS2_TOP"]))));
                             txtInWords2.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["INWORDS2_WIDTH"])));
-                            txtInWords2.Font = CP_CP_fntFonts;
+                            txtInWords2.Font = fntCheque;
                         }
                         else
                             txtInWords2.Visible = false;
@@ -374,7 +374,7 @@ namespace ChequePrinting.FormTrn
                             txtAmount.Visible = true;
                             txtAmount.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["AMOUNT_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["AMOUNT_TOP"]))));
                             txtAmount.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["AMOUNT_WIDTH"])));
-                            txtAmount.Font = CP_CP_fntFonts;
+                            txtAmount.Font = fntCheque;
                         }
                         else
                             txtAmount.Visible = false;
@@ -397,7 +397,7 @@ namespace ChequePrinting.FormTrn
                             // This label text is provisional. NavigateRecords rebuilds it for each
                             // cheque with the amount appended.
                             txtNotOver.Text = CP.T_pDisplayNotOverText + " " + CP.T_pDisplayNotOverCurrency + " ";
-                            txtNotOver.Font = CP_CP_fntFonts;
+                            txtNotOver.Font = fntCheque;
                             // The not-over text is always bold and underlined, whatever style the
                             // configured font has.
                             txtNotOver.Font=new Font(txtNotOver.Font,FontStyle.Bold | FontStyle.Underline);
@@ -414,7 +414,7 @@ namespace ChequePrinting.FormTrn
                             txtAccountNumber.Visible = true;
                             txtAccountNumber.Location = new System.Drawing.Point((int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["ACCOUNT_NO_LEFT"]))), (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["ACCOUNT_NO_TOP"]))));
                             txtAccountNumber.Width = (int)(cmnService.J_ReturnDoubleValue(System.Convert.ToString(objsqlcom["ACCOUNT_NO_WIDTH"])));
-                            txtAccountNumber.Font = CP_CP_fntFonts;
+                            txtAccountNumber.Font = fntCheque;
                             txtAccountNumber.Text = strAccountPath;
                         }
                         else
@@ -464,9 +464,9 @@ namespace ChequePrinting.FormTrn
                 objsqlcom.Close();
                 objsqlcom.Dispose();
 
-                Graphics obj = this.CreateGraphics();
-                int CP_intRow = 0;
-                int CP_intCol = 0;
+                Graphics gfxPreview = this.CreateGraphics();
+                int intRowCount = 0;
+                int intReadRow = 0;
 
                 // The per-row UPDATEs run inside one transaction. If any update fails, the method
                 // returns before J_Commit.
@@ -475,11 +475,11 @@ namespace ChequePrinting.FormTrn
                 strSQL = "SELECT COUNT(*) AS ROW_COUNT " + 
                          " FROM " + CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW;
                          
-                CP_intRow = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(strSQL));
+                intRowCount = Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(strSQL));
                 // One row per preview record, with four columns: 0 is the id, 1 the payee, 2 the
                 // amount in words, 3 the amount. The size comes from COUNT(*), so rows added
                 // between the two queries would not fit.
-                string[,] X = new string[CP_intRow, 4];
+                string[,] arrPreview = new string[intRowCount, 4];
 
                 strSQL = "SELECT " + 
                          " CHEQUE_PRINT_PREVIEW_ID AS CHEQUE_DETAIL_ID, " +
@@ -497,34 +497,34 @@ namespace ChequePrinting.FormTrn
 
                 while (objsqlcom.Read())
                 {
-                    X[CP_intCol, 0] = System.Convert.ToString(objsqlcom["CHEQUE_DETAIL_ID"]);
-                        X[CP_intCol, 1] = System.Convert.ToString(objsqlcom["PAYEE_DISPLAY_NAME"]);
+                    arrPreview[intReadRow, 0] = System.Convert.ToString(objsqlcom["CHEQUE_DETAIL_ID"]);
+                        arrPreview[intReadRow, 1] = System.Convert.ToString(objsqlcom["PAYEE_DISPLAY_NAME"]);
                         if (CP.T_pInWordsCase == "Proper")
                         {
-                            X[CP_intCol, 2] = ChequePrinting.ToTitleCase(System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT_INWORDS"]));
+                            arrPreview[intReadRow, 2] = ChequePrinting.ToTitleCase(System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT_INWORDS"]));
                         }
                         else
-                            X[CP_intCol, 2] = System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT_INWORDS"]);
+                            arrPreview[intReadRow, 2] = System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT_INWORDS"]);
 
-                        X[CP_intCol, 3] = System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT"]);
-                        CP_intCol = CP_intCol + 1;
+                        arrPreview[intReadRow, 3] = System.Convert.ToString(objsqlcom["CHEQUE_AMOUNT"]);
+                        intReadRow = intReadRow + 1;
                     }
 
                 objsqlcom.Close();
                 objsqlcom.Dispose();
 
-                CP_intCol = 0;
+                intReadRow = 0;
 
-                for (int CP_intRowI = 0; CP_intRowI <= X.GetUpperBound(0); CP_intRowI++)
+                for (int intRow = 0; intRow <= arrPreview.GetUpperBound(0); intRow++)
                 {
-                    SizeF CP_SZ_PrevfWidth = obj.MeasureString(X[CP_intRowI, 1], CP_CP_fntFonts);
+                    SizeF szfText = gfxPreview.MeasureString(arrPreview[intRow, 1], fntCheque);
 
                     string strText = "";
                     // Words are trimmed from the end at the last space until the text fits the
                     // first payee line. Whatever is cut off goes to the second line.
-                    if ((CP_SZ_PrevfWidth.Width > CP_lngPayeeWidth1))
+                    if ((szfText.Width > lngPayeeWidth1))
                     {
-                        strText = X[CP_intRowI, 1];
+                        strText = arrPreview[intRow, 1];
                         do
                         {
                             // LastIndexOf returns -1 when no space is left. In that case the
@@ -532,47 +532,47 @@ namespace ChequePrinting.FormTrn
                             if (strText.LastIndexOf(" ") < 0)
                                 break;
                             strText = strText.Substring(0, strText.LastIndexOf(" "));
-                            CP_SZ_PrevfWidth = obj.MeasureString(strText, CP_CP_fntFonts);
+                            szfText = gfxPreview.MeasureString(strText, fntCheque);
                         }
-                        while (CP_SZ_PrevfWidth.Width > CP_lngPayeeWidth1);
+                        while (szfText.Width > lngPayeeWidth1);
                     }
                     else
-                        strText = X[CP_intRowI, 1];
+                        strText = arrPreview[intRow, 1];
 
-                    string CP_strPayee1 = strText;
+                    string strPayee1 = strText;
                     // The second line starts at the cut point, so it keeps the leading space. For
                     // example, "A B C" split after "A B" gives " C".
-                    string CP_strPayee2 = X[CP_intRowI, 1].Substring(strText.Length);
+                    string strPayee2 = arrPreview[intRow, 1].Substring(strText.Length);
 
 
-                    CP_SZ_PrevfWidth = obj.MeasureString(X[CP_intRowI, 2], CP_CP_fntFonts);
-                    strText = X[CP_intRowI, 2];
+                    szfText = gfxPreview.MeasureString(arrPreview[intRow, 2], fntCheque);
+                    strText = arrPreview[intRow, 2];
 
                     // The amount in words is split the same way as the payee, against the width of
                     // the first in-words line.
-                    if ((CP_SZ_PrevfWidth.Width > CP_lngInWordsWidth1))
+                    if ((szfText.Width > lngInWordsWidth1))
                     {
-                        strText = X[CP_intRowI, 2];
+                        strText = arrPreview[intRow, 2];
                         do
                         {
                             if (strText.LastIndexOf(" ") < 0)
                                 break;
                             strText = strText.Substring(0, strText.LastIndexOf(" "));
-                            CP_SZ_PrevfWidth = obj.MeasureString(strText, CP_CP_fntFonts);
+                            szfText = gfxPreview.MeasureString(strText, fntCheque);
                         }
-                        while (CP_SZ_PrevfWidth.Width > CP_lngInWordsWidth1);
+                        while (szfText.Width > lngInWordsWidth1);
                     }
                     else
-                        strText = X[CP_intRowI, 2];
+                        strText = arrPreview[intRow, 2];
 
-                    string CP_strInWords1 = strText;
-                    string CP_strInWords2 = X[CP_intRowI, 2].Substring(strText.Length);
+                    string strInWords1 = strText;
+                    string strInWords2 = arrPreview[intRow, 2].Substring(strText.Length);
 
                     string strCommaAmount;
                     if (CP.T_pCommaInAmount == "Yes")
-                        strCommaAmount = ChequePrinting.T_CommaSeparatorAmount(cmnService.J_ReturnDoubleValue(X[CP_intRowI, 3]));
+                        strCommaAmount = ChequePrinting.T_CommaSeparatorAmount(cmnService.J_ReturnDoubleValue(arrPreview[intRow, 3]));
                     else
-                        strCommaAmount = string.Format("{0:0.00}", Convert.ToDouble(X[CP_intRowI, 3]));
+                        strCommaAmount = string.Format("{0:0.00}", Convert.ToDouble(arrPreview[intRow, 3]));
                    
                     if (CP.T_pUnPrecedeAmount == "Yes")
                     {
@@ -587,12 +587,12 @@ namespace ChequePrinting.FormTrn
                     }
 
                     strSQL = "UPDATE " + CP.T_ptblTMP_CHEQUE_PRINT_PREVIEW + 
-                             " SET    PAYEE_LINE_1   = '" + cmnService.J_ReplaceQuote(CP_strPayee1) + "', " +
-                             "        PAYEE_LINE_2   = '" + cmnService.J_ReplaceQuote(CP_strPayee2) + "', " +
-                             "        IN_WORDS_LINE_1 = '" + cmnService.J_ReplaceQuote(CP_strInWords1) + "', " +
-                             "        IN_WORDS_LINE_2 = '" + cmnService.J_ReplaceQuote(CP_strInWords2) + "', " +
+                             " SET    PAYEE_LINE_1   = '" + cmnService.J_ReplaceQuote(strPayee1) + "', " +
+                             "        PAYEE_LINE_2   = '" + cmnService.J_ReplaceQuote(strPayee2) + "', " +
+                             "        IN_WORDS_LINE_1 = '" + cmnService.J_ReplaceQuote(strInWords1) + "', " +
+                             "        IN_WORDS_LINE_2 = '" + cmnService.J_ReplaceQuote(strInWords2) + "', " +
                              "        CHEQUE_AMOUNT_COMMA ='" + strCommaAmount + "' " +
-                             " WHERE  CHEQUE_PRINT_PREVIEW_ID = " + X[CP_intRowI, 0];
+                             " WHERE  CHEQUE_PRINT_PREVIEW_ID = " + arrPreview[intRow, 0];
                              
                     // A failed update leaves Load at this point, so the background image and
                     // navigation below are never set up.
