@@ -220,9 +220,9 @@ namespace ChequePrinting.FormRpt
                     // offset of 10 mm and a factor of 3.78 gives (100 + 37.8) * 15 = 2067 twips.
                     if (Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_VISIBILE"]) == "1")
                     {
-                        txtAccountPayee.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAccountPayee.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAccountPayee.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_WIDTH"])) * 15.0));
+                        txtAccountPayee.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAccountPayee.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAccountPayee.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_PAYEE_WIDTH"])) * 15.0);
                     }
                     else
                     {
@@ -240,61 +240,61 @@ namespace ChequePrinting.FormRpt
                             // eighth of it, and box n starts n eighths to the right of DATE_LEFT.
                             lngWidth = cmnService.J_ReturnInt32Value(Convert.ToString(rstSampleCheque["DATE_WIDTH"]));
                             D1 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["D1"];
-                            D1.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            D1.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                            D1.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            D1.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                             // This uses a double division, but the box offsets below use long
                             // integer division. For example, with a width of 161, the box width is
                             // 301.875 rounded to 302, while the offset step is 2415 / 8 = 301.
                             // Boxes can therefore overlap by a twip.
-                            D1.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            D1.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             D1.ApplyFont(font);
                             // The padding count is the width divided by 64 and truncated. Any
                             // width below 64 gives no padding.
                             D1.Text = cmnService.J_Left("D", 1).PadLeft((int)(lngWidth / 8L / 8L));
                             D2 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["D2"];
-                            D2.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            D2.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L)));
-                            D2.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            D2.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            D2.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L));
+                            D2.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             D2.ApplyFont(font);
                             D2.Text = "D";
                             M1 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["M1"];
-                            M1.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                            M1.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                             // The step multiplier 2 puts the first month box third in the row. The
                             // multipliers must stay at 0 through 7 to keep the DDMMYYYY order.
-                            M1.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 2L)));
-                            M1.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            M1.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 2L));
+                            M1.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             M1.ApplyFont(font);
                             M1.Text = "M";
                             M2 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["M2"];
-                            M2.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            M2.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 3L)));
-                            M2.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            M2.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            M2.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 3L));
+                            M2.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             M2.ApplyFont(font);
                             M2.Text = "M";
                             Y1 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["Y1"];
-                            Y1.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            Y1.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 4L)));
-                            Y1.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            Y1.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            Y1.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 4L));
+                            Y1.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             Y1.ApplyFont(font);
                             Y1.Text = "Y";
                             Y2 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["Y2"];
-                            Y2.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            Y2.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 5L)));
-                            Y2.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            Y2.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            Y2.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 5L));
+                            Y2.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             Y2.ApplyFont(font);
                             Y2.Text = "Y";
                             Y3 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["Y3"];
-                            Y3.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            Y3.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 6L)));
-                            Y3.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            Y3.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            Y3.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 6L));
+                            Y3.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             Y3.ApplyFont(font);
                             Y3.Text = "Y";
                             Y4 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["Y4"];
-                            Y4.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                            Y4.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                             // The last year box starts at seven eighths. With a width of 160 that
                             // is 160 * 15 / 8 * 7 = 2100 twips after the date start.
-                            Y4.Left = (int)Math.Round((double)(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 7L)));
-                            Y4.Width = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0));
+                            Y4.Left = (int)Math.Round(((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0) + (lngWidth * 15L / 8L * 7L));
+                            Y4.Width = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_WIDTH"])) * 15.0) / 8.0);
                             Y4.ApplyFont(font);
                             Y4.Text = "Y";
                         }
@@ -320,8 +320,8 @@ namespace ChequePrinting.FormRpt
                             Y4 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["Y4"];
                             Y4.ObjectFormat.EnableSuppress = true;
                             txtDate = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtDate"];
-                            txtDate.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            txtDate.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                            txtDate.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            txtDate.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["DATE_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                             lngWidth = cmnService.J_ReturnInt32Value(Convert.ToString(rstSampleCheque["DATE_WIDTH"]));
                             txtDate.ApplyFont(font);
                             // The plain date shows the sample text typed on the design form, not
@@ -355,11 +355,11 @@ namespace ChequePrinting.FormRpt
                     txtPayeeNameLine1 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtPayeeNameLine1"];
                     if (Convert.ToString(rstSampleCheque["PAYEE_LINE1_VISIBILE"]) == "1")
                     {
-                        txtPayeeNameLine1.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtPayeeNameLine1.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        txtPayeeNameLine1.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtPayeeNameLine1.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                         // Widths are stored in pixels, with no page offset, so only the twips
                         // factor is applied.
-                        txtPayeeNameLine1.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_WIDTH"])) * 15.0));
+                        txtPayeeNameLine1.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE1_WIDTH"])) * 15.0);
                         txtPayeeNameLine1.ApplyFont(font);
                         // The text is followed by dashes, one per twip of object width. This fills
                         // the line after the payee name, and the object's width limits how much of
@@ -373,9 +373,9 @@ namespace ChequePrinting.FormRpt
                     txtPayeeNameLine2 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtPayeeNameLine2"];
                     if (Convert.ToString(rstSampleCheque["PAYEE_LINE2_VISIBILE"]) == "1")
                     {
-                        txtPayeeNameLine2.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtPayeeNameLine2.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtPayeeNameLine2.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_WIDTH"])) * 15.0));
+                        txtPayeeNameLine2.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtPayeeNameLine2.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtPayeeNameLine2.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["PAYEE_LINE2_WIDTH"])) * 15.0);
                         txtPayeeNameLine2.ApplyFont(font);
                         txtPayeeNameLine2.Text = MstChequeDesign.txtPayeeName2ndLine.Text + new string('-', txtPayeeNameLine2.Width);
                     }
@@ -386,9 +386,9 @@ namespace ChequePrinting.FormRpt
                     txtAmountInWordsLine1 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtAmountInWordsLine1"];
                     if (Convert.ToString(rstSampleCheque["INWORDS1_VISIBILE"]) == "1")
                     {
-                        txtAmountInWordsLine1.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAmountInWordsLine1.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAmountInWordsLine1.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_WIDTH"])) * 15.0));
+                        txtAmountInWordsLine1.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAmountInWordsLine1.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAmountInWordsLine1.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS1_WIDTH"])) * 15.0);
                         txtAmountInWordsLine1.ApplyFont(font);
                         txtAmountInWordsLine1.Text = MstChequeDesign.txtAmountInWords1stLine.Text + new string('-', txtAmountInWordsLine1.Width);
                     }
@@ -399,9 +399,9 @@ namespace ChequePrinting.FormRpt
                     txtAmountInWordsLine2 = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtAmountInWordsLine2"];
                     if (Convert.ToString(rstSampleCheque["INWORDS2_VISIBILE"]) == "1")
                     {
-                        txtAmountInWordsLine2.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAmountInWordsLine2.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAmountInWordsLine2.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_WIDTH"])) * 15.0));
+                        txtAmountInWordsLine2.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAmountInWordsLine2.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAmountInWordsLine2.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["INWORDS2_WIDTH"])) * 15.0);
                         txtAmountInWordsLine2.ApplyFont(font);
                         txtAmountInWordsLine2.Text = MstChequeDesign.txtAmountInWords2ndLine.Text + new string('-', txtAmountInWordsLine2.Width);
                     }
@@ -412,11 +412,11 @@ namespace ChequePrinting.FormRpt
                     txtStrikeOut = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtStrikeOut"];
                     if (Convert.ToString(rstSampleCheque["BEARER_VISIBILE"]) == "1")
                     {
-                        txtStrikeOut.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtStrikeOut.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        txtStrikeOut.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtStrikeOut.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                         // The strike-out object keeps the text and font set in the report. Only
                         // its position and width come from the design.
-                        txtStrikeOut.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_WIDTH"])) * 15.0));
+                        txtStrikeOut.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["BEARER_WIDTH"])) * 15.0);
                     }
                     else
                     {
@@ -425,9 +425,9 @@ namespace ChequePrinting.FormRpt
                     txtChequeAmount = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtChequeAmount"];
                     if (Convert.ToString(rstSampleCheque["AMOUNT_VISIBILE"]) == "1")
                     {
-                        txtChequeAmount.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtChequeAmount.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtChequeAmount.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_WIDTH"])) * 15.0));
+                        txtChequeAmount.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtChequeAmount.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtChequeAmount.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["AMOUNT_WIDTH"])) * 15.0);
                         txtChequeAmount.ApplyFont(font);
                         txtChequeAmount.Text = MstChequeDesign.txtChequeAmount.Text + new string('-', txtChequeAmount.Width);
                     }
@@ -438,9 +438,9 @@ namespace ChequePrinting.FormRpt
                     txtPayerName = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtPayerName"];
                     if (Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_VISIBILE"]) == "1")
                     {
-                        txtPayerName.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtPayerName.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtPayerName.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_WIDTH"])) * 15.0));
+                        txtPayerName.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtPayerName.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtPayerName.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RESPONSIBLE_PERSON_WIDTH"])) * 15.0);
                         // No font is applied here, so the payer name uses the font set in the
                         // report rather than the chosen cheque font.
                         txtPayerName.Text = MstChequeDesign.txtPayerName.Text + new string('-', txtPayerName.Width);
@@ -452,9 +452,9 @@ namespace ChequePrinting.FormRpt
                     txtCompanyName = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtCompanyName"];
                     if (Convert.ToString(rstSampleCheque["COMPANY_NAME_VISIBILE"]) == "1")
                     {
-                        txtCompanyName.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtCompanyName.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtCompanyName.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_WIDTH"])) * 15.0));
+                        txtCompanyName.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtCompanyName.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtCompanyName.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["COMPANY_NAME_WIDTH"])) * 15.0);
                         // The company name also keeps the report's own font.
                         txtCompanyName.Text = MstChequeDesign.txtCompanyName.Text + new string('-', txtCompanyName.Width);
                     }
@@ -469,9 +469,9 @@ namespace ChequePrinting.FormRpt
                     {
                         if (Convert.ToString(rstSampleCheque["NOT_OVER_VISIBLE"]) == "1")
                         {
-                            txtNotOver.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            txtNotOver.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                            txtNotOver.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_WIDTH"])) * 15.0));
+                            txtNotOver.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            txtNotOver.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                            txtNotOver.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["NOT_OVER_WIDTH"])) * 15.0);
                             txtNotOver.ApplyFont(font);
                             txtNotOver.Text = MstChequeDesign.txtNotOver.Text + new string('-', txtNotOver.Width);
                         }
@@ -489,8 +489,8 @@ namespace ChequePrinting.FormRpt
                     txtAccountNo = (TextObject)this.rptcls.ReportDefinition.Sections[2].ReportObjects["txtAccountNo"];
                     if (blnDisplayAccountNumber)
                     {
-                        txtAccountNo.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_NO_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        txtAccountNo.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_NO_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        txtAccountNo.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_NO_TOP"])) + (top * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        txtAccountNo.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["ACCOUNT_NO_LEFT"])) + (left * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                         // A fixed width of 7500 twips is used here, because the design's width
                         // column is not read for this field.
                         txtAccountNo.Width = 7500;
@@ -519,12 +519,12 @@ namespace ChequePrinting.FormRpt
                             num100 = (int)(global::ChequePrinting.Classes.CP.T_pRubberStampWidth - RubberStampWidth);
                             num101 = (int)((global::ChequePrinting.Classes.CP.T_pRubberStampHeight - RubberStampHeight) / 2.0);
                         }
-                        RUBBERSTAMPIMAGE.Top = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RUBBER_STAMP_TOP"])) + ((num101 + top) * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        RUBBERSTAMPIMAGE.Left = (int)Math.Round((double)((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RUBBER_STAMP_LEFT"])) + ((num100 + left) * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        RUBBERSTAMPIMAGE.Top = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RUBBER_STAMP_TOP"])) + ((num101 + top) * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        RUBBERSTAMPIMAGE.Left = (int)Math.Round((cmnService.J_ReturnDoubleValue(Convert.ToString(rstSampleCheque["RUBBER_STAMP_LEFT"])) + ((num100 + left) * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                         // The size comes from the arguments in millimetres, not from the table, so
                         // it has to match the image loaded earlier.
-                        RUBBERSTAMPIMAGE.Width = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue((RubberStampWidth * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
-                        RUBBERSTAMPIMAGE.Height = (int)Math.Round((double)(cmnService.J_ReturnDoubleValue((RubberStampHeight * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0));
+                        RUBBERSTAMPIMAGE.Width = (int)Math.Round(cmnService.J_ReturnDoubleValue((RubberStampWidth * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
+                        RUBBERSTAMPIMAGE.Height = (int)Math.Round(cmnService.J_ReturnDoubleValue((RubberStampHeight * global::ChequePrinting.Classes.CP.T_pMmToPixel)) * 15.0);
                     }
                     else
                     {
