@@ -21,8 +21,8 @@ namespace ChequePrinting.FormRpt
             // Maps CHEQUE_FLAG to a label for the CANCELLATION_FLAG column: 2 is cancelled, 4 is a
             // manual entry and 0 shows blank. Any other flag value matches no branch.
             string[,] strChequePrintingModeChkArr = {
-                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2, "F", "Cancelled", "T"},
-                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 4, "F", "Manual Entry", "T"},
+                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled, "F", "Cancelled", "T"},
+                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.ManualEntry, "F", "Manual Entry", "T"},
                 {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 0, "F", "", "T"}
             };
 
@@ -130,8 +130,8 @@ namespace ChequePrinting.FormRpt
             #region Printing Mode Check
 
             string[,] strChequePrintingModeChkArr = {
-                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2, "F", "Cancelled", "T"},
-                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 4, "F", "Manual Entry", "T"},
+                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled, "F", "Cancelled", "T"},
+                {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.ManualEntry, "F", "Manual Entry", "T"},
                 {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 0, "F", "", "T"}
             };
 

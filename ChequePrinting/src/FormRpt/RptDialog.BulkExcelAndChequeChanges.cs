@@ -22,8 +22,8 @@ namespace ChequePrinting.FormRpt
 			// shows an empty label.
 			string[,] Case1 = 
 				{
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2 + "", "F", "Cancelled", "T"},
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 4 + "", "F", "Manual Entry", "T"},
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled + "", "F", "Cancelled", "T"},
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.ManualEntry + "", "F", "Manual Entry", "T"},
 					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 0 + "", "F", "", "T"}
 				};
 
@@ -31,8 +31,8 @@ namespace ChequePrinting.FormRpt
 			// nothing to report totals. Every other flag shows the stored amount.
 			string[,] Case2 = 
 				{
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2 + "", "F", "0", "N"},
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + 2 + "", "F", "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT", "F"}
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled + "", "F", "0", "N"},
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + (int)CP.ChequeFlag.Cancelled + "", "F", "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT", "F"}
 				};
 
 			// Only cheques linked to a batch through EXCEL_PRINT and whose batch TYPE is 'X' are
@@ -128,8 +128,8 @@ namespace ChequePrinting.FormRpt
 			// each group holds a single flag.
 			string[,] Case2 = 
 				{
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2 + "", "F", "0", "N"},
-					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + 2 + "", "F", "SUM(TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT)", "F"}
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled + "", "F", "0", "N"},
+					{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + (int)CP.ChequeFlag.Cancelled + "", "F", "SUM(TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT)", "F"}
 				};
 
 			// As in the detail report, only cheques linked to a batch through EXCEL_PRINT whose

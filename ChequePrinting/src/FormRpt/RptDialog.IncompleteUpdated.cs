@@ -23,7 +23,7 @@ public partial class RptDialog : System.Windows.Forms.Form {
 		// when that condition matches; J_SQLDBFormat with Case_End turns the rows into one
 		// conditional expression, so keep exactly four columns per row.
 		setStatus = new string[1 + 3, 3 + 1];
-		setStatus[0, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 4;
+		setStatus[0, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.ManualEntry;
 		setStatus[0, 1] = "F";
 		setStatus[0, 2] = "Manual Entry";
 		setStatus[0, 3] = "T";
@@ -37,7 +37,7 @@ public partial class RptDialog : System.Windows.Forms.Form {
 		setStatus[2, 1] = "F";
 		setStatus[2, 2] = "'Updt. - ' + " + cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_DETAIL.UPDATE_DATE", J_SQLColFormat.DateFormatDDMMYYYY);
 		setStatus[2, 3] = "F";
-		setStatus[3, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 1;
+		setStatus[3, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Printed;
 		setStatus[3, 1] = "F";
 		setStatus[3, 2] = "";
 		setStatus[3, 3] = "T";
@@ -45,11 +45,11 @@ public partial class RptDialog : System.Windows.Forms.Form {
 		// Cheques with flag 2 report an amount of 0 instead of their stored amount; every other
 		// flag passes CHEQUE_AMOUNT through unchanged.
 		setAmountBlank = new string[1 + 1, 3 + 1];
-		setAmountBlank[0, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG   = " + 2 + "";
+		setAmountBlank[0, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG   = " + (int)CP.ChequeFlag.Cancelled + "";
 		setAmountBlank[0, 1] = "F";
 		setAmountBlank[0, 2] = "0";
 		setAmountBlank[0, 3] = "N";
-		setAmountBlank[1, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + 2;
+		setAmountBlank[1, 0] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG <> " + (int)CP.ChequeFlag.Cancelled;
 		setAmountBlank[1, 1] = "F";
 		setAmountBlank[1, 2] = "TRN_CHEQUE_BOOK_DETAIL.CHEQUE_AMOUNT";
 		setAmountBlank[1, 3] = "F";

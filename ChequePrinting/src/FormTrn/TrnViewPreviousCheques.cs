@@ -187,7 +187,7 @@ namespace ChequePrinting.FormTrn
 				// Each row maps one CHEQUE_FLAG value to the status text shown in the grid. It is
 				// passed to J_SQLDBFormat to build the CASE expression for the STATUS column.
 				// Flags 0 and 1 map to an empty status.
-				String[,] strTemp = {{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 2 + "", "F", "Cancelled", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 4 + "", "F", "Manual", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 8 + "", "F", "Incomplete(M)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 7 + "", "F", "Incomplete(P)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 10 + "", "F", "Updated(M)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 9 + "", "F", "Updated(P)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 0 + "", "F", "", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 1 + "", "F", "", "T"}};
+				String[,] strTemp = {{"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Cancelled + "", "F", "Cancelled", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.ManualEntry + "", "F", "Manual", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 8 + "", "F", "Incomplete(M)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 7 + "", "F", "Incomplete(P)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 10 + "", "F", "Updated(M)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 9 + "", "F", "Updated(P)", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + 0 + "", "F", "", "T"}, {"TRN_CHEQUE_BOOK_DETAIL.CHEQUE_FLAG = " + (int)CP.ChequeFlag.Printed + "", "F", "", "T"}};
 				strMatrix = strTemp;
 				// Only cheques with CHEQUE_FLAG above 0 are fetched, newest first by creation date
 				// and then by cheque number. The outer TOP caps the rows at
