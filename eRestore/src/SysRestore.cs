@@ -552,9 +552,11 @@ namespace eRestore
             if (boolStatus == false)
                 return;
 
-            // The restore goes no further unless the MST_CP_SETUP object is reported to exist. The
-            // user is then sent to Exit rather than back to the selection.
-            boolStatus = dmlService.J_IsDatabaseObjectExist("MST_CP_SETUP");
+            // A database restore goes no further unless the selected file holds the MST_CP_SETUP
+            // table. The user is then sent to Exit rather than back to the selection.
+            if (cmnService.J_Right(strBackUpFilePath, 4).ToUpper() == ".MDB")
+                using (ChequePrinting.Classes.DMLService dmlBackup = new ChequePrinting.Classes.DMLService(strBackUpFilePath))
+                    boolStatus = dmlBackup.J_IsDatabaseObjectExist("MST_CP_SETUP");
             if (!boolStatus)
             {
                 cmnService.J_UserMessage("The file is not a " + J_pProjectName + " Database file");

@@ -84,7 +84,8 @@ namespace System.Data.OleDb
             if (connectionString.Trim().Length == 0) throw new InvalidOperationException("The ConnectionString property has not been initialized.");
             if (Provider.Length == 0) throw new ArgumentException("An OLE DB Provider was not specified in the ConnectionString.  An example would be, 'Provider=SQLOLEDB;'.");
 
-            string file = DataSource;
+            // A Windows path's backslashes are folder separators here too.
+            string file = DataSource.Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(file)) throw new OleDbException("Could not find file '" + file + "'.");
 
             if (IsExcel)

@@ -104,6 +104,11 @@ namespace ChequePrinting.Tests
                 Assert.Empty(answers.Texts);
                 Assert.Equal("2", Find<TextBox>(frmBatch, "txtInQueue").Text);
                 Assert.True(Find<Button>(frmBatch, "btnProceedtoPrint").Enabled);
+
+                // A printed cheque leaves the queue's total value.
+                Exec("UPDATE TRN_STACK_PRINT SET CHEQUE_FLAG = 1 WHERE CHEQUE_AMOUNT = 1500");
+                typeof(TrnBatchPrinting).GetMethod("CalcTotalQueueValue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmBatch, null);
+                Assert.Equal("Total Value : " + new CP().T_CommaSeparatorAmount(2750.5), Find<Label>(frmBatch, "lblBatchTotalValue").Text);
             }
             Assert.Equal(4250.5, Convert.ToDouble(Scalar("SELECT SUM(CHEQUE_AMOUNT) FROM TRN_STACK_PRINT")));
         }
@@ -164,6 +169,43 @@ namespace ChequePrinting.Tests
                 Find<CheckBox>(frmBatch, "chkAccountPayee").Checked = false;
                 Assert.Equal("", getCell.Invoke(flxgrdDetails, new object[] { 1, 10 }));
             }
+        }
+
+        [Fact]
+        public void BatchDateOutsideTheRangeAcceptedStillChecksTheRowsAfterIt()
+        {
+            Exec("UPDATE MST_SETUP SET WARN_ONLY = 1, FROM_DATE = '2020-01-01', TO_DATE = '2020-12-31'");
+            SeedBatch(1500, 2500);
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (1, @p0, @p1, @p2, @p3, 0)",
+                lngBankId, "0012345678", "MAIN ROAD", "MR");
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
+                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
+            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
+                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
+            using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
+            {
+                frmBatch.Show();
+                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
+                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
+                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
+                Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
+                Find<ComboBox>(frmBatch, "cmbAccount").SelectedIndex = 1;
+                ComboBox cmbBook = Find<ComboBox>(frmBatch, "cmbStartingChequeNo");
+                if (cmbBook.SelectedIndex < 1) cmbBook.SelectedIndex = 1;
+                Control flxgrdDetails = Find<Control>(frmBatch, "flxgrdDetails");
+                string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
+                SetCell(flxgrdDetails, 1, 6, strToday);
+                SetCell(flxgrdDetails, 2, 6, strToday);
+                SetCell(flxgrdDetails, 2, 5, "");
+                Find<Button>(frmBatch, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Proceed ??"));
+                Assert.Contains(answers.Texts, s => s.Contains("Enter Cheque Amount"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_FLAG <> 0"));
         }
 
         private void SeedBatch(double dblFirst, double dblSecond)

@@ -194,6 +194,30 @@ namespace ChequePrinting.Tests
         }
 
         [Fact]
+        public void PrintChequeDateOutsideTheRangeAcceptedStillChecksTheRowsAfterIt()
+        {
+            Exec("UPDATE MST_SETUP SET WARN_ONLY = 1, FROM_DATE = '2020-01-01', TO_DATE = '2020-12-31'");
+            SeedChequeBook();
+            using (MessageAnswers answers = new MessageAnswers())
+            using (TrnPrintCheque frmPrint = new TrnPrintCheque())
+            {
+                frmPrint.Show();
+                Control flxgrdDetails = Find<Control>(frmPrint, "flxgrdDetails");
+                SetCell(flxgrdDetails, 1, 3, "ACME TRADERS");
+                SetCell(flxgrdDetails, 1, 5, "1500.50");
+                SetCell(flxgrdDetails, 1, 7, strToday);
+                SetCell(flxgrdDetails, 2, 3, "CITY FINANCE");
+                SetCell(flxgrdDetails, 2, 7, strToday);
+                Find<Button>(frmPrint, "BtnSave").PerformClick();
+
+                Assert.Contains(answers.Texts, s => s.Contains("Proceed ??"));
+                Assert.Contains(answers.Texts, s => s.Contains("Enter Cheque Amount"));
+                Assert.DoesNotContain(answers.Texts, s => s.Contains("Are you sure to Print?"));
+            }
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TEMP_CHEQUE_PRINT"));
+        }
+
+        [Fact]
         public void PrintChequeAmountTypedInTheGridEditorReachesItsCell()
         {
             SeedChequeBook();

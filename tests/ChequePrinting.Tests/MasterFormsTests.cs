@@ -219,6 +219,21 @@ namespace ChequePrinting.Tests
             Assert.Equal(8L, Number("SELECT CHEQUE_FLAG FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103"));
         }
 
+        [Fact]
+        public void IncompleteChequeDeletedLeavesOtherPayeesAlone()
+        {
+            // A payee that no cheque uses, whose id is the incomplete leaf's row id.
+            Assert.Equal(4L, Number("SELECT CHEQUE_DETAIL_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_NO = 103"));
+            Exec("INSERT INTO MST_PAYEE (PAYEE_ID, PAYEE_NAME) VALUES (4, 'CITY FINANCE')");
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            {
+                GenForm frm = frmMdi.Open(new TrnUpdationIncompleteCheques(), "Updation of Incomplete Cheques");
+                frm.ViewGrid.CurrentRowIndex = 0;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm.ViewGrid, new object[] { new KeyEventArgs(Keys.Delete) });
+            }
+            Assert.Equal("CITY FINANCE", Scalar("SELECT PAYEE_NAME FROM MST_PAYEE WHERE PAYEE_ID = 4"));
+        }
+
         /// <summary>
         /// Opens the updation screen and picks the incomplete leaf from its list with a double
         /// click, which puts the screen in Edit Mode.

@@ -47,6 +47,8 @@ namespace ChequePrinting.Tests
             Assert.DoesNotContain("LATE TRADERS", strPage);
             Assert.DoesNotContain("VOID TRADERS", strPage);
             Assert.Contains("From  01/03/2024 to 31/03/2024", strPage);
+            // The account type is named by its description.
+            Assert.Contains("Current", strPage);
         }
 
         [Fact]
@@ -158,7 +160,7 @@ namespace ChequePrinting.Tests
         {
             long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
             long lngCompanyId = Insert("INSERT INTO MST_COMPANY (COMPANY_NAME, COMPANY_SHORT_NAME) VALUES (@p0, @p1)", "JAYA TRADING", "JT");
-            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, @p2, @p3, @p4, 0)",
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_TYPE_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (@p0, @p1, 2, @p2, @p3, @p4, 0)",
                 lngCompanyId, lngBankId, "0012345678", "MAIN ROAD", "MR");
             long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER, DATE_VISIBILE, PAYEE_LINE1_VISIBILE, PAYEE_LINE1_WIDTH, " +
                                       "INWORDS1_VISIBILE, INWORDS1_WIDTH, AMOUNT_VISIBILE, BLOCK_PATTERN) VALUES (@p0, @p1, 1, 1, 400, 1, 600, 1, 0)", lngBankId, "SB STANDARD");

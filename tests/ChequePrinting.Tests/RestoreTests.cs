@@ -128,6 +128,20 @@ namespace ChequePrinting.Tests
                 Assert.DoesNotContain("Restore completed", answers.Texts);
             }
             Assert.Equal(arrBefore, File.ReadAllBytes(strDatabase));
+
+            // A file with the database extension is opened and looked into.
+            string strOther = Path.Combine(strFolder, "Other.mdb");
+            File.WriteAllText(strOther, "not a database");
+            using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes))
+            using (SysRestore frm = Open())
+            {
+                Find<RadioButton>(frm, "rbnRestoreLocation").Checked = true;
+                Find<TextBox>(frm, "txtRestorePath").Text = strOther;
+                frm.BtnSave.PerformClick();
+                Assert.Contains(answers.Texts, s => s.EndsWith(" Database file"));
+                Assert.DoesNotContain("Restore completed", answers.Texts);
+            }
+            Assert.Equal(arrBefore, File.ReadAllBytes(strDatabase));
         }
 
         #region Helpers

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using ChequePrinting.Classes;
@@ -179,6 +180,39 @@ namespace ChequePrinting.Tests
             }
             Assert.False(frmMain.IsDisposed);
             Assert.True(frmMain.Visible);
+        }
+
+        [Fact]
+        public void UpdateCheckThatReachesTheServiceShowsTheUpdateNotice()
+        {
+            // The check reads the version of the program file it names in the start-up folder (the
+            // test host's): a copy of the program is put there for the run. The registration
+            // service's address (this machine) answers every request.
+            string strProgram = Path.Combine(Application.StartupPath, J_Var.J_pProjectName + ".EXE");
+            File.Copy(typeof(CP).Assembly.Location, strProgram, true);
+            Uri uriService = new Uri(Convert.ToString(typeof(CP).GetMethod("T_RegistrationServiceUrl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new CP(), null)));
+            using (HttpListener lsnService = new HttpListener())
+            {
+                lsnService.Prefixes.Add(uriService.GetLeftPart(UriPartial.Authority) + "/");
+                lsnService.Start();
+                new System.Threading.Thread(() =>
+                {
+                    try { while (true) lsnService.GetContext().Response.Close(); }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+
+                CP.T_pShowPopup = true;
+                using (new Dialogs())
+                {
+                    // As the window's activation does.
+                    typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(OpenMainWindow(), new object[] { EventArgs.Empty });
+                    for (DateTime dtUntil = DateTime.Now.AddSeconds(20); DateTime.Now < dtUntil && !Application.OpenForms.OfType<SysPopup>().Any(); System.Threading.Thread.Sleep(50))
+                        Application.DoEvents();
+                }
+            }
+            File.Delete(strProgram);
+            Assert.Single(Application.OpenForms.OfType<SysPopup>());
+            Assert.False(CP.T_pShowPopup);
         }
 
         #endregion

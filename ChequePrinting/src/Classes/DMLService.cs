@@ -24,8 +24,21 @@ namespace ChequePrinting.Classes
         private OleDbCommand cmdCommand = null;
         private OleDbTransaction trnTransaction = null;
         private CommonService cmnService = new CommonService();
+        private string strDatabaseFile = null;
 
         #endregion
+
+        public DMLService()
+        {
+        }
+
+        /// <summary>
+        /// The service on another database file than the program's (a backup about to be restored).
+        /// </summary>
+        public DMLService(string strDatabaseFile)
+        {
+            this.strDatabaseFile = strDatabaseFile;
+        }
 
         #region "Connection"
 
@@ -47,6 +60,9 @@ namespace ChequePrinting.Classes
         /// </summary>
         private string J_ConnectionString()
         {
+            if (strDatabaseFile != null)
+                return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strDatabaseFile;
+
             string strFolder = J_Var.J_pDatabaseName;
             if (strFolder == null || strFolder.Trim() == "")
                 strFolder = Application.StartupPath;

@@ -59,7 +59,7 @@ namespace ChequePrinting.FormRpt
                                                           "       MST_ACCOUNT.BRANCH_NAME                    AS BRANCH_NAME, " +
                                                           "       MST_ACCOUNT.REMARKS                        AS ACCOUNT_REMARKS, " +
                                                           "       MST_ACCOUNT.ACCOUNT_TYPE_ID                AS MST_ACCOUNT, " +
-                                                          "       MST_ACCOUNT_TYPE.ACCOUNT_TYPE_ID           AS ACCOUNT_TYPE_DESC, " +
+                                                          "       MST_ACCOUNT_TYPE.ACCOUNT_TYPE_DESC         AS ACCOUNT_TYPE_DESC, " +
                                                           "       TRN_CHEQUE_BOOK_HEADER.CHEQUE_HEADER_ID    AS CHEQUE_HEADER_ID, " +
                                                           "       " + cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_HEADER.ENTRY_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS CHEQUE_BOOK_ENTRY_DATE, " +
                                                           "       FORMAT(TRN_CHEQUE_BOOK_HEADER.STARTING_CHEQUE_NO,'000000') + ' - ' + " +

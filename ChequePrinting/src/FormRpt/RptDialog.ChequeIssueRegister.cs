@@ -151,7 +151,7 @@ public void PrintChequeIssueRegister()
        "       MST_ACCOUNT.BRANCH_NAME                    AS BRANCH_NAME, " + "\r\n" +
        "       MST_ACCOUNT.REMARKS                        AS ACCOUNT_REMARKS, " + "\r\n" +
        "       MST_ACCOUNT.ACCOUNT_TYPE_ID                AS ACCOUNT_TYPE_ID, " + "\r\n" +
-       "       MST_ACCOUNT_TYPE.ACCOUNT_TYPE_ID           AS ACCOUNT_TYPE_DESC, " + "\r\n" +
+       "       MST_ACCOUNT_TYPE.ACCOUNT_TYPE_DESC         AS ACCOUNT_TYPE_DESC, " + "\r\n" +
        "       TRN_CHEQUE_BOOK_HEADER.CHEQUE_HEADER_ID    AS CHEQUE_HEADER_ID, " + "\r\n" +
        "       "+cmnService.J_SQLDBFormat("TRN_CHEQUE_BOOK_HEADER.ENTRY_DATE", 
 												J_SQLColFormat.DateFormatDDMMYYYY)

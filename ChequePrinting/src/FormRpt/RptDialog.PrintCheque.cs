@@ -279,7 +279,7 @@ namespace ChequePrinting.FormRpt {
           AND   TRN_CHEQUE_BOOK_DETAIL.CHEQUE_HEADER_ID  = " + HeaderID +"  "
           + @"AND   TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO         IN (" + ChequeNo + ")"     ;
           ird      = dmlService.J_ExecSqlReturnReader(strSQL);
-          if(ird==null )        return;   
+          if(ird==null )        { dmlService.J_Rollback(); return; }
           while(ird.Read()) {
               recSet[i,0]=System.Convert.ToString(ird["CHEQUE_DETAIL_ID"]);
               recSet[i,1]=System.Convert.ToString(ird["PAYEE_DISPLAY_NAME"]);
@@ -330,7 +330,7 @@ namespace ChequePrinting.FormRpt {
                     "INWORDS_LINE_2      ='"  + cmnService.J_ReplaceQuote(strInword2)   + "',"+
                     "CHEQUE_AMOUNT_COMMA ='"  + ChequePrinting.T_CommaSeparatorAmount(cmnService.J_ReturnDoubleValue(recSet[i,3])) + 
                                          "' WHERE  CHEQUE_DETAIL_ID = "  + recSet[i,0];
-                if(!dmlService.J_ExecSql(strSQL))  return;
+                if(!dmlService.J_ExecSql(strSQL))  { dmlService.J_Rollback(); return; }
           }
           dmlService.J_Commit();
         strQueryString =
@@ -371,6 +371,7 @@ namespace ChequePrinting.FormRpt {
        @")  ORDER BY TRN_CHEQUE_BOOK_DETAIL.CHEQUE_NO";
           rptService.J_PreviewReport(ref rptcls, this, strQueryString);
         }catch(System.Exception Ex) {
+             dmlService.J_Rollback();
              this.Cursor  = System.Windows.Forms.Cursors.Default;
              cmnService.J_UserMessage(Ex.Message);
         }

@@ -666,7 +666,7 @@ namespace ChequePrinting.FormRpt
                                 @" AND   TEMP_CHEQUE_PRINT.CHEQUE_NO              IN (" + ChequeNo + ")";
 
                 loDataReader = dmlService.J_ExecSqlReturnReader(strSQL);
-                if (loDataReader == null) return false;
+                if (loDataReader == null) { dmlService.J_Rollback(); return false; }
 
                 while (loDataReader.Read())
                 {
@@ -783,7 +783,7 @@ namespace ChequePrinting.FormRpt
                                 "WHERE  TEMP_CHEQUE_PRINT_ID = " +
                                 arr_ChequeDetail[intRowCntr, 0] + "";
 
-                    if (!dmlService.J_ExecSql(strSQL)) return false;
+                    if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); return false; }
 
 
                     if (CP.T_pDisplayNotOver == "No")
@@ -791,7 +791,7 @@ namespace ChequePrinting.FormRpt
                         strSQL = "UPDATE " + CP.T_ptblTEMP_CHEQUE_PRINT +
                                     " SET    NOT_OVER_AMOUNT = 0";
 
-                        if (!dmlService.J_ExecSql(strSQL)) return false;
+                        if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); return false; }
                     }
                     else
                     {
@@ -801,7 +801,7 @@ namespace ChequePrinting.FormRpt
                             strSQL = "UPDATE " + CP.T_ptblTEMP_CHEQUE_PRINT +
                                         " SET    NOT_OVER_AMOUNT = 0";
 
-                            if (!dmlService.J_ExecSql(strSQL)) return false;
+                            if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); return false; }
 
                         }
                     }
@@ -809,7 +809,7 @@ namespace ChequePrinting.FormRpt
                     strSQL = "UPDATE " + CP.T_ptblTEMP_CHEQUE_PRINT +
                                     " SET    NOT_OVER_AMOUNT_COMMA = '' WHERE  NOT_OVER_AMOUNT = 0";
 
-                    if (!dmlService.J_ExecSql(strSQL)) return false;
+                    if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); return false; }
 
 
                     if (intBlockPattern == 1)
@@ -849,7 +849,7 @@ namespace ChequePrinting.FormRpt
                                 "WHERE  TEMP_CHEQUE_PRINT_ID = " +
                                 arr_ChequeDetail[intRowCntr, 0] + "";
 
-                            if (!dmlService.J_ExecSql(strSQL)) return false;
+                            if (!dmlService.J_ExecSql(strSQL)) { dmlService.J_Rollback(); return false; }
 
                         }
                     }
@@ -1000,6 +1000,7 @@ namespace ChequePrinting.FormRpt
             }
             catch (Exception ex)
             {
+                dmlService.J_Rollback();
                 this.Cursor = Cursors.Default;
                 if (ex.Message.ToUpper().Contains("CRYSTALDECISIONS"))
                     cmnService.J_UserMessage(CP.T_pCrystalNotFoundMessage);

@@ -446,8 +446,8 @@ namespace ChequePrinting.FormSys
             {
                 blnMenuClicked = false;
 
-                // The update-check worker is started only while T_pShowPopup is set. Once DoWork
-                // runs it clears the flag, so later activations do not start it again.
+                // The update-check worker is started only while T_pShowPopup is set. Once the check
+                // has run the flag is clear, so later activations do not start it again.
                 if (CP.T_pShowPopup)
                     bgWorker.RunWorkerAsync();
 
@@ -1545,8 +1545,9 @@ namespace ChequePrinting.FormSys
         }
 
         /// <summary>
-        /// Runs off the UI thread. Every path clears T_pShowPopup, including failures, so the popup
-        /// check runs at most once per session unless something else sets the flag again.
+        /// Runs off the UI thread. A found update leaves T_pShowPopup set for the popup; every other
+        /// path clears it, including failures, so the check runs at most once per session unless
+        /// something else sets the flag again.
         /// </summary>
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -1583,14 +1584,14 @@ namespace ChequePrinting.FormSys
                                             out strMessage,
                                             out blnShowUpdateMessage))
                             {
-                                bgWorker.RunWorkerAsync();
+                                return;
                             }
                         }
                     }
                     else if (CP.T_pVersionType == (int)J_VersionType.Evalutation)
                     {
                         if(ChequePrinting.T_CheckServerVeldaRa())
-                            bgWorker.RunWorkerAsync();
+                            return;
                     }
 
                     CP.T_pShowPopup = false;
@@ -1604,12 +1605,14 @@ namespace ChequePrinting.FormSys
         }
 
         /// <summary>
-        /// The popup appears only if T_pShowPopup is still true when the worker finishes.
+        /// The popup appears only if T_pShowPopup is still true when the worker finishes; it is
+        /// then cleared, so later activations do not check again.
         /// </summary>
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (CP.T_pShowPopup)
             {
+                CP.T_pShowPopup = false;
                 SysPopup frmMain = new SysPopup();
                 frmMain.Show();
             }

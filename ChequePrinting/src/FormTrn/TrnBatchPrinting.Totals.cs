@@ -58,10 +58,9 @@ namespace ChequePrinting.FormTrn
 			// in the print queue
 			if (dmlService.J_IsRecordExist("TRN_STACK_PRINT"))
 			{
-				// This sum is not limited to lngBATCH_HEADER_ID, so it covers every row in
-				// TRN_STACK_PRINT that is not deleted, across all batches, and the same query runs
-				// twice.
-				strSQL =	"SELECT SUM(CHEQUE_AMOUNT) FROM TRN_STACK_PRINT WHERE DELETE_ROW = 0" ;
+				// The sum covers the rows counted as In queue: the loaded batch's rows that are
+				// neither deleted nor printed. The same query runs twice.
+				strSQL =	"SELECT SUM(CHEQUE_AMOUNT) FROM TRN_STACK_PRINT WHERE BATCH_HEADER_ID = " + lngBATCH_HEADER_ID + " AND CHEQUE_FLAG = 0 AND DELETE_ROW = 0" ;
 				if (Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)) != "" && Convert.ToDouble(Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL))) > 0) 
 				{
 					lblBatchTotalValue.Visible = true ; 

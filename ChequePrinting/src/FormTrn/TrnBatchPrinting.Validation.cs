@@ -161,15 +161,17 @@ namespace ChequePrinting{
 							if(this.lblSearchMode.Text == "Print Mode")
 							{
 								// Date_Validation puts its message into strTempFilePath, and that
-								// text is shown below as-is. When warnings are set to "Yes", the
-								// user may override a failed date (12). Otherwise the date is
-								// rejected (11).
+								// text is shown as-is. When warnings are set to "Yes", the user may
+								// override a failed date: Yes goes on checking this row and the
+								// rows after it, No stops at 12. Otherwise the date is rejected
+								// (11).
 								if(this.ChequePrinting.Date_Validation(strDate, CP.T_pFromDate, CP.T_pToDate, strMICRCode, CP.T_pWarnOnly, out strTempFilePath) == false)
 								{
 									if(CP.T_pWarnOnly == "Yes")
 									{
 										intId = 12;
-										break;
+										if(this.cmnService.J_UserMessage(strTempFilePath, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+											break;
 									}
 									else
 									{
@@ -332,19 +334,12 @@ namespace ChequePrinting{
 						}
 						else if(intId == 12)
 						{
-							// Answering No sends the user back to the date cell. Answering Yes
-							// returns true right away, so no rows after this one are checked.
-							if(this.cmnService.J_UserMessage(strTempFilePath, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
-							{
-								this.flxgrdDetails.Col = 6;
-								this.flxgrdDetails.Row = intRow;
-								this.setTextBoxInGrid();
-								return false;
-							}
-							else
-							{
-								return true;
-							}
+							// The date warning was answered No in the loop, which sends the user
+							// back to the date cell.
+							this.flxgrdDetails.Col = 6;
+							this.flxgrdDetails.Row = intRow;
+							this.setTextBoxInGrid();
+							return false;
 						}
 					}
 				}

@@ -469,7 +469,7 @@ namespace ChequePrinting.FormTrn
                 int intReadRow = 0;
 
                 // The per-row UPDATEs run inside one transaction. If any update fails, the method
-                // returns before J_Commit.
+                // rolls it back and returns before J_Commit.
                 dmlService.J_BeginTransaction();
 
                 strSQL = "SELECT COUNT(*) AS ROW_COUNT " + 
@@ -493,7 +493,10 @@ namespace ChequePrinting.FormTrn
                 objsqlcom = dmlService.J_ExecSqlReturnReader(strSQL);
 
                 if (objsqlcom == null)
+                {
+                    dmlService.J_Rollback();
                     return;
+                }
 
                 while (objsqlcom.Read())
                 {
@@ -597,7 +600,10 @@ namespace ChequePrinting.FormTrn
                     // A failed update leaves Load at this point, so the background image and
                     // navigation below are never set up.
                     if (!dmlService.J_ExecSql(strSQL))
+                    {
+                        dmlService.J_Rollback();
                         return;
+                    }
 
                 }
                 // The split lines and the formatted amount are stored in the preview table, and
@@ -628,6 +634,7 @@ namespace ChequePrinting.FormTrn
             }
             catch (Exception ex)
             {
+                dmlService.J_Rollback();
                 cmnService.J_UserMessage(ex.Message); 
             }
 

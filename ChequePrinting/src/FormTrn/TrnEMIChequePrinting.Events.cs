@@ -73,6 +73,7 @@ namespace ChequePrinting.FormTrn
 				strSQL = "INSERT INTO TRN_BATCH_HEADER (            BATCH_HEADER_IDENTIFIER,            COMPANY_ID,            TYPE)      VALUES('" + cmnService.J_ReplaceQuote(txtPurposeEMI.Text.Trim()) + "',             " + VB6.Support.GetItemData((Control) cmbAccountHolder, cmbAccountHolder.SelectedIndex) + ",            'E')";
 				if (dmlService.J_ExecSql(strSQL) == false) {
 					txtPurposeEMI.Select();
+					dmlService.J_Rollback();
 					return;
 				}
 				// The new header id is read back as the highest TYPE 'E' id. This runs inside the
@@ -98,7 +99,7 @@ namespace ChequePrinting.FormTrn
 						"                  AC_PAYEE_DEFAULT_FLAG)" + 
 						"      VALUES      ('" + cmnService.J_ReplaceQuote(txtPayeeName.Text.Trim()) + "'," + 
 						"                   " + intAC_PAYEE_FLAG + ")";
-					if (dmlService.J_ExecSql(strSQL) == false) return;
+					if (dmlService.J_ExecSql(strSQL) == false) { dmlService.J_Rollback(); return; }
 					// The new payee id is taken as the highest PAYEE_ID after the insert.
 					lngPAYEE_ID = dmlService.J_ReturnMaxValue("MST_PAYEE", "PAYEE_ID");
 				}
@@ -106,7 +107,7 @@ namespace ChequePrinting.FormTrn
 					strSQL = "UPDATE MST_PAYEE " + 
 						"      SET    AC_PAYEE_DEFAULT_FLAG = " + intAC_PAYEE_FLAG + 
 						"      WHERE  PAYEE_ID              = " + lngPAYEE_ID;
-					if (dmlService.J_ExecSql(strSQL) == false) return;
+					if (dmlService.J_ExecSql(strSQL) == false) { dmlService.J_Rollback(); return; }
 				}
 
 				// The count text is limited to digits on key press, and Leave turns an empty box
@@ -127,6 +128,7 @@ namespace ChequePrinting.FormTrn
 					strSQL = "INSERT INTO TRN_BATCH_DETAIL (            BATCH_HEADER_ID,            PAYEE_ID,            CHEQUE_AMOUNT,            CHEQUE_DATE,            CHEQUE_INTERVAL)      VALUES(" + lngBATCH_HEADER_ID + ",            " + lngPAYEE_ID + ",            " + cmnService.J_ReturnDoubleValue( txtInstallmentAmount.Text.Trim()) + ",            " + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(strChequeDate) + cmnService.J_DateOperator() + ",           '" + cmnService.J_ReplaceQuote(cmbInterval.Text) + "')";
 					if (dmlService.J_ExecSql(strSQL) == false) {
 						txtPurposeEMI.Select();
+						dmlService.J_Rollback();
 						return;
 					}
 
@@ -149,7 +151,7 @@ namespace ChequePrinting.FormTrn
 
 				// The batch detail rows are copied into the print stack in cheque date order.
 				strSQL = "INSERT INTO TRN_EMI_STACK_PRINT (            BATCH_HEADER_ID,            BATCH_DETAIL_ID,            PAYEE_ID,            CHEQUE_AMOUNT,            CHEQUE_DATE,            CHEQUE_INTERVAL)      SELECT BATCH_HEADER_ID,            BATCH_DETAIL_ID,            PAYEE_ID,            CHEQUE_AMOUNT,            CHEQUE_DATE,            CHEQUE_INTERVAL      FROM   TRN_BATCH_DETAIL      WHERE  BATCH_HEADER_ID = " + lngBATCH_HEADER_ID + "      ORDER BY CHEQUE_DATE";
-				if (dmlService.J_ExecSql(strSQL) == false) return;
+				if (dmlService.J_ExecSql(strSQL) == false) { dmlService.J_Rollback(); return; }
 
 				dmlService.J_Commit();
 
@@ -177,6 +179,7 @@ namespace ChequePrinting.FormTrn
 				cmbAccount.Select();
 			}
 			catch (Exception ex) {
+				dmlService.J_Rollback();
 				cmnService.J_UserMessage(ex.Message);
 			}
 		}

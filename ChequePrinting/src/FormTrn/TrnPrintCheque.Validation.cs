@@ -119,15 +119,17 @@ namespace ChequePrinting.FormTrn
 							break;
 						}
 						// The date-range check runs only in Print Mode. When CP.T_pWarnOnly is
-						// "Yes", a failure becomes status 12, a Yes/No prompt; otherwise it
-						// becomes status 11, a hard stop. strHeadName carries the message text for
-						// both.
+						// "Yes", a failure is a Yes/No prompt: No stops at status 12, Yes goes on
+						// checking this row and the rows after it. Otherwise it becomes status 11,
+						// a hard stop. strHeadName carries the message text for both.
 						if (lblSearchMode.Text == "Print Mode" && ChequePrinting.Date_Validation(strChkDate, CP.T_pFromDate, CP.T_pToDate, strChqNo, CP.T_pWarnOnly, out strHeadName) == false)
 						{
 							if (CP.T_pWarnOnly == "Yes")
 							{
+								// Button2 (No) is the default, so pressing Enter cancels.
 								intErrStatus = 12;
-								break;
+								if (cmnService.J_UserMessage(strHeadName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
+									break;
 							}
 							else
 							{
@@ -300,19 +302,11 @@ namespace ChequePrinting.FormTrn
 					}
 					else if (intErrStatus == 12)
 					{
-						// Button2 (No) is the default, so pressing Enter cancels. Yes returns true
-						// straight away, and the rows after this one are never checked.
-						if (cmnService.J_UserMessage(strHeadName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.No)
-						{
-							flxgrdDetails.Col = 7;
-							flxgrdDetails.Row = i;
-							setTextBoxInGrid();
-							return false;
-						}
-						else
-						{
-							return true;
-						}
+						// The date warning was answered No in the loop.
+						flxgrdDetails.Col = 7;
+						flxgrdDetails.Row = i;
+						setTextBoxInGrid();
+						return false;
 					}
 				}
 				return true;

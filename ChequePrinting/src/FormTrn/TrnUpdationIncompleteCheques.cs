@@ -1363,9 +1363,10 @@ namespace ChequePrinting.FormTrn
                         //Searchid
                         lngSearchId = Convert.ToInt64(ViewGrid[ViewGrid.CurrentRowIndex, 0]);
 
+                        // lngSearchId is the selected cheque; its payee is the one checked and deleted.
                         strSQL = "SELECT PAYEE_ID" +
                                  "      FROM   TRN_CHEQUE_BOOK_DETAIL" +
-                                 "      WHERE  PAYEE_ID = " + lngSearchId + " ";
+                                 "      WHERE  PAYEE_ID = (SELECT PAYEE_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = " + lngSearchId + ") ";
 
                         if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(strSQL)) > 0)
                         {
@@ -1377,7 +1378,7 @@ namespace ChequePrinting.FormTrn
 
                         strSQL = "SELECT PAYEE_ID" +
                                  "      FROM   TRN_BATCH_DETAIL" +
-                                 "      WHERE  PAYEE_ID = " + lngSearchId + " ";
+                                 "      WHERE  PAYEE_ID = (SELECT PAYEE_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = " + lngSearchId + ") ";
 
                         if (cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(strSQL)) > 0)
                         {
@@ -1400,7 +1401,7 @@ namespace ChequePrinting.FormTrn
                         // above and the prompt run outside it.
                         dmlService.J_BeginTransaction();
 
-                        strSQL = "DELETE FROM MST_PAYEE WHERE PAYEE_ID =  " + lngSearchId + "";
+                        strSQL = "DELETE FROM MST_PAYEE WHERE PAYEE_ID = (SELECT PAYEE_ID FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_DETAIL_ID = " + lngSearchId + ")";
 
                         if ((dmlService.J_ExecSql(strSQL)) == false)
                         {
