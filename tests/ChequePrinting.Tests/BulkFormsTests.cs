@@ -135,25 +135,11 @@ namespace ChequePrinting.Tests
         public void BatchChequeDateAndAcPayeeSetInTheGridEditorsReachTheirCells()
         {
             SeedBatch(1500, 2500);
-            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
-            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (1, @p0, @p1, @p2, @p3, 0)",
-                lngBankId, "0012345678", "MAIN ROAD", "MR");
-            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
-            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
-                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
-            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
-                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+            SeedChequeBook();
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
             {
-                frmBatch.Show();
-                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
-                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
-                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
-                Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
-                Find<ComboBox>(frmBatch, "cmbAccount").SelectedIndex = 1;
-                ComboBox cmbBook = Find<ComboBox>(frmBatch, "cmbStartingChequeNo");
-                if (cmbBook.SelectedIndex < 1) cmbBook.SelectedIndex = 1;
+                ProceedToPrint(frmBatch);
                 Control flxgrdDetails = Find<Control>(frmBatch, "flxgrdDetails");
                 MethodInfo setTextBoxInGrid = typeof(TrnBatchPrinting).GetMethod("setTextBoxInGrid", BindingFlags.Instance | BindingFlags.NonPublic);
                 MethodInfo getCell = flxgrdDetails.GetType().GetMethod("get_TextMatrix", new[] { typeof(int), typeof(int) });
@@ -176,25 +162,11 @@ namespace ChequePrinting.Tests
         {
             Exec("UPDATE MST_SETUP SET WARN_ONLY = 1, FROM_DATE = '2020-01-01', TO_DATE = '2020-12-31'");
             SeedBatch(1500, 2500);
-            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
-            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (1, @p0, @p1, @p2, @p3, 0)",
-                lngBankId, "0012345678", "MAIN ROAD", "MR");
-            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
-            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
-                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
-            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
-                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+            SeedChequeBook();
             using (MessageAnswers answers = new MessageAnswers(DialogResult.Yes, "open and view"))
             using (TrnBatchPrinting frmBatch = new TrnBatchPrinting())
             {
-                frmBatch.Show();
-                ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
-                cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
-                Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
-                Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
-                Find<ComboBox>(frmBatch, "cmbAccount").SelectedIndex = 1;
-                ComboBox cmbBook = Find<ComboBox>(frmBatch, "cmbStartingChequeNo");
-                if (cmbBook.SelectedIndex < 1) cmbBook.SelectedIndex = 1;
+                ProceedToPrint(frmBatch);
                 Control flxgrdDetails = Find<Control>(frmBatch, "flxgrdDetails");
                 string strToday = DateTime.Today.ToString("dd'/'MM'/'yyyy");
                 SetCell(flxgrdDetails, 1, 6, strToday);
@@ -206,6 +178,36 @@ namespace ChequePrinting.Tests
                 Assert.Contains(answers.Texts, s => s.Contains("Enter Cheque Amount"));
             }
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TRN_CHEQUE_BOOK_DETAIL WHERE CHEQUE_FLAG <> 0"));
+        }
+
+        /// <summary>
+        /// An account of the batch's company with one cheque book of two blank leaves (100001, 100002).
+        /// </summary>
+        private void SeedChequeBook()
+        {
+            long lngBankId = Insert("INSERT INTO MST_BANK (BANK_NAME, BANK_SHORT_NAME) VALUES (@p0, @p1)", "STATE BANK", "SB");
+            long lngAccountId = Insert("INSERT INTO MST_ACCOUNT (COMPANY_ID, BANK_ID, ACCOUNT_NUMBER, BRANCH_NAME, BRANCH_SHORT_NAME, BLOCK_ACCOUNT) VALUES (1, @p0, @p1, @p2, @p3, 0)",
+                lngBankId, "0012345678", "MAIN ROAD", "MR");
+            long lngDesignId = Insert("INSERT INTO MST_CHEQUE_DESIGN (BANK_ID, CHEQUE_DESIGN_IDENTIFIER) VALUES (@p0, @p1)", lngBankId, "SB STANDARD");
+            long lngBookId = Insert("INSERT INTO TRN_CHEQUE_BOOK_HEADER (ACCOUNT_ID, CHEQUE_DESIGN_ID, TEMP_CHEQUE_DESIGN_ID, ENTRY_DATE, STARTING_CHEQUE_NO, NUMBER_OF_CHEQUES, EMPTY_LEAVES, BLOCK_CHEQUE_BOOK) VALUES (@p0, @p1, 0, @p2, 100001, 2, 2, 0)",
+                lngAccountId, lngDesignId, DateTime.Today.ToString("yyyy-MM-dd"));
+            for (int intLeaf = 1; intLeaf <= 2; intLeaf++)
+                Insert("INSERT INTO TRN_CHEQUE_BOOK_DETAIL (CHEQUE_HEADER_ID, SL_NO, CHEQUE_NO, PAYEE_ID, CHEQUE_FLAG, CANCELLATION_FLAG) VALUES (@p0, @p1, @p2, 0, 0, 0)", lngBookId, intLeaf, 100000 + intLeaf);
+        }
+
+        /// <summary>
+        /// Loads the batch into the queue, goes on to printing and picks the account and its book.
+        /// </summary>
+        private static void ProceedToPrint(TrnBatchPrinting frmBatch)
+        {
+            frmBatch.Show();
+            ComboBox cmbBatch = Find<ComboBox>(frmBatch, "cmbBatch");
+            cmbBatch.SelectedIndex = cmbBatch.FindStringExact("PAYROLL -- JAYA TRADING");
+            Find<Button>(frmBatch, "btnLoadRecordsBatch").PerformClick();
+            Find<Button>(frmBatch, "btnProceedtoPrint").PerformClick();
+            Find<ComboBox>(frmBatch, "cmbAccount").SelectedIndex = 1;
+            ComboBox cmbBook = Find<ComboBox>(frmBatch, "cmbStartingChequeNo");
+            if (cmbBook.SelectedIndex < 1) cmbBook.SelectedIndex = 1;
         }
 
         private void SeedBatch(double dblFirst, double dblSecond)
